@@ -1,0 +1,30 @@
+namespace ApplicationPaths
+{
+    
+    internal sealed class PathHelper
+    {
+        public static string ExecutableDirectory;
+        public static string DefaultLabel;
+        public static string BuildPath()
+        {
+            // The executable's folder is joined between two fixed pieces of text; no separator is
+            // added here.
+            string tempVar = ResourceStrings.StringTable.GetString(29658) + ExecutableDirectory + ResourceStrings.StringTable.GetString(29752);
+            return tempVar;
+        }
+        public static string GetDefaultText()
+        {
+            string tempVar = ResourceStrings.StringTable.GetString(29904);
+            return tempVar;
+        }
+
+        static PathHelper()
+        {
+            // Taken from the running assembly's location, so paths follow the executable rather
+            // than the working directory.
+            ExecutableDirectory = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
+            DefaultLabel = ResourceStrings.StringTable.GetString(30216);
+        }
+    }
+
+}

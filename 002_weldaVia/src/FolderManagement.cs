@@ -1,0 +1,75 @@
+using System;
+using Microsoft.Win32;
+
+public class FolderManagement
+{
+    public const string ParameterFileName = "Parameter.xml";
+
+    public const string WatermarkFileName = "Watermark.xml";
+
+    public const string ExifFileName = "Exif.xml";
+
+    public const string ResizeFileName = "Resize.xml";
+
+    public const string TranslateFileName = "Translate.xml";
+
+    public const string WPSiteFileName = "WPSite.xml";
+
+    public const string WPLogFileFileName = "WPLogFile.xml";
+
+    public const string ContentTagFileName = "ContentTag.xml";
+
+    public const string AdvImageFileName = "AdvImage.xml";
+
+    public const string WPAutomaticTimePFileName = "WPAutomaticTime.xml";
+
+    /// <summary>
+    /// Prefers the machine key; if absent, creates and uses the same subkey under the current user
+    /// instead.
+    /// </summary>
+    public static string GetRegistryCurrentPath()
+    {
+        // Opening for write under the machine hive can fail without elevated rights.
+        RegistryKey registryKey = Registry.LocalMachine.OpenSubKey("Software\\lorsaRix\\", writable: true);
+        if (registryKey == null)
+        {
+            Registry.CurrentUser.CreateSubKey("Software\\lorsaRix\\");
+            registryKey = Registry.CurrentUser.OpenSubKey("Software\\lorsaRix\\", writable: true);
+        }
+        // Default used when no Path value is stored.
+        string text = "C:\\ProgramData\\lorsaRix\\";
+        if (registryKey.GetValue("Path") != null)
+        {
+            text = Convert.ToString(registryKey.GetValue("Path"));
+        }
+        // A stored but empty value also falls back to the default folder.
+        if (string.IsNullOrEmpty(text))
+        {
+            text = "C:\\ProgramData\\lorsaRix\\";
+        }
+        return text;
+    }
+
+    /// <summary>
+    /// Same lookup as GetRegistryCurrentPath, but reads the sPath value with its own default.
+    /// </summary>
+    public static string GetRegistrySystemPath()
+    {
+        RegistryKey registryKey = Registry.LocalMachine.OpenSubKey("Software\\lorsaRix\\", writable: true);
+        if (registryKey == null)
+        {
+            Registry.CurrentUser.CreateSubKey("Software\\lorsaRix\\");
+            registryKey = Registry.CurrentUser.OpenSubKey("Software\\lorsaRix\\", writable: true);
+        }
+        string text = "C:\\ProgramData\\isim Software Solutions\\";
+        if (registryKey.GetValue("sPath") != null)
+        {
+            text = Convert.ToString(registryKey.GetValue("sPath"));
+        }
+        if (string.IsNullOrEmpty(text))
+        {
+            text = "C:\\ProgramData\\isim Software Solutions\\";
+        }
+        return text;
+    }
+}

@@ -1,0 +1,355 @@
+using System;
+using Microsoft.VisualBasic.CompilerServices;
+using Microsoft.VisualBasic;
+using ProjectData = Microsoft.VisualBasic.CompilerServices.ProjectData;
+using Conversions = Microsoft.VisualBasic.CompilerServices.Conversions;
+using VBMath = Microsoft.VisualBasic.VBMath;
+using System.Runtime.CompilerServices;
+
+namespace ReportingData
+{
+    internal sealed class ReportDateHelper
+    {
+        public static long LastRunTicks;
+
+        public static string ReportTitle;
+
+        public static long TotalCount;
+
+        public static object CachedValue;
+
+        public static long StartCount;
+
+        public static long EndCount;
+
+        public static bool IsLoaded;
+
+        public static int RetryLimit;
+
+        public static int RetryDelaySeconds;
+
+        public static bool IsEnabled;
+
+        public static bool IsVerbose;
+
+        public static string FooterText;
+
+        public static string HeaderText;
+
+        public static long ErrorCount;
+
+        public static string StatusText { get; set; }
+
+        public static void RunUpdateStatement()
+        {
+            try
+            {
+                string sqlstm = ResourceStrings.StringTable.GetString(30242) + EscapeSqlText(ImageDownloader.AppStartup2.
+                    SupportPhone) + ResourceStrings.StringTable.GetString(30314) + Conversions.ToString(GlobalState.SharedState.SharedCounter);
+                clsDataStore.Access.UpdateStatement(sqlstm);
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                Exception ecs = ex;
+                Interaction.MsgBox(ecs.Message, MsgBoxStyle.Critical, ResourceStrings.StringTable.GetString(48));
+                ProjectData.ClearProjectError();
+            }
+        }
+
+        /// <summary>
+        /// Doubles single quotes so the value can sit inside a quoted SQL literal; a null result
+        /// from the conversion is returned unchanged.
+        /// </summary>
+        private static string EscapeSqlText(object value)
+        {
+            string text = Conversions.ToString(value);
+            if (text == null)
+            {
+                return text;
+            }
+            return text.Replace("'", "''");
+        }
+
+        /// <summary>
+        /// Returns a ten-character code of digits and upper-case letters; any failure is rethrown
+        /// to the caller.
+        /// </summary>
+        public static string GetRandomCode()
+        {
+            string tut = "";
+            try
+            {
+                tut = GenerateRandomString(10L);
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                Exception ecs = ex;
+                throw ecs;
+            }
+
+            string tempVar = tut;
+            return tempVar;
+        }
+
+        public static void UpdateCurrentRecord()
+        {
+            try
+            {
+                string sqlstm = "";
+                sqlstm = ResourceStrings.StringTable.GetString(30350) + Conversions.ToString(GlobalState.SharedState.
+                    SharedCounter);
+                clsDataStore.Access.UpdateStatement(sqlstm);
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                Exception ecs = ex;
+                Interaction.MsgBox(ecs.Message, MsgBoxStyle.Critical, ResourceStrings.StringTable.GetString(48));
+                ProjectData.ClearProjectError();
+            }
+        }
+
+        public static object GetFieldValue()
+        {
+            string tut = "";
+            try
+            {
+                string sqlstm = ResourceStrings.StringTable.GetString(30454) +
+                    ClsFieldParser.FieldIsNull(ResourceStrings.StringTable.GetString(8800), "") +
+                    ResourceStrings.StringTable.GetString(30472) + Conversions.ToString(GlobalState.SharedState.
+                    SharedCounter);
+                tut = Conversions.ToString(clsDataStore.Access.GetSingleValue(sqlstm));
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                Exception ecs = ex;
+                Interaction.MsgBox(ecs.Message, MsgBoxStyle.Critical, ResourceStrings.StringTable.GetString(48));
+                ProjectData.ClearProjectError();
+            }
+
+            object returnVal = tut;
+            return returnVal;
+        }
+
+        private static string GenerateRandomString(long length)
+        {
+            System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder();
+            // A new System.Random per call is seeded from the clock, so two calls in quick
+            // succession can return the same code.
+            System.Random random = new System.Random();
+            // Length must be at least 1; a length of 0 gives an empty string, and a value beyond
+            // the int range throws an OverflowException.
+            int lastIndex = checked((int)(length - 1L));
+
+            for (int index = 0; index <= lastIndex; index = checked(index + 1))
+            {
+                // Each position is a digit or a letter with even odds.
+                if (random.Next(0, 2) == 0)
+                {
+                    // Next(0, 9) excludes its upper bound, so digits run 0 to 8 only.
+                    stringBuilder.Append(random.Next(0, 9));
+                }
+                else
+                {
+                    // Next(65, 90) excludes 90, so letters run from A to Y; Z never appears.
+                    stringBuilder.Append(Strings.Chr(random.Next(65, 90)));
+                }
+            }
+
+            // This reseeds the Visual Basic random generator after the string is built; it has no
+            // effect on the System.Random used above.
+            VBMath.Randomize();
+            string str = stringBuilder.ToString();
+            return str;
+        }
+
+        /// <summary>
+        /// Sets the Sunday to Saturday week holding today, both at midnight; on failure the ref
+        /// arguments keep whatever they held before.
+        /// </summary>
+        public static void GetCurrentWeekRange(ref System.DateTime StartDate, ref System.DateTime endDate)
+        {
+            try
+            {
+                // Weekday with Sunday first gives 1 for Sunday through 7 for Saturday; minus one
+                // is the number of days back to Sunday. Example: on a Wednesday it is 4, so the
+                // start is three days earlier.
+                long @int = DateAndTime.Weekday(DateAndTime.Today, FirstDayOfWeek.Sunday);
+                @int = checked(@int - 1L);
+                StartDate = DateAndTime.Today.AddDays((double)checked(-@int));
+                endDate = StartDate.AddDays(6.0);
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                Exception ecs = ex;
+                Interaction.MsgBox(ecs.Message, MsgBoxStyle.Critical, ResourceStrings.StringTable.GetString(48));
+                ProjectData.ClearProjectError();
+            }
+        }
+
+        public static void GetPreviousWeekRange(ref System.DateTime StartDate, ref System.DateTime endDate)
+        {
+            try
+            {
+                long num = DateAndTime.Weekday(DateAndTime.Today, FirstDayOfWeek.Sunday);
+                num = checked(num - 1L);
+                // Moves back to this week's Sunday, then seven more days to the previous week's
+                // Sunday.
+                StartDate = DateAndTime.Today.AddDays((double)checked(-num)).AddDays(-7.0);
+                endDate = StartDate.AddDays(6.0);
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                Exception ecs = ex;
+                Interaction.MsgBox(ecs.Message, MsgBoxStyle.Critical, ResourceStrings.StringTable.GetString(48));
+                ProjectData.ClearProjectError();
+            }
+        }
+
+        public static void GetCurrentMonthRange(ref System.DateTime StartDate, ref System.DateTime endDate)
+        {
+            try
+            {
+                long num = DateAndTime.Today.Month;
+                long num2 = DateAndTime.Today.Year;
+                // The first day is built as text and parsed with Conversions.ToDate, so the result
+                // depends on that text being parseable.
+                object expression = Conversions.ToString(num2) + ResourceStrings.StringTable.GetString(190) + Conversions.ToString(num) + ResourceStrings.StringTable.GetString(30526);
+                StartDate = Conversions.ToDate(expression);
+                // DaysInMonth gives the last day, 28 to 31; for February 2024 it is 29.
+                long num3 = checked(DateTime.DaysInMonth((int)num2, (int)num));
+                expression = Conversions.ToString(num2) + ResourceStrings.StringTable.GetString(190) + Conversions.ToString(num) + ResourceStrings.StringTable.GetString(190) + Conversions.ToString(num3);
+                endDate = Conversions.ToDate(expression);
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                Exception ecs = ex;
+                Interaction.MsgBox(ecs.Message, MsgBoxStyle.Critical, ResourceStrings.StringTable.GetString(48));
+                ProjectData.ClearProjectError();
+            }
+        }
+
+        public static void GetPreviousMonthRange(ref System.DateTime StartDate, ref System.DateTime endDate)
+        {
+            try
+            {
+                // AddMonths(-1) takes January back into December of the previous year, so the year
+                // is read from the shifted date rather than from today.
+                System.DateTime dateTime = DateAndTime.Today.AddMonths(-1);
+                long num = dateTime.Month;
+                long num2 = dateTime.Year;
+
+                StartDate = Conversions.ToDate(Conversions.ToString(num2) + ResourceStrings.StringTable.GetString(190) + Conversions.ToString(num) + ResourceStrings.StringTable.GetString(30526));
+                long num3 = checked(DateTime.DaysInMonth((int)num2, (int)num));
+
+                dateTime = Conversions.ToDate(Conversions.ToString(num2) + ResourceStrings.StringTable.GetString(190) + Conversions.ToString(num) + ResourceStrings.StringTable.GetString(190) + Conversions.ToString(num3));
+                endDate = dateTime;
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                Exception ecs = ex;
+                Interaction.MsgBox(ecs.Message, MsgBoxStyle.Critical, ResourceStrings.StringTable.GetString(48));
+                ProjectData.ClearProjectError();
+            }
+        }
+
+        public static void GetCurrentYearRange(ref System.DateTime StartDate, ref System.DateTime endDate)
+        {
+            try
+            {
+                long num = DateAndTime.Today.Year;
+                StartDate = Conversions.ToDate(Conversions.ToString(num) + ResourceStrings.StringTable.GetString(30536));
+                // The end date is midnight of the last day, so a comparison against it leaves out
+                // later times on that day.
+                endDate = Conversions.ToDate(Conversions.ToString(num) + ResourceStrings.StringTable.GetString(30552));
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                Exception ecs = ex;
+                Interaction.MsgBox(ecs.Message, MsgBoxStyle.Critical, ResourceStrings.StringTable.GetString(48));
+                ProjectData.ClearProjectError();
+            }
+        }
+
+        public static void GetPreviousYearRange(ref System.DateTime StartDate, ref System.DateTime endDate)
+        {
+            try
+            {
+                System.DateTime dateTime = DateAndTime.Today;
+                dateTime = dateTime.AddYears(-1);
+                long num = dateTime.Year;
+                StartDate = Conversions.ToDate(Conversions.ToString(num) + ResourceStrings.StringTable.GetString(30536));
+                endDate = Conversions.ToDate(Conversions.ToString(num) + ResourceStrings.StringTable.GetString(30552));
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                Exception ecs = ex;
+                Interaction.MsgBox(ecs.Message, MsgBoxStyle.Critical, ResourceStrings.StringTable.GetString(48));
+                ProjectData.ClearProjectError();
+            }
+        }
+        public static void GetLast3MonthsRange(ref System.DateTime StartDate, ref System.DateTime endDate)
+        {
+            try
+            {
+                System.DateTime dateTime = DateAndTime.Today;
+                // Reading month and year from the shifted date keeps the year right across
+                // January; from 15 February 2024 the start is 1 November 2023.
+                dateTime = dateTime.AddMonths(-3);
+                long num = dateTime.Month;
+                long num2 = dateTime.Year;
+                StartDate = Conversions.ToDate(Conversions.ToString(num2) + ResourceStrings.StringTable.GetString(190) + Conversions.ToString(num) + ResourceStrings.StringTable.GetString(30526));
+                // The range ends at today rather than at the end of a month, so it covers between
+                // two and three whole months plus the current days.
+                endDate = DateAndTime.Today;
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                Exception ecs = ex;
+                Interaction.MsgBox(ecs.Message, MsgBoxStyle.Critical, ResourceStrings.StringTable.GetString(48));
+                ProjectData.ClearProjectError();
+            }
+        }
+
+        public static void GetLast6MonthsRange(ref System.DateTime StartDate, ref System.DateTime endDate)
+        {
+            try
+            {
+                System.DateTime dateTime = DateAndTime.Today;
+                // From 10 March 2024 this gives a start of 1 September 2023.
+                dateTime = dateTime.AddMonths(-6);
+                long num = dateTime.Month;
+                long num2 = dateTime.Year;
+                StartDate = Conversions.ToDate(Conversions.ToString(num2) + ResourceStrings.StringTable.GetString(190) + Conversions.ToString(num) + ResourceStrings.StringTable.GetString(30526));
+                endDate = DateAndTime.Today;
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                Exception ecs = ex;
+                Interaction.MsgBox(ecs.Message, MsgBoxStyle.Critical, ResourceStrings.StringTable.GetString(48));
+                ProjectData.ClearProjectError();
+            }
+        }
+
+        static ReportDateHelper()
+        {
+            // These defaults are set once, when the class is first used.
+            RetryLimit = 50;
+            RetryDelaySeconds = 5;
+            IsEnabled = true;
+            ErrorCount = 0L;
+        }
+    }
+
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace weldaVia
+{
+	public partial class frmSize
+	{
+	}
+}

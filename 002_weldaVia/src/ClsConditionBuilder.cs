@@ -74,7 +74,7 @@ public class ClsConditionBuilder
 	   string SingleSign = "";
        // SQL Server and PostgreSQL always get a single quote. Any other database gets "#" when the
        // flag is true and a single quote when it is false.
-       if (ReportDateHelper.DatabaseType == ReportDateHelper.enumDatabaseType.MSSQLSERVER | ReportDateHelper.ServerDatabaseType == ReportDateHelper.enumDatabaseType.PostgreSQL)
+       if (ReportDateHelper.DbRdbmsType == 3L | ReportDateHelper.DbProviderType == 4L)
        {
            SingleSign = "'";
        }
@@ -92,7 +92,7 @@ public class ClsConditionBuilder
    // mssqlserver requires a 0/1
    private object GetBooleanvalue(object invalue)
    {
-       if (ReportDateHelper.DatabaseType == ReportDateHelper.enumDatabaseType.MSSQLSERVER | ReportDateHelper.ServerDatabaseType == ReportDateHelper.enumDatabaseType.PostgreSQL)
+       if (ReportDateHelper.DbRdbmsType == 3L | ReportDateHelper.DbProviderType == 4L)
        {
            // SQL Server and PostgreSQL receive 1 or 0, and other databases receive true or false.
            // Any value that does not compare equal to true maps to the false form.

@@ -16,7 +16,7 @@ public class ClsValueParser
 	{
 		try
 		{
-			if (ReportDateHelper.YoTIoiurF5 == 3L | ReportDateHelper.fwPIterPEn == 4L)
+			if (ReportDateHelper.DbRdbmsType == 3L | ReportDateHelper.DbProviderType == 4L)
 			{
 				if (Information.IsDBNull(Value))
 				{
@@ -73,7 +73,7 @@ public class ClsValueParser
 		{
 			string _v1;
 
-			if (ReportDateHelper.YoTIoiurF5 == 3L | ReportDateHelper.fwPIterPEn == 4L)
+			if (ReportDateHelper.DbRdbmsType == 3L | ReportDateHelper.DbProviderType == 4L)
 			{
 				_v1 = "yyyyMMdd";
 			}

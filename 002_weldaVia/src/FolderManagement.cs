@@ -72,4 +72,18 @@ public class FolderManagement
         }
         return text;
     }
+
+    /// <summary>
+    /// True when the DisableFserver value of the same key is set to 1: the settings stores that
+    /// ask it then neither read nor write their files.
+    /// </summary>
+    public static bool DisableRegistryFolderManagementFserver()
+    {
+        RegistryKey registryKey = Registry.LocalMachine.OpenSubKey("Software\\lorsaRix\\");
+        if (registryKey == null)
+        {
+            registryKey = Registry.CurrentUser.CreateSubKey("Software\\lorsaRix\\");
+        }
+        return Convert.ToString(registryKey.GetValue("DisableFserver")) == "1";
+    }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using weldaVia;
 
 using System.Windows.Forms;
 

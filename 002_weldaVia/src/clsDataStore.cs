@@ -17,14 +17,14 @@ public class clsDataStore
     {
     }
     /// <summary>
-    /// Returns SqlClient when DatabaseKind is 3 or ServerKind is 4, and OLE DB otherwise. Because
+    /// Returns SqlClient when DbRdbmsType is 3 or DbProviderType is 4, and OLE DB otherwise. Because
     /// the settings are read on every call, a change to them affects the next connection created.
     /// </summary>
     private static DbProviderFactory GetProviderFactory()
     {
         // The non-short-circuit | evaluates both settings on every call. Either match alone is
         // enough to choose SqlClient.
-        bool useSqlServer = ReportingData.ReportDateHelper.DatabaseKind == 3L | ReportingData.ReportDateHelper.ServerKind == 4L;
+        bool useSqlServer = ReportingData.ReportDateHelper.DbRdbmsType == 3L | ReportingData.ReportDateHelper.DbProviderType == 4L;
         DbProviderFactory factory;
         if (useSqlServer)
         {

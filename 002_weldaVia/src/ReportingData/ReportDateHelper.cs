@@ -40,6 +40,14 @@ namespace ReportingData
 
         public static string StatusText { get; set; }
 
+        /// <summary>
+        /// The database in use (3: SQL Server) and its provider (4); read by the SQL helpers to
+        /// pick the dialect.
+        /// </summary>
+        public static long DbRdbmsType;
+
+        public static long DbProviderType;
+
         public static void RunUpdateStatement()
         {
             try

@@ -5,8 +5,6 @@ using System.Web;
 using HtmlAgilityPack;
 using Microsoft.VisualBasic;
 
-using lorsaRix.Properties;
-using lorsaRix;
 
 namespace rentadex
 {

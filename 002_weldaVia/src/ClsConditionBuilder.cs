@@ -314,11 +314,9 @@ public class ClsConditionBuilder
 				   }
 				   else
 				   {
-					   // Mid from position 4 skips the leading "and" left after trimming, so the
-					   // clause starts right after "WHERE 1=1 ". For example " and a = 1 and b =
-					   // 2" is trimmed to "and a = 1 and b = 2", and Mid(…, 4) gives " a = 1 and b
-					   // = 2".
-					   returnstring = BaseQuery + " WHERE 1=1 " + Strings.Mid(Strings.Trim(buildstring.ToString()), 4);
+					   // The trimmed clauses keep their leading "and", so " and a = 1 and b = 2"
+					   // follows "WHERE 1=1 " as "and a = 1 and b = 2".
+					   returnstring = BaseQuery + " WHERE 1=1 " + Strings.Trim(buildstring.ToString());
 				   }
 			   }
 			   else
@@ -378,7 +376,7 @@ public class ClsConditionBuilder
 							   break;
 						   case ClsConditionBuilder.DataType.DateType // date
                            :
-							   outputstring = " = " + returndate + Strings.Format(Conversions.ToDate(invalue), "mm-dd-yyyy") + returndate;
+							   outputstring = " = " + returndate + Strings.Format(Conversions.ToDate(invalue), "MM-dd-yyyy") + returndate;
 							   break;
 						   case ClsConditionBuilder.DataType.BooleanType:
 							   // The Boolean is written in the database's own form, for example "
@@ -405,7 +403,7 @@ public class ClsConditionBuilder
 							   outputstring = Conversions.ToString(Operators.ConcatenateObject(" <> ", this.NumericValue(invalue)));
 							   break;
 						   case ClsConditionBuilder.DataType.DateType:
-							   outputstring = " <> " + returndate + Strings.Format(Conversions.ToDate(invalue), "mm-dd-yyyy") + returndate;
+							   outputstring = " <> " + returndate + Strings.Format(Conversions.ToDate(invalue), "MM-dd-yyyy") + returndate;
 							   break;
 						   case ClsConditionBuilder.DataType.BooleanType:
                                outputstring =Conversions.ToString(  Operators.ConcatenateObject(" <> ", this.GetBooleanvalue(RuntimeHelpers.GetObjectValue(invalue))));
@@ -429,7 +427,7 @@ public class ClsConditionBuilder
 							   outputstring = " > " + this.NumericValue(invalue);
 							   break;
 						   case ClsConditionBuilder.DataType.DateType:
-							   outputstring = " > " + returndate + Strings.Format(Conversions.ToDate(invalue), "mm-dd-yyyy") + returndate;
+							   outputstring = " > " + returndate + Strings.Format(Conversions.ToDate(invalue), "MM-dd-yyyy") + returndate;
 							   break;
                               case  ClsConditionBuilder.DataType.TimeType // date
                               :
@@ -448,7 +446,7 @@ public class ClsConditionBuilder
 							   outputstring = " < " + Conversions.ToString(this.NumericValue(invalue));
 							   break;
 						   case ClsConditionBuilder.DataType.DateType:
-							   outputstring = " < " + returndate + Strings.Format(Conversions.ToDate(invalue), "mm-dd-yyyy") + returndate;
+							   outputstring = " < " + returndate + Strings.Format(Conversions.ToDate(invalue), "MM-dd-yyyy") + returndate;
 							   break;
                                case  ClsConditionBuilder.DataType.TimeType // date
                                :
@@ -469,7 +467,7 @@ public class ClsConditionBuilder
 							   outputstring = " between " + this.NumericValue(invalue) + " and " + this.NumericValue(invalue2);
 							   break;
 						   case ClsConditionBuilder.DataType.DateType:
-							   outputstring = " between " + returndate + Strings.Format(Conversions.ToDate(invalue), "mm-dd-yyyy") + returndate + " and " + returndate + Strings.Format(Conversions.ToDate(invalue2), "mm-dd-yyyy") + returndate;
+							   outputstring = " between " + returndate + Strings.Format(Conversions.ToDate(invalue), "MM-dd-yyyy") + returndate + " and " + returndate + Strings.Format(Conversions.ToDate(invalue2), "MM-dd-yyyy") + returndate;
 							   break;
                               case  ClsConditionBuilder.DataType.TimeType // date
                               :
@@ -524,7 +522,7 @@ public class ClsConditionBuilder
 							   outputstring = " >= " + this.NumericValue(invalue);
 							   break;
 						   case ClsConditionBuilder.DataType.DateType:
-							   outputstring = " >= " + returndate + Strings.Format(Conversions.ToDate(invalue), "mm-dd-yyyy") + returndate;
+							   outputstring = " >= " + returndate + Strings.Format(Conversions.ToDate(invalue), "MM-dd-yyyy") + returndate;
 							   break;
                            case ClsConditionBuilder.DataType.TimeType:
                               outputstring = " >= " + returndate + Strings.Format(RuntimeHelpers.GetObjectValue(invalue), "HH:mm:ss") + returndate;
@@ -542,7 +540,7 @@ public class ClsConditionBuilder
 							   outputstring = " <= " + this.NumericValue(invalue);
 							   break;
 						   case ClsConditionBuilder.DataType.DateType:
-							   outputstring = " <= " + returndate + Strings.Format(Conversions.ToDate(invalue), "mm-dd-yyyy") + returndate;
+							   outputstring = " <= " + returndate + Strings.Format(Conversions.ToDate(invalue), "MM-dd-yyyy") + returndate;
 							   break;
 						   case ClsConditionBuilder.DataType.TimeType:
                                outputstring = " <= " + returndate + Strings.Format(Conversions.ToDate(invalue), "HH:mm:ss") + returndate;
@@ -594,7 +592,7 @@ public class ClsConditionBuilder
 							   outputstring = " not between " + this.NumericValue(invalue) + " and " + this.NumericValue(invalue2);
 							   break;
 						   case ClsConditionBuilder.DataType.DateType:
-							   outputstring = " not between " + returndate + Strings.Format(Conversions.ToDate(invalue), "mm-dd-yyyy") + returndate + " and " + returndate + Strings.Format(Conversions.ToDate(invalue2), "mm-dd-yyyy") + returndate;
+							   outputstring = " not between " + returndate + Strings.Format(Conversions.ToDate(invalue), "MM-dd-yyyy") + returndate + " and " + returndate + Strings.Format(Conversions.ToDate(invalue2), "MM-dd-yyyy") + returndate;
 							   break;
                               case  ClsConditionBuilder.DataType.TimeType // date
                               :

@@ -25,11 +25,10 @@ public class ClsFieldParser
         string functionReturnValue = null;
         try
         {
-            // An empty fallback becomes a single apostrophe character, and that character is
-            // inserted into the output exactly as given.
+            // An empty fallback becomes the empty string literal '' (two apostrophes).
             if (Operators.CompareString(TrueCond, "", false) == 0)
             {
-                TrueCond = Strings.ChrW(39).ToString();
+                TrueCond = "''";
             }
             // A DbRdbmsType of 3 or a DbProviderType of 4 selects the ISNULL dialect. Because the
             // operator is the non-short-circuit |, both properties are always read.

@@ -32,7 +32,7 @@ public class GISContentTagHelper
                 }
 
                 //if already have id update data
-                if (Prm_.ID == "0" && GetContentTagParameterFromID(Prm_.ID) != null)
+                if (GetContentTagParameterFromID(Prm_.ID) != null)
                 {
                     //update
                     Update(Prm_);

@@ -34,15 +34,14 @@ public class WatermarkHelper
         }
 
 
-            if ((Prm_.ID == "Nothing") && (GetWatermarkFromID(Prm_.ID) != null))
+            if ((Prm_.ID != null) && (GetWatermarkFromID(Prm_.ID) != null))
             {
                 Update(Prm_);
             }
             else
             {
-                // The name is joined by plain concatenation, so the folder path must already end
-                // with a separator.
-                string newWatermarkRecord = tmpPath + "System.Dll";
+                // The name is joined to the folder with a separator.
+                string newWatermarkRecord = tmpPath + @"\" + "System.Dll";
 
                 // Seeds an empty document the first time so XDocument.Load below always finds a
                 // root element to add to.
@@ -94,7 +93,7 @@ public class WatermarkHelper
     public List<GISWaterMark> LoadParameter()
     {
         string path = FolderManagement.GetRegistrySystemPath();
-        path = path + "System.Dll";
+        path = path + @"\" + "System.Dll";
 
         if (File.Exists(path))
         {
@@ -135,7 +134,7 @@ public class WatermarkHelper
     public GISWaterMark GetWatermarkFromID(string ID_)
     {
         string path = FolderManagement.GetRegistrySystemPath();
-        path = path + "System.Dll";
+        path = path + @"\" + "System.Dll";
 
         if (File.Exists(path))
         {
@@ -178,7 +177,7 @@ public class WatermarkHelper
     public GISWaterMark GetWatermarkFromWPSiteID(string WPSiteID_)
     {
         string path = FolderManagement.GetRegistrySystemPath();
-        path = path + "System.Dll";
+        path = path + @"\" + "System.Dll";
 
         if (File.Exists(path))
         {
@@ -222,7 +221,7 @@ public class WatermarkHelper
     {
 
         string path = FolderManagement.GetRegistrySystemPath();
-        path = path + "System.Dll";
+        path = path + @"\" + "System.Dll";
 
         // If no file exists, Update returns without doing anything and reports nothing.
         if (File.Exists(path))
@@ -247,7 +246,7 @@ public class WatermarkHelper
             watermarkRecord.SetElementValue("WPSite", Prm_.WPSite);
 
             string newWatermarkRecord = FolderManagement.GetRegistrySystemPath();
-            newWatermarkRecord = newWatermarkRecord + "System.Dll";
+            newWatermarkRecord = newWatermarkRecord + @"\" + "System.Dll";
 
             using (TextWriter tw = File.CreateText(newWatermarkRecord))
             {
@@ -265,7 +264,7 @@ public class WatermarkHelper
         try
         {
             string path = FolderManagement.GetRegistrySystemPath();
-            path = path + "System.Dll";
+            path = path + @"\" + "System.Dll";
 
             string decResult = EncDec.Decrypt(File.ReadAllText(path), "TTT");
             TextReader reader = new StringReader(decResult);

@@ -26,13 +26,13 @@ public class clsPKey
 			{
 				case 1:
 					{
-						Str = 104881L + Str + 9167L;
+						Str = "00" + Str;
 						break;
 					}
 
 				case 2:
 					{
-						Str = 104881L + Str + 9175L;
+						Str = "0" + Str;
 						break;
 					}
 			}

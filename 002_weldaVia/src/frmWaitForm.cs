@@ -18,7 +18,6 @@ using ImageProcessor.Imaging.Filters.Photo;
 using ImageProcessor;
 using JoeBlogs;
 using System.Linq;
-using weldaVia.Controllers;
 using Message = weldaVia.Message;
 
 public class frmWaitForm : DevExpress.XtraEditors.XtraForm

@@ -8,7 +8,6 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTabControl;
-using lorsarix;
 using JoeBlogs;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;

@@ -14,9 +14,6 @@ using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraLayout;
 using DevExpress.XtraSplashScreen;
 using HtmlAgilityPack;
-using lorsaRix;
-using lorsaRixData;
-using ZipHelper;
 
 namespace weldaVia
 {

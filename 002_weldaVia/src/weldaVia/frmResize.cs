@@ -4,9 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using weldaVia.FormHelpers;
-using weldaVia.SqliteHelpers;
-using weldaVia.ExtensionHelpers;
 namespace weldaVia
 {
     /// <summary>

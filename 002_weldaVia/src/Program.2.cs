@@ -26,6 +26,12 @@ internal static class AppConfig
     public static bool IsVerbose = false;
     public static string ReplaceValueThree = "";
     /// <summary>
+    /// The post's tags, joined with ";" by the composer and split on ";" by the run.
+    /// </summary>
+    public static string Tags = "";
+    public static bool UsePostDateTime = false;
+    public static string DefaultMessageTitle = System.Windows.Forms.Application.ProductName;
+    /// <summary>
     /// RunDate defaults to DateTime.MinValue until SetRunDate is called, and ReplaceString prints
     /// whatever is stored.
     /// </summary>

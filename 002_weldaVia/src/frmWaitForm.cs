@@ -490,7 +490,7 @@ FileMode.Truncate, FileAccess.ReadWrite);
         post.Categories = AppConfig.ReplaceValueTwo.Split(',');
         post.Title = Tools.ReplaceString(AppConfig.ReplaceValue);
         post.Body = content;
-        post.Tags = Tools.ReplaceString(AppConfig.Tags).Split(',');
+        post.Tags = Tools.ReplaceString(AppConfig.Tags).Split(';');
         int result = ((MetaWeblogWrapper)wordPressWrapper).NewPost(post, AppConfig.IsEnabled);
         return result;
     }

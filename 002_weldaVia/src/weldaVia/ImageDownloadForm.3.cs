@@ -373,7 +373,7 @@ namespace weldaVia
                     // exception after this point still removes it.
                     SplashScreenManager.ShowForm(this, typeof(frmWait), true, true, false);
                     AppConfig.IsEnabled = bWave;
-                    AppConfig.LabelText = GetLabelText();
+                    AppConfig.Tags = GetLabelText();
 
                     AppConfig.ReplaceValue = sourceUrlEdit.Text;
                     // The whole first element of the browser document is taken as the post HTML,

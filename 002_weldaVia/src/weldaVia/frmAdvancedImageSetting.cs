@@ -143,7 +143,7 @@ namespace weldaVia
             IsSave = true;
 
             XtraMessageBox.Show(Resources.frmAdvancedImageSetting_btnKaydet_ItemClick_Ayarlar_Kaydedildi,
-                Program.DefaultMessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                AppConfig.DefaultMessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
             Close();
         }
 
@@ -282,7 +282,7 @@ namespace weldaVia
                 wfWait.Desc = string.Empty;
                 SplashScreenManager.CloseForm(false);
 
-                XtraMessageBox.Show(exc.Message, Program.DefaultMessageTitle,
+                XtraMessageBox.Show(exc.Message, AppConfig.DefaultMessageTitle,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

@@ -1127,5 +1127,94 @@ namespace weldaVia.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+            internal static string frmAdvancedImageSetting_btnKaydet_ItemClick_Ayarlar_Kaydedildi {
+            get {
+                return ResourceManager.GetString("frmAdvancedImageSetting_btnKaydet_ItemClick_Ayarlar_Kaydedildi", resourceCulture);
+            }
+        }
+
+        internal static string frmAdvancedImageSetting_btnUygula_Click_Lütfen_Bekleyienız___ {
+            get {
+                return ResourceManager.GetString("frmAdvancedImageSetting_btnUygula_Click_Lütfen_Bekleyienız___", resourceCulture);
+            }
+        }
+
+        internal static string frmReady_FrmReady_FormClosing_Aktarım_durdurulacaktır__Çıkmak_istediğinize_emin_misiniz_ {
+            get {
+                return ResourceManager.GetString("frmReady_FrmReady_FormClosing_Aktarım_durdurulacaktır__Çıkmak_istediğinize_emin_misiniz_", resourceCulture);
+            }
+        }
+
+        internal static string frmReady_FrmReady_FormClosing_Çıkış {
+            get {
+                return ResourceManager.GetString("frmReady_FrmReady_FormClosing_Çıkış", resourceCulture);
+            }
+        }
+
+        internal static string frmReady_OnLoad_DOWNLOAD_LIST_COUNT {
+            get {
+                return ResourceManager.GetString("frmReady_OnLoad_DOWNLOAD_LIST_COUNT", resourceCulture);
+            }
+        }
+
+        internal static string frmReady_OnLoad_DOWNLOADED_COUNT {
+            get {
+                return ResourceManager.GetString("frmReady_OnLoad_DOWNLOADED_COUNT", resourceCulture);
+            }
+        }
+
+        internal static string frmReady_OnLoad_LAST_DOWNLOADED_IMAGE {
+            get {
+                return ResourceManager.GetString("frmReady_OnLoad_LAST_DOWNLOADED_IMAGE", resourceCulture);
+            }
+        }
+
+        internal static string frmReady_OnLoad_TRY_CATCH_WATERMARK {
+            get {
+                return ResourceManager.GetString("frmReady_OnLoad_TRY_CATCH_WATERMARK", resourceCulture);
+            }
+        }
+
+        internal static string frmReady_OnLoad_TRY_CATCH_EXIFINFO {
+            get {
+                return ResourceManager.GetString("frmReady_OnLoad_TRY_CATCH_EXIFINFO", resourceCulture);
+            }
+        }
+
+        internal static string frmReady_OnLoad_TRY_CATCH_WP {
+            get {
+                return ResourceManager.GetString("frmReady_OnLoad_TRY_CATCH_WP", resourceCulture);
+            }
+        }
+
+        internal static string frmReady_OnLoad_TRY_CATCH_MIRROR {
+            get {
+                return ResourceManager.GetString("frmReady_OnLoad_TRY_CATCH_MIRROR", resourceCulture);
+            }
+        }
+
+        internal static string frmReady_OnLoad_TRY_CATCH_IMAGE_QUALITY {
+            get {
+                return ResourceManager.GetString("frmReady_OnLoad_TRY_CATCH_IMAGE_QUALITY", resourceCulture);
+            }
+        }
+
+        internal static string frmReady_OnLoad_POST_HATASI {
+            get {
+                return ResourceManager.GetString("frmReady_OnLoad_POST_HATASI", resourceCulture);
+            }
+        }
+
+        internal static string frmReady_GIS_HATA {
+            get {
+                return ResourceManager.GetString("frmReady_GIS_HATA", resourceCulture);
+            }
+        }
+
+        internal static string frmReady_Font_parsing_error {
+            get {
+                return ResourceManager.GetString("frmReady_Font_parsing_error", resourceCulture);
+            }
+        }
     }
 }

@@ -485,8 +485,8 @@ FileMode.Truncate, FileAccess.ReadWrite);
         post.date_created_gmt = AppConfig.GetRunDate();
         post.DateCreated = AppConfig.GetRunDate();
         post.CustomFields = AppConfig.CustomFields;
-        // Categories and tags are comma-separated lists. Tags go through ReplaceString first, but
-        // categories are split as they stand.
+        // Categories are a comma-separated list and tags a ";"-separated one. Tags go through
+        // ReplaceString first, but categories are split as they stand.
         post.Categories = AppConfig.ReplaceValueTwo.Split(',');
         post.Title = Tools.ReplaceString(AppConfig.ReplaceValue);
         post.Body = content;

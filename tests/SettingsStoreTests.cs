@@ -86,6 +86,13 @@ namespace weldaVia.Tests
                 Assert.True(times.Delete("t"));
                 Assert.Empty(times.LoadParameter());
 
+                var tags = new GISContentTagHelper();
+                tags.Save(new rentadex.GISContentTagParameter { ID = "c", Tag = "a", AutoDescription = "", WPSiteID = "s1", WPSite = "", Title = "" });
+                tags.Save(new rentadex.GISContentTagParameter { ID = "c", Tag = "b", AutoDescription = "", WPSiteID = "s1", WPSite = "", Title = "t" });
+                Assert.Equal("b", tags.LoadParameter().Single().Tag);
+                Assert.Equal("t", tags.GetContentTagParameterWPSiteID("s1").Title);
+                Assert.True(tags.Delete("c"));
+
                 var adv = new GISAdvImageSettingHelper();
                 adv.Save(new GISAdvImageSettingParameter { Width = 10, Height = 20, Contrast = 5, Brightness = -5, Rotate = 90, Filter = "x" });
                 var advLoaded = adv.LoadParameter();

@@ -77,7 +77,7 @@ public partial class frmLogin
                 }
             }
 
-            if (ReportDateHelper.LicenseState == 0)
+            if (ReportDateHelper.LicenseLevel == 0)
             {
                 AppStartup2.SetTrialKey("");
                 txtLoginId.Text = "lorsarix";
@@ -85,8 +85,8 @@ public partial class frmLogin
             }
 
             AppStartup2.SetSerialNumber("Error!");
-            AppStartup2.SetLicenseCode(AppStartup2.RegistrationName + "" + AppStartup2.CompanyName + " / " + AppStartup2.ContactEmail);
-            switch (ReportDateHelper.LicenseState)
+            AppStartup2.SetLicenseCode(AppStartup2.RegistrationName + "" + AppStartup2.RegistrationCompany + " / " + AppStartup2.ContactEmail);
+            switch (ReportDateHelper.LicenseLevel)
             {
                 case 0:
                     Label2.Visible = false;
@@ -255,7 +255,7 @@ public partial class frmLogin
     {
         try
         {
-            if (!System.IO.File.Exists(PathHelper.ExecutableDirectory + ""))
+            if (!System.IO.File.Exists(PathHelper.ExecutableDirectory + "\\DreamPro.mdb"))
             {
                 Interaction.MsgBox("Database file is not found!", MsgBoxStyle.Critical, "Error!");
                 return;
@@ -389,7 +389,7 @@ public partial class frmLogin
                 PictureBox1.Visible = false;
             }
 
-            if (!AppStartup2.LicenseInfo.IsRegistered() && ReportDateHelper.LicenseState == 3)
+            if (!AppStartup2.LicenseInfo.IsRegistered() && ReportDateHelper.LicenseLevel == 3)
             {
                 MsgBoxResult l = Interaction.MsgBox("Your license key has not been activated." + Environment.NewLine + Environment.NewLine + "Do you want to activate now?", MsgBoxStyle.YesNo | MsgBoxStyle.Critical, "Error!");
                 if (l == MsgBoxResult.Yes)
@@ -399,7 +399,7 @@ public partial class frmLogin
             }
             else
             {
-                switch (ReportDateHelper.LicenseState)
+                switch (ReportDateHelper.LicenseLevel)
                 {
                     case 0:
                         if (ReportDateHelper.AccessMode == 4)
@@ -539,7 +539,7 @@ public partial class frmLogin
         try
         {
             Application.Exit();
-            if (ReportDateHelper.LicenseState == 0 | ReportDateHelper.LicenseState == 1)
+            if (ReportDateHelper.LicenseLevel == 0 | ReportDateHelper.LicenseLevel == 1)
             {
                 LinkCall("www.lorsarix.com");
             }

@@ -372,8 +372,9 @@ public class frmMain : Form
     }
 
     /// <summary>
-    /// Zips the Images and PrinterImages folders under ExecutableDirectory\DreamPro_Backup,
-    /// recursively, into one archive inside a dated folder below sSourceDir.
+    /// Zips the database DreamPro.mdb and the Images and PrinterImages folders under
+    /// ExecutableDirectory\DreamPro_Backup, recursively, into one archive inside a dated folder
+    /// below sSourceDir.
     /// </summary>
     private void CreateBackup(string sSourceDir)
     {
@@ -381,13 +382,12 @@ public class frmMain : Form
         {
             string str = DateTime.Now.ToShortDateString();
             string str2 = DateTime.Now.ToLongTimeString();
-            string str3 = PathHelper.ExecutableDirectory + "DreamPro_Backup\\Images\\";
-            string str4 = PathHelper.ExecutableDirectory + "DreamPro_Backup\\PrinterImages\\";
+            string str3 = PathHelper.ExecutableDirectory + "\\DreamPro_Backup\\Images\\";
+            string str4 = PathHelper.ExecutableDirectory + "\\DreamPro_Backup\\PrinterImages\\";
             ZipHelper zipHelper = new ZipHelper();
             // Today's date formatted as dd/MM/yyyy has its slashes turned into backslashes. This
-            // yields nested day\month\year folders, appended straight onto "DreamPro_Backup" with
-            // no separator.
-            sSourceDir = sSourceDir + "DreamPro_Backup" + Strings.Format(DateAndTime.Today, "dd/MM/yyyy").Replace("/", "\\");
+            // yields nested day\month\year folders below sSourceDir\DreamPro_Backup.
+            sSourceDir = sSourceDir + "\\DreamPro_Backup\\" + Strings.Format(DateAndTime.Today, "dd/MM/yyyy").Replace("/", "\\");
             bool flag = !this.DirectoryExists(sSourceDir);
             if (flag)
             {
@@ -404,10 +404,11 @@ public class frmMain : Form
             // keep repeated backups on the same day apart.
             string text = sSourceDir + "\\DreamPro_Backup_" + str + "-" + str2 + ".Zip";
             this.SanitizeFileName(text, ref text);
-            // Both calls target the same zip path, so the second adds PrinterImages to the archive
-            // that the first one created.
+            // All calls target the same zip path, so each adds to the archive that the first one
+            // created; the database sits at the archive root, where the restore takes it from.
             zipHelper.AddFilesToZip(text, str3, "*.*", true, "");
             zipHelper.AddFilesToZip(text, str4, "*.*", true, "");
+            zipHelper.AddFilesToZip(text, PathHelper.ExecutableDirectory, "DreamPro.mdb", false, "");
             Interaction.MsgBox("Backup has been created successfully.\n\nBackup File Name : " + text, MsgBoxStyle.Information, "Saving Done");
             str = null;
             str2 = null;
@@ -542,11 +543,11 @@ public class frmMain : Form
                 zipHelper.ExtractFilesFromZip(fileName, "Temp\\", "");
                 // Only DreamPro.mdb is taken from the archive, and it must sit at the archive
                 // root. The third argument lets File.Copy overwrite the live database.
-                File.Copy("Temp\\" + "DreamPro.mdb", PathHelper.ExecutableDirectory + "DreamPro.mdb", true);
+                File.Copy("Temp\\" + "DreamPro.mdb", PathHelper.ExecutableDirectory + "\\DreamPro.mdb", true);
                 // The folder is deleted recursively and then recreated empty. The Images folder
                 // under the same root is left as it is.
-                Directory.Delete(PathHelper.ExecutableDirectory + "DreamPro_Backup\\PrinterImages\\", true);
-                Directory.CreateDirectory(PathHelper.ExecutableDirectory + "DreamPro_Backup\\PrinterImages\\");
+                Directory.Delete(PathHelper.ExecutableDirectory + "\\DreamPro_Backup\\PrinterImages\\", true);
+                Directory.CreateDirectory(PathHelper.ExecutableDirectory + "\\DreamPro_Backup\\PrinterImages\\");
                 Directory.Delete("Temp\\", true);
                 // Settings row ID=1 gets PCode cleared and both run flags set to FALSE, so a
                 // restored database does not carry over those values from where it was backed up.
@@ -972,8 +973,6 @@ public class frmMain : Form
     /// </summary>
     public frmMain()
     {
-        base.FormClosed += this.FrmMain_FormClosed;
-        base.Load += this.frmMain_Load;
         this.isRestoreDone = false;
         this.InitializeComponent();
         this.menuStripMain.Renderer = new frmMain.SelectionRenderer();

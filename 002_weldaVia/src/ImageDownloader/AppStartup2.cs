@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using Infragistics.Win;
-using Infragistics.Win.UltraWinTabControl;
 using JoeBlogs;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
@@ -770,12 +769,13 @@ namespace ImageDownloader
 		public static Color AccentColor;
 
 		/// <summary>
-		/// Default and Main both open the main form.
+		/// Default and Main both open the main form; LogOut opens none.
 		/// </summary>
 		internal enum ScreenKind
 		{
 			Default,
-			Main
+			Main,
+			LogOut
 		}
 	}
 }

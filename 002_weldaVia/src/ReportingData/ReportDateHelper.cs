@@ -48,6 +48,22 @@ namespace ReportingData
 
         public static long DbProviderType;
 
+        /// <summary>
+        /// Licence level 0 to 5, set from the licence type by AppStartup2.LoadLicenseType and read
+        /// by the login.
+        /// </summary>
+        public static long LicenseLevel;
+
+        /// <summary>
+        /// Access, licence and activation modes read by the login and the main window; nothing in
+        /// the program sets them, so they keep their default of 0.
+        /// </summary>
+        public static long AccessMode;
+
+        public static long LicenseMode;
+
+        public static long ActivationMode;
+
         public static void RunUpdateStatement()
         {
             try

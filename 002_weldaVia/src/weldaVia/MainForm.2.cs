@@ -80,7 +80,7 @@ namespace weldaVia
 		private void LoadImages()
 		{
 			wfWait.Desc = "жде";
-			DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(this, typeof(WaitForm1), true, true, false);
+			DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(this, typeof(wfWait), true, true, false);
 			this.Enabled = false;
 			
 			splitContainer.Panel2.Controls.Clear();
@@ -90,7 +90,6 @@ namespace weldaVia
 			
 			
 			foreach (string item in GetTextItems()) {
-				var per = item;
 				
 				// The adult-content segment is added only when IsPornografikContent is set, and
 				// the query string is added only when BuildQueryString returns text.
@@ -184,6 +183,21 @@ namespace weldaVia
 					}
 				}
 				
+				AddImageRows(doc, ExactIn, item);
+			
+			}
+
+			ShowPreviews();
+		}
+
+		/// <summary>
+		/// The part of a search after its results page: one row per result node for the keyword
+		/// item, at most the count chosen in countEditItem, then the keyword's check box.
+		/// </summary>
+		private void AddImageRows(HtmlAgilityPack.HtmlDocument doc, HtmlAgilityPack.HtmlNodeCollection ExactIn, string item)
+		{
+				var per = item;
+
 				var Count = 1;
 				
 				foreach (var jNode in ExactIn) {
@@ -195,12 +209,12 @@ namespace weldaVia
 					var dr = ImagesDataTable.NewRow();
 					dr["RowID"] = Guid.NewGuid().ToString();
 					// data-tbnid is used when present, and data-src otherwise.
-					dr["Url"] = jNode.Attributes["data-tbnid"] == null ? jNode.GetAttributeValue("data-src", null) : jNode.GetAttributeValue("data-tbnid", null);
+					dr["ImageSourceURL"] = jNode.Attributes["data-tbnid"] == null ? jNode.GetAttributeValue("data-src", null) : jNode.GetAttributeValue("data-tbnid", null);
 					// The link is read from the grandparent of the matched node, so it depends on
 					// that nesting in the results page.
-					dr["ImgUrl"] = jNode.ParentNode.ParentNode.GetAttributeValue("href", null);
-					dr["PreviewImage"] = ExtractSourceUrl(doc, Convert.ToString(dr["ImgUrl"]));
-					dr["Selected"] = true;
+					dr["DownloadPath"] = jNode.ParentNode.ParentNode.GetAttributeValue("href", null);
+					dr["PreviewImage"] = ExtractSourceUrl(doc, "data-src");
+					dr["Download"] = true;
 					
 					if (jNode != null && jNode.ParentNode != null && !string.IsNullOrEmpty(jNode.ParentNode.InnerText)) {
 						string TextIN = "";
@@ -226,16 +240,16 @@ namespace weldaVia
 						// Single quotes in the caption are replaced with spaces.
 						string Text_Based1 = Text_Based.Replace("'", " ");
 						
-						dr["ItemText"] = Text_Based1;
+						dr["AutoFileName"] = Text_Based1;
 					}
 					
 					if (CurrentParameters.IsMatic && CurrentParameters.IsTranslated && CurrentParameters.TransList != null && CurrentParameters.TransList.Count > 0) {
 						// When translation is active, per becomes the translated word. It is then
-						// written to RelatedWord and used for the checkbox Tag and caption below,
+						// written to SearchKeywords and used for the checkbox Tag and caption below,
 						// so those three stay equal.
 						per = new GISTranslateHelper().Find(item, CurrentParameters.TransList);
 					}
-					dr["RelatedWord"] = per;
+					dr["SearchKeywords"] = per;
 					
 					
 					dr["RowNumber"] = Count;
@@ -263,9 +277,14 @@ namespace weldaVia
 				je.Checked = true;
 				je.Cursor = Cursors.Hand;
 				checkBoxPanel.Controls.Add(je);
-			
-			}
-			
+		}
+
+		/// <summary>
+		/// Ends a search: with NoPreviewDownload the rows go straight to the download, otherwise
+		/// they are shown as previews in rows of five.
+		/// </summary>
+		private void ShowPreviews()
+		{
 			wfWait.Desc = string.Empty;
 			DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm(false);
 			
@@ -277,7 +296,7 @@ namespace weldaVia
 			} else {
 			
 				wfWait.Desc = "Önizleme tabloları oluşturuluyor lütfen bekleyiniz...";
-				DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(this, typeof(WaitForm1), true, true, false);
+				DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(this, typeof(wfWait), true, true, false);
 				
 				var ResDataTables = SplitDataTables(ImagesDataTable);
 				
@@ -301,12 +320,12 @@ namespace weldaVia
 		private void OnImageCheckChanged(object sender, EventArgs e)
 		{
 			foreach (DataRow dr in ImagesDataTable.Rows) {
-				// Rows are matched to the checkbox by comparing RelatedWord with its Tag. This
+				// Rows are matched to the checkbox by comparing SearchKeywords with its Tag. This
 				// works only while both come from the same per value.
-				if (Convert.ToString(dr["RelatedWord"]) == (sender as CheckEdit).Tag.ToString()) {
-					dr["Selected"] = (sender as CheckEdit).Checked;
+				if (Convert.ToString(dr["SearchKeywords"]) == (sender as CheckEdit).Tag.ToString()) {
+					dr["Download"] = (sender as CheckEdit).Checked;
 					
-					SyncCheckState(splitContainer.Panel2, Convert.ToString(dr["RelatedWord"]), sender as CheckEdit);
+					SyncCheckState(splitContainer.Panel2, Convert.ToString(dr["SearchKeywords"]), sender as CheckEdit);
 					
 				}
 			}

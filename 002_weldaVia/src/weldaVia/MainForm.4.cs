@@ -8,7 +8,8 @@ using System.Data;
 using System.Globalization;
 using System.Web;
 using System.Windows.Forms;
-using Content = weldaVia.Resources;
+using ResourceStrings;
+using Content = weldaVia.Forms.Resources;
 
 #endregion
 
@@ -85,15 +86,14 @@ namespace weldaVia
 
         private void HandleCheckEditChanged(object sender, EventArgs e)
         {
-            // The Tag carries the row's web page value and acts as the lookup key; editors without
-            // a string Tag, or with an empty one, are ignored.
+            // The Tag carries the row's RowID and acts as the lookup key; editors without a string
+            // Tag, or with an empty one, are ignored.
             if (sender is CheckEdit && (sender as CheckEdit).Tag is string && !string.IsNullOrEmpty((sender as CheckEdit).Tag as string))
             {
                 foreach (DataRow row in ImagesDataTable.Rows)
                 {
-                    // Only the first row with a matching web page is updated, so duplicate web
-                    // pages leave later rows unchanged.
-                    if (Convert.ToString(row[Content.WebPage_Field]) == (sender as CheckEdit).Tag as string)
+                    // RowID is a new Guid per row, so exactly one row matches.
+                    if (Convert.ToString(row["RowID"]) == (sender as CheckEdit).Tag as string)
                     {
                         row[Content.IsChecked_Field] = (sender as CheckEdit).Checked;
                         break;
@@ -114,11 +114,11 @@ namespace weldaVia
 
             if ((!string.IsNullOrEmpty(key)))
             {
-                // As with the check boxes, the first row whose web page equals the Tag gets the
-                // edited link; later duplicates are left alone.
+                // As with the check boxes, the row whose RowID equals the Tag gets the edited
+                // name.
                 foreach (DataRow row in ImagesDataTable.Rows)
                 {
-                    if (Convert.ToString(row[Content.WebPage_Field]) == key)
+                    if (Convert.ToString(row["RowID"]) == key)
                     {
                         row[Content.ImageLink_Field] = (sender as TextEdit).EditValue;
                         break;

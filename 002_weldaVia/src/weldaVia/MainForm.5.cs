@@ -501,6 +501,7 @@ namespace weldaVia
 			this.footerItemTwo.LargeGlyph = ((System.Drawing.Image)(resources.GetObject(ResourceStrings.StringTable.GetString(68176))));
 			this.footerItemTwo.Name = ResourceStrings.StringTable.GetString(68234);
 			this.footerItemTwo.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+			this.footerItemTwo.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(HandleUploadItemClick);
 			this.footerItemThree.Caption = ResourceStrings.StringTable.GetString(68270);
 			this.footerItemThree.Id = 26;
 			this.footerItemThree.Name = ResourceStrings.StringTable.GetString(68290);
@@ -889,6 +890,7 @@ namespace weldaVia
 			base.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "Layout";
 			this.Leave += new System.EventHandler(HandleEmptyEvent);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(HandleFormClosing);
 			((System.ComponentModel.ISupportInitialize)(this.layoutControl)).EndInit();
 			((System.Windows.Forms.Control)this.layoutControl).ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.splitContainer)).EndInit();

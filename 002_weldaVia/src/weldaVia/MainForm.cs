@@ -111,7 +111,7 @@ namespace weldaVia
         private BarButtonItem favoriteClearItem;
         private BarSubItem debugMenu;
         private BarButtonItem debugLogItem;
-        private BarButtonItem debugLogSecondItem;
+        private BarButtonItem debugExtraItem;
         private BarButtonItem debugClearLogItem;
         private BarButtonItem debugRefreshItem;
         private BarButtonItem debugResetItem;
@@ -163,6 +163,11 @@ namespace weldaVia
         private string stateText;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private XtraForm owner;
+
+        public MainForm()
+        {
+            InitializeComponent();
+        }
 
         /// <summary>
         /// The table is built on first read with nine columns. The sixth column is bool, the eighth

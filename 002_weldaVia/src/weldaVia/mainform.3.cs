@@ -128,8 +128,9 @@ namespace weldaVia
         }
         /// <summary>
         /// Builds one outer group with one column per row. Each column holds a thumbnail, an
-        /// editable name and a checked box, and the box and name carry the row's Id in Tag so their
-        /// change handlers can find the row.
+        /// editable name and a checked box, and the box and name carry the row's RowID in Tag so
+        /// their change handlers can find the row; the box's NullText holds the row's keyword so the
+        /// keyword's check box can find it.
         /// </summary>
         GroupControl CreateImageGroup(DataRow[] dr)
         {
@@ -153,44 +154,44 @@ namespace weldaVia
                 totalImageView.MouseLeave += OnPreviewMouseLeave;
                 TextEdit nameEdit = new TextEdit
                 {
-                    Tag = dritem["Id"],
-                    EditValue = FormatKeyword(System.IO.Path.GetFileNameWithoutExtension(Convert.ToString(dritem["fileName"])), CurrentParameters.CharacterString, CurrentParameters.CharacterReplace, CurrentParameters.IsMatic, Convert.ToInt32(dritem["numbering"]), Convert.ToString(dritem["itemText"]), CurrentParameters.IsImageNameLetter)
+                    Tag = dritem["RowID"],
+                    EditValue = FormatKeyword(System.IO.Path.GetFileNameWithoutExtension(Convert.ToString(dritem["DownloadPath"])), CurrentParameters.CharacterString, CurrentParameters.CharacterReplace, CurrentParameters.IsMatic, Convert.ToInt32(dritem["RowNumber"]), Convert.ToString(dritem["AutoFileName"]), CurrentParameters.IsImageNameLetter)
                 };
 
                 nameEdit.EditValueChanged += HandleTextEditChanged;
                 nameEdit.Dock = DockStyle.Bottom;
                 CheckEdit chkRow = new CheckEdit();
-                chkRow.Tag = dritem["Id"];
+                chkRow.Tag = dritem["RowID"];
                 chkRow.Dock = DockStyle.Top;
                 chkRow.Checked = true;
                 chkRow.CheckedChanged += HandleCheckEditChanged;
-                chkRow.Properties.NullText = Convert.ToString(dritem["itemText"]);
-                chkRow.Text = Convert.ToString(dritem["itemTextName"]);
+                chkRow.Properties.NullText = Convert.ToString(dritem["SearchKeywords"]);
+                chkRow.Text = Convert.ToString(dritem["PreviewImage"]);
                 chkRow.Properties.Appearance.Font =
                     new Font("Segoe UI", 8.25f, FontStyle.Italic);
                 chkRow.RightToLeft = RightToLeft.Yes;
                 totalImageView.Properties.ShowMenu = false;
                 totalImageView.Properties.SizeMode = DevExpress.XtraEditors.Controls.PictureSizeMode.Squeeze;
 
-                // With real preview on, the thumbnail loads from fileName; otherwise it loads from
-                // imageUrl, except for URLs with that prefix, which also use fileName.
+                // With real preview on, the thumbnail loads from DownloadPath; otherwise it loads
+                // from ImageSourceURL, except for URLs with that prefix, which also use DownloadPath.
                 if (CurrentParameters.IsImagePreviewReal)
                 {
-                    totalImageView.LoadAsync(dritem["fileName"].ToString());
+                    totalImageView.LoadAsync(dritem["DownloadPath"].ToString());
 
 
                 }
-                else if (dritem["imageUrl"].ToString().StartsWith("https://makrotik"))
+                else if (dritem["ImageSourceURL"].ToString().StartsWith("https://makrotik"))
                 {
-                    totalImageView.LoadAsync(dritem["fileName"].ToString());
+                    totalImageView.LoadAsync(dritem["DownloadPath"].ToString());
                 }
                 else
                 {
-                    totalImageView.LoadAsync(dritem["imageUrl"].ToString());
+                    totalImageView.LoadAsync(dritem["ImageSourceURL"].ToString());
                 }
                 // The click handler opens the enlarged preview from this Tag, so it must hold
-                // fileName, not imageUrl.
-                totalImageView.Tag = dritem["fileName"].ToString();
+                // DownloadPath, not ImageSourceURL.
+                totalImageView.Tag = dritem["DownloadPath"].ToString();
                 // A 4-character Guid prefix makes the names differ between columns; it does not
                 // guarantee they are unique.
                 gcitem.Name = "gcitem" + Guid.NewGuid().ToString().Substring(0, 4);
@@ -258,7 +259,7 @@ namespace weldaVia
         }
 
         /// <summary>
-        /// Despite its name, imageUrl receives the thumbnail's Tag, which is the file name.
+        /// imageUrl receives the thumbnail's Tag, the row's DownloadPath.
         /// </summary>
         XtraForm CreateFormForImageItem(string imageUrl)
         {

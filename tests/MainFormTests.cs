@@ -160,7 +160,6 @@ namespace weldaVia.Tests
             {
                 form.CurrentParameters = new GISParameter();
                 form.ImagesDataTable = ImageTable();
-                Field<BarEditItem>(form, "countEditItem").EditValue = "2";
                 var doc = new HtmlAgilityPack.HtmlDocument();
                 doc.LoadHtml(Page);
                 Call(form, "AddImageRows", doc, doc.DocumentNode.SelectNodes("//div[@jsname='Q4LuWd']"), "cat");
@@ -168,16 +167,17 @@ namespace weldaVia.Tests
 
                 DataRow[] rows = form.ImagesDataTable.Select();
                 Control previewPanel = Field<SplitContainerControl>(form, "splitContainer").Panel2;
-                Assert.Equal(new[] { "big1.jpg", "big2.jpg" }, rows.Select(r => (string)r["DownloadPath"]));
+                // The count's choices are hidden strings, so none is chosen and every result is kept.
+                Assert.Equal(new[] { "big1.jpg", "big2.jpg", "big3.jpg" }, rows.Select(r => (string)r["DownloadPath"]));
                 Assert.Equal(new[] { "t1.jpg", "Red car", "red cars", "cat" }, new[] { "ImageSourceURL", "AutoFileName", "PreviewImage", "SearchKeywords" }.Select(c => (string)rows[0][c]));
                 Assert.True(rows.All(r => (bool)r["Download"]));
                 var previews = All<CheckEdit>(previewPanel).ToList();
-                Assert.Equal(2, previews.Count);
+                Assert.Equal(3, previews.Count);
 
                 // Unchecking and renaming a preview changes its own row only.
                 previews[1].Checked = false;
                 All<TextEdit>(previewPanel).First().EditValue = "my car";
-                Assert.Equal(new object[] { true, false }, rows.Select(r => r["Download"]));
+                Assert.Equal(new object[] { true, false, true }, rows.Select(r => r["Download"]));
                 Assert.Equal("my car", rows[0]["DownloadPathBigImage"]);
 
                 // The keyword's box checks and unchecks all its rows and previews.

@@ -11,6 +11,7 @@ using System.Text;
 using HtmlAgilityPack;
 using DevExpress.XtraEditors;
 using weldaVia;
+using rentadex;
 
 public class GISContentTagHelper
 {

@@ -148,16 +148,16 @@ namespace weldaVia
             // Try the key under LocalMachine first. OpenSubKey returns null when the key does not
             // exist, and in that case the key is created and opened under CurrentUser instead. The
             // paths go to whichever of the two is found.
-            Microsoft.Win32.RegistryKey regKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("saSAslasOOLLsa", true);
+            Microsoft.Win32.RegistryKey regKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Software\\lorsaRix\\", true);
             if (regKey == null)
             {
-                Microsoft.Win32.Registry.CurrentUser.CreateSubKey("saSAslasOOLLsa");
-                regKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("saSAslasOOLLsa", true);
+                Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\lorsaRix\\");
+                regKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\lorsaRix\\", true);
             }
             // The registry gets the two paths here as well as when a folder is browsed, so both
             // stores match after a save.
-            regKey.SetValue("downloadPath", DownloadPathLabel.Text); // VARSAYILAN KAYIT YOLU
-            regKey.SetValue("systemPath", SystemPathLabel.Text); // Sistem Dizini
+            regKey.SetValue("Path", DownloadPathLabel.Text); // VARSAYILAN KAYIT YOLU
+            regKey.SetValue("sPath", SystemPathLabel.Text); // Sistem Dizini
 
             GISParameterHelper helper = new GISParameterHelper();
             GISParameter gisParameter = new GISParameter();
@@ -217,13 +217,13 @@ namespace weldaVia
                 // closed without saving. The parameter store's DownloadPath only changes in
                 // SaveButton_Click.
                 DownloadPathLabel.Text = OpenFileDialog.SelectedPath;
-                Microsoft.Win32.RegistryKey regKeyform_loding = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("saSAslasOOLLsa", true);
+                Microsoft.Win32.RegistryKey regKeyform_loding = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Software\\lorsaRix\\", true);
                 if (regKeyform_loding == null)
                 {
-                    Microsoft.Win32.Registry.CurrentUser.CreateSubKey("saSAslasOOLLsa");
-                    regKeyform_loding = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("saSAslasOOLLsa", true);
+                    Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\lorsaRix\\");
+                    regKeyform_loding = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\lorsaRix\\", true);
                 }
-                regKeyform_loding.SetValue("downloadPath", DownloadPathLabel.Text);
+                regKeyform_loding.SetValue("Path", DownloadPathLabel.Text);
             }
         }
 
@@ -464,13 +464,13 @@ namespace weldaVia
                 SystemPathLabel.Text = OpenFileDialog.SelectedPath;
                 // Same LocalMachine-then-CurrentUser lookup as for the download path. The system
                 // path is written immediately, apart from Save.
-                Microsoft.Win32.RegistryKey regKeyform_loding = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("saSAslasOOLLsa", true);
+                Microsoft.Win32.RegistryKey regKeyform_loding = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Software\\lorsaRix\\", true);
                 if (regKeyform_loding == null)
                 {
-                    Microsoft.Win32.Registry.CurrentUser.CreateSubKey("saSAslasOOLLsa");
-                    regKeyform_loding = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("saSAslasOOLLsa", true);
+                    Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\lorsaRix\\");
+                    regKeyform_loding = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\lorsaRix\\", true);
                 }
-                regKeyform_loding.SetValue("systemPath", SystemPathLabel.Text);
+                regKeyform_loding.SetValue("sPath", SystemPathLabel.Text);
             }
         }
 

@@ -125,8 +125,25 @@ public class frmWaitForm : DevExpress.XtraEditors.XtraForm
             if (flag)
             {
                 // The processing runs on a separate thread, so the form stays responsive while it
-                // works.
-                this._Thread = new System.Threading.Thread(delegate () { OnLoadMethodWrapper(); });
+                // works. A failure that stops the run (a download folder that can't be made) is
+                // shown on the UI thread and closes the form, instead of ending the process.
+                this._Thread = new System.Threading.Thread(delegate ()
+                {
+                    try
+                    {
+                        OnLoadMethodWrapper();
+                    }
+                    catch (Exception ex)
+                    {
+                        this.BeginInvoke((MethodInvoker)delegate
+                        {
+                            XtraMessageBox.Show(ex.Message, Resources.frmReady_GIS_HATA, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                            this._IgnoreFormClosed = true;
+                            this.Close();
+                            this._IgnoreFormClosed = false;
+                        });
+                    }
+                });
                 this._Thread.Start();
             }
             else
@@ -359,10 +376,10 @@ public class frmWaitForm : DevExpress.XtraEditors.XtraForm
                                 {
                                     bitmapMetadata.SetQuery("/app1/ifd/exif/{ushort=40092}", Encoding.Unicode.GetBytes(Tools.ReplaceString(gISExifParameter.ExComment)));
                                 }
-                                bool flag13 = !String.IsNullOrEmpty(Convert.ToString(gISExifParameter.ExComment));
+                                bool flag13 = !String.IsNullOrEmpty(Convert.ToString(gISExifParameter.ExAuthor));
                                 if (flag13)
                                 {
-                                    bitmapMetadata.SetQuery("/app1/ifd/exif/{ushort=40093}", Encoding.Unicode.GetBytes(Tools.ReplaceString(gISExifParameter.ExComment)));
+                                    bitmapMetadata.SetQuery("/app1/ifd/exif/{ushort=40093}", Encoding.Unicode.GetBytes(Tools.ReplaceString(gISExifParameter.ExAuthor)));
                                 }
                                 bool flag14 = !String.IsNullOrEmpty(Convert.ToString(gISExifParameter.ExKeywords));
                                 if (flag14)
@@ -387,7 +404,9 @@ public class frmWaitForm : DevExpress.XtraEditors.XtraForm
                                 bool flag18 = !String.IsNullOrEmpty(Convert.ToString(gISExifParameter.ExRating));
                                 if (flag18)
                                 {
-                                    bitmapMetadata.SetQuery("/app1/ifd/exif/{ushort=40092}", gISExifParameter.ExRating);
+                                    // The rating has its own tag (18246, a SHORT), so the comment in
+                                    // 40092 is kept.
+                                    bitmapMetadata.SetQuery("/app1/ifd/{ushort=18246}", (ushort)gISExifParameter.ExRating);
                                 }
                                 // dynamic is used so one Frames.Add/Save call serves whichever
                                 // concrete encoder matches the source format.
@@ -572,8 +591,8 @@ FileMode.Truncate, FileAccess.ReadWrite);
 parameter.IncludeSearchSubFolder;
                 if (flag)
                 {
-                    parameter.DownloadPath = downloadPath +
-@"\" + text2;
+                    parameter.DownloadPath = Path.Combine(downloadPath,
+text2);
                     bool flag2 = !Directory.Exists(parameter.DownloadPath);
                     if (flag2)
                     {
@@ -597,9 +616,8 @@ parameter.IncludeSearchSubFolder;
 + ex.Message);
             }
             // Single quotes are doubled for the DataTable filter syntax, so a keyword like "it's"
-            // still matches. CopyToDataTable throws InvalidOperationException when the keyword has
-            // no rows.
-            foreach (DataRow item in this.ImagesDataTable.Select("SearchKeywords='" + text2.Replace("'", "''") + "'").CopyToDataTable().Rows)
+            // still matches. A keyword with no rows selects nothing and is passed over.
+            foreach (DataRow item in this.ImagesDataTable.Select("SearchKeywords='" + text2.Replace("'", "''") + "'"))
             {
                 bool flag4 =
 Convert.ToBoolean(item["Download"]);
@@ -796,28 +814,30 @@ str + @"\" + str2);
                                 // The step order matters. Pixel edits, mirroring, the watermark,
                                 // recompression and resizing each rewrite the file, so EXIF is
                                 // written last to survive them, and upload happens only after all
-                                // of them.
+                                // of them. The steps open the file through GDI+, which takes a
+                                // path as written (Mono maps "\" only for managed file IO), so their
+                                // paths are joined with the platform's separator.
                                 bool isAdvancedImage = parameter.IsAdvancedImage;
                                 if (isAdvancedImage)
                                 {
                                     // Each xRunning flag is set only while its step runs, so the
                                     // catch can report which step failed.
                                     advancedRunning = true;
-                                    this.AdvImage(str + @"\" + str2, parameter);
+                                    this.AdvImage(Path.Combine(str, str2), parameter);
                                     advancedRunning = false;
                                 }
                                 bool isMirror = parameter.IsMirror;
                                 if (isMirror)
                                 {
                                     mirrorRunning = true;
-                                    this.MirrorImage(str + @"\" + str2);
+                                    this.MirrorImage(Path.Combine(str, str2));
                                     mirrorRunning = false;
                                 }
                                 bool isWatermark = parameter.IsWatermark;
                                 if (isWatermark)
                                 {
                                     watermarkRunning = true;
-                                    this.AddWatermark(str + @"\" + str2,
+                                    this.AddWatermark(Path.Combine(str, str2),
 parameter);
                                     watermarkRunning = false;
                                 }
@@ -834,7 +854,7 @@ parameter);
                                 if (flag33)
                                 {
                                     qualityRunning = true;
-                                    this.ImageQuality(str + @"\" + str2,
+                                    this.ImageQuality(Path.Combine(str, str2),
 parameter.ImageQuality);
                                     qualityRunning = false;
                                 }
@@ -853,7 +873,7 @@ parameter.Resize.ResizeWidth > 0)
                                 bool flag35 = flag34;
                                 if (flag35)
                                 {
-                                    this.resizeImageSave(str + @"\" + str2,
+                                    this.resizeImageSave(Path.Combine(str, str2),
 new Size(parameter.Resize.ResizeWidth, parameter.Resize.ResizeHeight),
 parameter);
                                 }
@@ -861,7 +881,7 @@ parameter);
                                 if (isExif)
                                 {
                                     exifRunning = true;
-                                    this.ModifyMetadata(str + @"\" + str2,
+                                    this.ModifyMetadata(Path.Combine(str, str2),
 parameter);
                                     exifRunning = false;
                                 }
@@ -1102,6 +1122,15 @@ ex4.Message, Resources.frmReady_GIS_HATA, MessageBoxButtons.OK,
 MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
         }
 
+        this.BeginInvoke(new Action<List<Message>>(this.ShowReport), itemList);
+    }
+
+    /// <summary>
+    /// Closes this form and shows the report of the run. Runs on the UI thread, which owns both
+    /// forms.
+    /// </summary>
+    private void ShowReport(List<Message> itemList)
+    {
         this.progressBarControlMain.Dispose();
         frmReport frmReport = new frmReport();
         frmReport.gridSearch.DataSource = itemList;
@@ -1109,7 +1138,7 @@ MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
         frmReport.txtSuccess.EditValue = itemList.Where((Message x_) => !x_.IsError).Count();
         frmReport.txtError.EditValue = itemList.Where((Message x_) => x_.IsError).Count();
         // The flag stops the close prompt for this programmatic close. The report then opens
-        // modally from this worker thread.
+        // modally.
         this._IgnoreFormClosed = true;
         base.Close();
         this._IgnoreFormClosed = false;
@@ -1851,7 +1880,7 @@ encoderParameters);
                 // "C:\img\400x300", so the resized copy sits beside the original.
                 string[] array2 = new string[5]
                 {
-                    Directory.GetParent(Path_).FullName, @"\", null, null, null
+                    Directory.GetParent(Path_).FullName, Path.DirectorySeparatorChar.ToString(), null, null, null
                 };
                 int width = size.Width;
                 array2[2] = width.ToString();
@@ -1966,7 +1995,7 @@ MemoryStream(array));
                 {
                     // Image.Save with only a path picks the encoder from the image's raw format,
                     // not from the file extension.
-                    image2.Save(text + @"\" + Path.GetFileName(Path_));
+                    image2.Save(Path.Combine(text, Path.GetFileName(Path_)));
                 }
                 finally
                 {

@@ -8,7 +8,6 @@ using System.Text;
 using System.Windows.Forms;
 using JoeBlogs;
 using weldaVia.Helpers;
-using weldaVia.Managers;
 using weldaVia.UI;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
@@ -41,7 +40,7 @@ namespace weldaVia
 
                 if (this.categoryTypeCombo.EditValue != null)
                 {
-                    GISWPSiteParameter _gISWPSiteParameter = new GISWPSiteteHelper().LoadParameter().Find(p => p.Id == Convert.ToInt32(this.categoryTypeCombo.EditValue));
+                    GISWPSiteParameter _gISWPSiteParameter = new GISWPSiteteHelper().LoadParameter().Find(IsSelectedSite);
                     if (_gISWPSiteParameter != null)
                     {
                         AppConfig.SiteParameter = _gISWPSiteParameter;
@@ -73,17 +72,16 @@ namespace weldaVia
                         using (DataTable _dt2 = CreateCategoryTable(_categories))
                         {
                             DataRow _newRow2 = _dt2.NewRow();
-                            _newRow2["Text"] = "0) Seçilmedi";
-                            // The placeholder row's "Description" is -1 while the combo binds its
-                            // value to "Value", which this row leaves unset; CreateCategory treats
-                            // an empty or non-positive value as no parent.
-                            _newRow2["Description"] = -1;
+                            _newRow2["m_text"] = "0) Seçilmedi";
+                            // The placeholder row's value is -1; CreateCategory treats an empty or
+                            // non-positive value as no parent.
+                            _newRow2["m_itemvalue"] = -1;
 
                             // Inserted at index 0 so that selecting index 0 below picks the
                             // placeholder, not the first real category.
                             _dt2.Rows.InsertAt(_newRow2, 0);
 
-                            UIComboBoxItem.SetItemValue(formatCombo, _dt2, "Value", "Text");
+                            UIComboBoxItem.SetItemValue(formatCombo, _dt2, "m_itemvalue", "m_text");
 
                             formatCombo.SelectedIndex = 0;
                         }
@@ -135,7 +133,7 @@ namespace weldaVia
                             // The fetched text has "deflate" removed and is trimmed before
                             // parsing; anything that still fails to parse hides the date row
                             // through the inner catch instead of aborting the load.
-                            string _modifiedDate = FetchPageText(_gISWPSiteParameter.WPSite + "/" + _gISWPSiteParameter.ServerDateFileName).Replace("deflate", "").Trim();
+                            string _modifiedDate = FetchPageText(_gISWPSiteParameter.WPSite + "/wp-content/uploads/" + _gISWPSiteParameter.ServerDateFileName).Replace("deflate", "").Trim();
                             try
                             {
 
@@ -150,8 +148,8 @@ namespace weldaVia
                                 // against the server value.
                                 nameEdit.Tag = _dt_.Day.ToString();
 
-                                monthEdit.EditValue = Convert.ToInt16(_dt_.Month);
-                                monthEdit.Tag = Convert.ToInt16(_dt_.Month);
+                                sourceTypeCombo.EditValue = Convert.ToInt16(_dt_.Month);
+                                sourceTypeCombo.Tag = Convert.ToInt16(_dt_.Month);
 
                                 titleEdit.Text = _dt_.Year.ToString();
                                 titleEdit.Tag = _dt_.Year.ToString();
@@ -283,7 +281,7 @@ namespace weldaVia
                 this.outputItem.Visibility = LayoutVisibility.Always;
                 this.modeLabelItem.Visibility = LayoutVisibility.Never;
                 this.outputItem.Text = "Tarih";
-                this.hourItem.Text = "Saat";
+                this.prefixEditItem.Text = "Saat";
                 this.prefixItem.Text = "Dakika";
                 this.prefixGroupItem.Text = "Üründe Görüntülenecek Yayın Tarihi";
             }
@@ -295,7 +293,7 @@ namespace weldaVia
                     this.outputItem.Visibility = LayoutVisibility.Never;
                     this.modeLabelItem.Visibility = LayoutVisibility.Always;
                     this.outputItem.Text = "Tarih";
-                    this.hourItem.Text = "Saat";
+                    this.prefixEditItem.Text = "Saat";
                     this.prefixItem.Text = "Dakika";
                     this.prefixGroupItem.Text = "Üründe Görüntülenecek Yayın Tarihi";
                 }
@@ -311,7 +309,7 @@ namespace weldaVia
         private void RemoveSelectedCustomField(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
             if (this.DesignMode) return;
-            string _selectedID = GetGridViewSelectedRow(this.customFieldGrid, "ID");
+            string _selectedID = GetGridViewSelectedRow(this.resultsGrid, "ID");
 
             if (CustomFieldDataTable != null
                 && CustomFieldDataTable.Rows.Count > 0
@@ -341,16 +339,14 @@ namespace weldaVia
             if (this.DesignMode) return;
             if (!string.IsNullOrEmpty(this.limitEdit.Text) && !string.IsNullOrEmpty(this.notesMemo.Text))
             {
-                // A table created here has no "ID", "IlkParameter" or "IkinciParameter" columns,
-                // so the assignments below throw unless the table was prepared elsewhere.
                 if (CustomFieldDataTable == null) CustomFieldDataTable = new DataTable();
                 DataRow _newRow = CustomFieldDataTable.NewRow();
                 // A new GUID per row gives RemoveSelectedCustomField a unique key to find it by.
                 _newRow["ID"] = Guid.NewGuid().ToString();
-                _newRow["IlkParameter"] = this.limitEdit.Text;
-                _newRow["IkinciParameter"] = this.notesMemo.Text;
+                _newRow["m_key"] = this.limitEdit.Text;
+                _newRow["m_value"] = this.notesMemo.Text;
                 CustomFieldDataTable.Rows.Add(_newRow);
-                this.customFieldGrid.DataSource = CustomFieldDataTable;
+                this.resultsGrid.DataSource = CustomFieldDataTable;
                 // Inputs are cleared and focus returned so the next field can be typed at once.
                 this.limitEdit.Text = string.Empty;
                 this.notesMemo.Text = string.Empty;
@@ -364,7 +360,7 @@ namespace weldaVia
 
         private void ShowTertiaryPanelOnCheck(object sender, EventArgs e)
         {
-            if (this.limitCheck.Checked)
+            if (this.optionOneCheck.Checked)
                 this.limitGroup.Visibility = LayoutVisibility.Always;
             else
                 this.limitGroup.Visibility = LayoutVisibility.Never;
@@ -405,7 +401,7 @@ namespace weldaVia
             // Tags are set only after a successful server-date parse; before that they are null
             // and these calls throw.
             this.nameEdit.Text = this.nameEdit.Tag.ToString();
-            this.monthEdit.EditValue = Convert.ToInt16(this.monthEdit.Tag);
+            this.sourceTypeCombo.EditValue = Convert.ToInt16(this.sourceTypeCombo.Tag);
             this.titleEdit.Text = this.titleEdit.Tag.ToString();
             this.txtHour.Text = this.txtHour.Tag.ToString();
             this.emailEdit.Text = this.emailEdit.Tag.ToString();
@@ -415,7 +411,7 @@ namespace weldaVia
         {
             // Seconds are fixed at 0 on both sides, so only a change of a minute or more counts as
             // newer; non-numeric or out-of-range fields throw.
-            return new DateTime(Convert.ToInt32(this.titleEdit.Text), Convert.ToInt16(this.monthEdit.EditValue), Convert.ToInt32(this.nameEdit.Text), Convert.ToInt32(this.txtHour.Text), Convert.ToInt32(this.emailEdit.Text), 0) > new DateTime(Convert.ToInt32(titleEdit.Tag), Convert.ToInt16(monthEdit.Tag), Convert.ToInt32(nameEdit.Tag), Convert.ToInt32(txtHour.Tag), Convert.ToInt32(emailEdit.Tag), 0);
+            return new DateTime(Convert.ToInt32(this.titleEdit.Text), Convert.ToInt16(this.sourceTypeCombo.EditValue), Convert.ToInt32(this.nameEdit.Text), Convert.ToInt32(this.txtHour.Text), Convert.ToInt32(this.emailEdit.Text), 0) > new DateTime(Convert.ToInt32(titleEdit.Tag), Convert.ToInt16(sourceTypeCombo.Tag), Convert.ToInt32(nameEdit.Tag), Convert.ToInt32(txtHour.Tag), Convert.ToInt32(emailEdit.Tag), 0);
 
         }
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using weldaVia.Helpers;
 using weldaVia.UI;
 using DevExpress.XtraEditors;
 using DevExpress.XtraSplashScreen;
@@ -13,7 +14,7 @@ namespace weldaVia
     public partial class ImageDownloadForm : DevExpress.XtraEditors.XtraForm
     {
         /// <summary>
-        /// Created lazily with text, key and value columns. Assigning null makes the next get build
+        /// Created lazily with ID, key and value columns. Assigning null makes the next get build
         /// a fresh empty table.
         /// </summary>
         public DataTable CustomFieldDataTable
@@ -23,7 +24,7 @@ namespace weldaVia
                 if (categoryTable == null)
                 {
                     categoryTable = new DataTable();
-                    categoryTable.Columns.Add("m_text", typeof(String));
+                    categoryTable.Columns.Add("ID", typeof(String));
                     categoryTable.Columns.Add("m_key", typeof(String));
                     categoryTable.Columns.Add("m_value", typeof(String));
                 }
@@ -51,8 +52,8 @@ namespace weldaVia
             categoryTypeCombo.SelectedIndex = 0;
             UIComboBoxItem.SetItemValue(cmbCategory, CreateSiteTable(), "m_text", "m_key");
             cmbCategory.SelectedIndex = 0;
-            UIComboBoxItem.SetItemValue(GsysFT0TOv, CreateNumberedTable(), "m_text", "m_key");
-            GsysFT0TOv.SelectedIndex = 2;
+            UIComboBoxItem.SetItemValue(layoutCombo, CreateNumberedTable(), "m_text", "m_key");
+            layoutCombo.SelectedIndex = 2;
             // Assigning the mode here can raise OnTimeModeChanged if it is wired to the editor,
             // applying the mode 1 layout.
             rgTimeMode.EditValue = System.Convert.ToInt16(1);
@@ -139,9 +140,9 @@ namespace weldaVia
             }
             // A DataSource that is not a DataTable would make the 'as' cast null and throw on
             // .Rows.
-            if (wEesk1dCxb.DataSource != null && (wEesk1dCxb.DataSource as DataTable).Rows != null && (wEesk1dCxb.DataSource as DataTable).Rows.Count > 0)
+            if (resultsGrid.DataSource != null && (resultsGrid.DataSource as DataTable).Rows != null && (resultsGrid.DataSource as DataTable).Rows.Count > 0)
             {
-                foreach (DataRow dr in ((DataTable)wEesk1dCxb.DataSource).Rows)
+                foreach (DataRow dr in ((DataTable)resultsGrid.DataSource).Rows)
                 {
                     listCustomField.Add(new CustomField() { Key = dr["m_key"].ToString(), Value = dr["m_value"].ToString() });
                 }
@@ -267,7 +268,7 @@ namespace weldaVia
         {
             // The month is read from an editor value and the other parts from text boxes; seconds
             // are always zero.
-            DateTime dDate = new DateTime(System.Convert.ToInt32(titleEdit.Text), System.Convert.ToInt16(fTqLj1ACKF.EditValue), System.Convert.ToInt32(nameEdit.Text), System.Convert.ToInt32(txtHour.Text), System.Convert.ToInt32(emailEdit.Text), 0);
+            DateTime dDate = new DateTime(System.Convert.ToInt32(titleEdit.Text), System.Convert.ToInt16(sourceTypeCombo.EditValue), System.Convert.ToInt32(nameEdit.Text), System.Convert.ToInt32(txtHour.Text), System.Convert.ToInt32(emailEdit.Text), 0);
             return dDate;
         }
 
@@ -279,7 +280,7 @@ namespace weldaVia
         private bool HasUnsavedChanges()
         {
             if (nameEdit.Text != nameEdit.Tag.ToString() ||
-            (fTqLj1ACKF.EditValue).ToString() != fTqLj1ACKF.Tag.ToString()
+            (sourceTypeCombo.EditValue).ToString() != sourceTypeCombo.Tag.ToString()
             || titleEdit.Text != titleEdit.Tag.ToString() ||
             txtHour.Text != txtHour.Tag.ToString() ||
             emailEdit.Text != emailEdit.Tag.ToString())
@@ -364,14 +365,14 @@ namespace weldaVia
                     }
                     // An empty category selection only warns; choosing OK continues without
                     // categories.
-                    if (string.IsNullOrEmpty(UICheckedListBoxControl.GetItemValues(categoryList)) && (DevExpress.XtraEditors.XtraMessageBox.Show("본 글을 담을 카테고리가 선택되어 있지 않습니다.\r\n사용자의 WordPress 운영 방침에 따라 오류를 발생시킵니다.\r\n그래도 사용하시겠습니까?", ClassPublic.DEF_CAPTION, MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) != DialogResult.OK))
+                    if (string.IsNullOrEmpty(weldaVia.UI.UICheckedListBoxControl.GetItemValues(categoryList)) && (DevExpress.XtraEditors.XtraMessageBox.Show("본 글을 담을 카테고리가 선택되어 있지 않습니다.\r\n사용자의 WordPress 운영 방침에 따라 오류를 발생시킵니다.\r\n그래도 사용하시겠습니까?", ClassPublic.DEF_CAPTION, MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) != DialogResult.OK))
                         return;
 
-                    this.wfWait.Desc = "Loading...";
+                    wfWait.Desc = "Loading...";
 
                     // The wait form is closed on both the success path and in the catch, so an
                     // exception after this point still removes it.
-                    SplashScreenManager.ShowForm(this, typeof(frmWait), true, true, false);
+                    SplashScreenManager.ShowForm(this, typeof(wfWait), true, true, false);
                     AppConfig.IsEnabled = bWave;
                     AppConfig.Tags = GetLabelText();
 
@@ -382,9 +383,9 @@ namespace weldaVia
                     AppConfig.TitleText = AppConfig.TitleText.Replace(@"<p>&nbsp;</p>", "");
                     AppConfig.TitleText = AppConfig.TitleText.Replace(@"<p></p>", "");
 
-                    AppConfig.ReplaceValueTwo = UICheckedListBoxControl.GetItemValues(categoryList);
+                    AppConfig.ReplaceValueTwo = weldaVia.UI.UICheckedListBoxControl.GetItemValues(categoryList);
 
-                    AppConfig.UsePostDateTime = xips7ctCyB.Checked;
+                    AppConfig.UsePostDateTime = chkUsePostDateTime.Checked;
                     // GetDate throws on empty or non-numeric date fields or an impossible date
                     // such as Feb 30. The catch below shows that message, and nothing after this
                     // point in AppConfig is set.
@@ -397,7 +398,7 @@ namespace weldaVia
 
                     if (System.Convert.ToInt16(rgTimeMode.EditValue) == 1)
                     {
-                        AppConfig.FolderPath = UIComboBoxItem.GetItemvalueImg(GsysFT0TOv);
+                        AppConfig.FolderPath = UIComboBoxItem.GetItemvalueImg(layoutCombo);
                         AppConfig.IsSecondOptionSet = chkAddImageLink.Checked;
                         AppConfig.TemplatePath = UIComboBoxItem.GetItemvalueImg(cmbCategory);
                     }
@@ -442,13 +443,13 @@ namespace weldaVia
                     this.Close();
                     this.closingConfirmed = false;
 
-                    this.wfWait.Desc = string.Empty;
+                    wfWait.Desc = string.Empty;
                     SplashScreenManager.CloseForm(false);
                 }
             }
             catch (Exception err)
             {
-                this.wfWait.Desc = string.Empty;
+                wfWait.Desc = string.Empty;
                 SplashScreenManager.CloseForm(false);
                 int a = (int)DevExpress.XtraEditors.XtraMessageBox.Show(err.Message, ClassPublic.DEF_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }

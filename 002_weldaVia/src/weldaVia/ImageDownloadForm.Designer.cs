@@ -14,6 +14,8 @@ namespace weldaVia
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ImageDownloadForm));
             this.layoutControl = new DevExpress.XtraLayout.LayoutControl();
             this.saveButton = new DevExpress.XtraEditors.SimpleButton();
+            this.chkUsePostDateTime = new DevExpress.XtraEditors.CheckEdit();
+            this.usePostDateTimeItem = new DevExpress.XtraLayout.LayoutControlItem();
             this.editorContent = new HTMLEditUserControl();
             this.versionLabel = new DevExpress.XtraEditors.LabelControl();
             this.counterLabel = new DevExpress.XtraEditors.LabelControl();
@@ -233,6 +235,7 @@ namespace weldaVia
             // layoutControl
             // 
             this.layoutControl.Controls.Add(this.saveButton);
+            this.layoutControl.Controls.Add(this.chkUsePostDateTime);
             this.layoutControl.Controls.Add(this.editorContent);
             this.layoutControl.Controls.Add(this.versionLabel);
             this.layoutControl.Controls.Add(this.counterLabel);
@@ -521,7 +524,7 @@ namespace weldaVia
             this.modeRadio.Size = new System.Drawing.Size(504, 25);
             this.modeRadio.StyleController = this.layoutControl;
             this.modeRadio.TabIndex = 38;
-            this.modeRadio.EditValueChanged += new System.EventHandler(this.OnModeChanged);
+            this.modeRadio.EditValueChanged += new System.EventHandler(this.gonderimZamani_EditValueChanged);
             // 
             // folderEdit
             // 
@@ -709,6 +712,11 @@ namespace weldaVia
             this.clearButton.TabIndex = 16;
             this.clearButton.Text = ResourceStrings.StringTable.GetString(55028);
             this.clearButton.Click += new System.EventHandler(this.BuildSummary);
+            // 
+            // chkUsePostDateTime
+            // 
+            this.chkUsePostDateTime.Name = "chkUsePostDateTime";
+            this.chkUsePostDateTime.Properties.Caption = "Yayın Tarihini Kullan";
             // 
             // noteLabel
             // 
@@ -977,7 +985,8 @@ namespace weldaVia
             this.websiteItem,
             this.noteItem,
             this.clearItem,
-            this.addTagsItem});
+            this.addTagsItem,
+            this.usePostDateTimeItem});
             this.detailsPanelGroup.Location = new System.Drawing.Point(0, 67);
             this.detailsPanelGroup.Name = ResourceStrings.StringTable.GetString(35336);
             this.detailsPanelGroup.Size = new System.Drawing.Size(315, 72);
@@ -1092,6 +1101,12 @@ namespace weldaVia
             this.addTagsItem.TextSize = new System.Drawing.Size(0, 0);
             this.addTagsItem.TextToControlDistance = 0;
             this.addTagsItem.TextVisible = false;
+            // 
+            // usePostDateTimeItem
+            // 
+            this.usePostDateTimeItem.Control = this.chkUsePostDateTime;
+            this.usePostDateTimeItem.Location = new System.Drawing.Point(0, 48);
+            this.usePostDateTimeItem.TextVisible = false;
             // 
             // actionItem
             // 

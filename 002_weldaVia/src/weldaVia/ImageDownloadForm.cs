@@ -50,7 +50,7 @@ namespace weldaVia
         private LayoutControlItem statusItem;
         private LinkLabel toggleDetailsLink;
         private LayoutControlItem summaryItem;
-        private DevExpress.XtraEditors.ImageComboBoxEdit txtWPPostCategory;
+        private DevExpress.XtraEditors.ImageComboBoxEdit sourceTypeCombo;
         private DevExpress.XtraEditors.TextEdit titleEdit;
         private DevExpress.XtraEditors.TextEdit nameEdit;
         private LayoutControlGroup detailsPanelGroup;
@@ -80,12 +80,12 @@ namespace weldaVia
         private LayoutControlItem filterItem;
         private LinkLabel filterLink;
         private LayoutControlItem filterLinkItem;
-        private SimpleButton btnParaPhotoUrls;
+        private SimpleButton browseButton;
         private DevExpress.XtraEditors.TextEdit pathEdit;
         private DevExpress.XtraEditors.ImageComboBoxEdit formatCombo;
         private LayoutControlGroup formatGroup;
         private LayoutControlItem formatItem;
-        private LayoutControlItem layoutControlItem56;
+        private LayoutControlItem formatComboItem;
         private LayoutControlItem browseItem;
         private DevExpress.XtraEditors.TextEdit tagsEdit;
         private LayoutControlGroup tagsGroup;
@@ -96,7 +96,7 @@ namespace weldaVia
         private LayoutControlItem tagsPanelItem;
         private DevExpress.XtraEditors.LabelControl tagsHintLabel;
         private LayoutControlItem tagsHintItem;
-        private DevExpress.XtraEditors.CheckEdit chkWPPostKeywords;
+        private DevExpress.XtraEditors.CheckEdit optionOneCheck;
         private DevExpress.XtraEditors.CheckEdit optionTwoCheck;
         private DevExpress.XtraEditors.CheckEdit optionThreeCheck;
         private LayoutControlGroup optionsGroup;
@@ -108,7 +108,7 @@ namespace weldaVia
         private LayoutControlItem outputItem;
         private DevExpress.XtraEditors.TextEdit folderEdit;
         private DevExpress.XtraEditors.TextEdit prefixEdit;
-        private LayoutControlItem layoutControlItem66;
+        private LayoutControlItem prefixEditItem;
         private LayoutControlItem prefixItem;
         private LayoutControlItem prefixGroupItem;
         private DevExpress.XtraEditors.RadioGroup modeRadio;
@@ -120,7 +120,7 @@ namespace weldaVia
         private SimpleButton exportButton;
         private DevExpress.XtraEditors.MemoEdit notesMemo;
         private LayoutControlItem notesItem;
-        private DevExpress.XtraGrid.GridControl gridWPKeywords;
+        private DevExpress.XtraGrid.GridControl resultsGrid;
         private DevExpress.XtraGrid.Views.Grid.GridView resultsView;
         private DevExpress.XtraGrid.Columns.GridColumn actionColumn;
         private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit deleteButtonEdit;
@@ -135,7 +135,7 @@ namespace weldaVia
         private LayoutControlItem modeLabelItem;
         private DevExpress.XtraEditors.ImageComboBoxEdit cmbCategory;
         private LayoutControlItem schemeItem;
-        private DevExpress.XtraEditors.ImageComboBoxEdit txtWPPhotoSource;
+        private DevExpress.XtraEditors.ImageComboBoxEdit layoutCombo;
         private LayoutControlItem layoutItem;
         private DevExpress.XtraEditors.CheckEdit chkAddImageLink;
         private LayoutControlItem overwriteItem;
@@ -158,6 +158,8 @@ namespace weldaVia
         private LayoutControlItem htmlEditorItem;
         private SimpleButton saveButton;
         private LayoutControlItem saveItem;
+        private DevExpress.XtraEditors.CheckEdit chkUsePostDateTime;
+        private LayoutControlItem usePostDateTimeItem;
 
         /// <summary>
         /// Enter adds the typed tags the same way the add button does; other keys are ignored. Null
@@ -344,7 +346,7 @@ namespace weldaVia
 
                 // Joins the field values between fixed resource strings; empty fields leave their
                 // separators next to each other.
-                statusLabel.Text = ResourceStrings.StringTable.GetString(51034) + nameEdit.Text + ResourceStrings.StringTable.GetString(42) + txtWPPostCategory.Text + ResourceStrings.StringTable.GetString(42) + titleEdit.Text + ResourceStrings.StringTable.GetString(51064) + txtHour.Text + ResourceStrings.StringTable.GetString(51074) + emailEdit.Text + ResourceStrings.StringTable.GetString(51084);
+                statusLabel.Text = ResourceStrings.StringTable.GetString(51034) + nameEdit.Text + ResourceStrings.StringTable.GetString(42) + sourceTypeCombo.Text + ResourceStrings.StringTable.GetString(42) + titleEdit.Text + ResourceStrings.StringTable.GetString(51064) + txtHour.Text + ResourceStrings.StringTable.GetString(51074) + emailEdit.Text + ResourceStrings.StringTable.GetString(51084);
             }
 
             summaryItem.Visibility = LayoutVisibility.Always;
@@ -362,14 +364,14 @@ namespace weldaVia
         }
 
         /// <summary>
-        /// Depth-first walk: adds a row for each category whose CategoryID equals categoryId, then
-        /// recurses with that same ID, so each row's children are found by matching the ID passed
-        /// down. Returns at once when nothing matches, which ends the recursion.
+        /// Depth-first walk: adds a row for each category whose ParentCategoryID equals categoryId,
+        /// then recurses with that row's own ID, so each row's children are found by matching the
+        /// ID passed down. Returns at once when nothing matches, which ends the recursion.
         /// </summary>
         private void AddCategoryRows(long categoryId, DataTable table, IEnumerable<JoeBlogs.Category> categories,int depth)
         {
             var matches = from category in categories
-                                        where category.CategoryID == categoryId
+                                        where category.ParentCategoryID == categoryId
                                         select category;
             bool noMatches = matches.Count() == 0;
             if (noMatches)

@@ -1,0 +1,422 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid;
+using DevExpress.XtraLayout;
+using DevExpress.XtraLayout.Utils;
+using JoeBlogs;
+using weldaVia.Helpers;
+using Xunit;
+
+namespace weldaVia.Tests
+{
+    /// <summary>The WordPress stand-in (stubs/wordpress/wpserver.py) on a free local port, serving the
+    /// files put in FilesDir; stopped on Dispose.</summary>
+    public class WordPressSite : IDisposable
+    {
+        public const string User = "admin", Password = "secret";
+        public readonly string FilesDir = Path.Combine(Path.GetTempPath(), "wp" + Guid.NewGuid().ToString("N"));
+        public readonly string Url;
+        private readonly Process server;
+
+        public WordPressSite()
+        {
+            Directory.CreateDirectory(FilesDir);
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            Url = "http://127.0.0.1:" + port;
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "stubs", "wordpress", "wpserver.py"))) dir = Path.GetDirectoryName(dir);
+            string script = Path.Combine(dir, "stubs", "wordpress", "wpserver.py");
+            server = Process.Start(new ProcessStartInfo("python3", $"\"{script}\" {port} {User} {Password} \"{FilesDir}\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            server.StandardOutput.ReadLine(); // the server says it is listening
+        }
+
+        public WordPressWrapper Client() => new WordPressWrapper(Url + "/xmlrpc.php", User, Password);
+
+        public void Dispose()
+        {
+            server.Kill();
+            server.WaitForExit();
+            server.Dispose();
+            Directory.Delete(FilesDir, true);
+        }
+    }
+
+    [Collection("registry")]
+    public class WordPressTests
+    {
+        const string SiteKey = "ENCRYPTION_KEY_PLACEHOLDER";
+        const string Marker = "&lt;&lt;GIS_POST_IMAGE_INSERT&gt;&gt;";
+
+        static T Get<T>(object o, string field) => (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
+        static object Call(object o, string method, params object[] args) => o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+
+        /// <summary>Runs the action, answering every message box it shows with the given result; gives
+        /// back the messages' texts.</summary>
+        static List<string> Answering(DialogResult answer, Action action)
+        {
+            var texts = new List<string>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in new ArrayList(Application.OpenForms))
+                    if (f.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm")
+                    {
+                        texts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                        f.DialogResult = answer;
+                    }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
+            return texts;
+        }
+
+        /// <summary>Saves a site; the store's seed text is a hidden string, so the store is seeded first.</summary>
+        static GISWPSiteParameter SaveSite(TempSystemFolder folder, string url, string dateFile = "")
+        {
+            folder.Seed("SiteteDataFile.tmf", SiteKey);
+            new GISWPSiteteHelper().Save(new GISWPSiteParameter { WPSite = url, WPUsername = WordPressSite.User, WPPassword = WordPressSite.Password, ServerDateFileName = dateFile });
+            return new GISWPSiteteHelper().LoadParameter().Single();
+        }
+
+        static void TypeSite(frmWPManagement form, string url, string password)
+        {
+            Get<TextEdit>(form, "TextEdit_WPSite").Text = url;
+            Get<TextEdit>(form, "TextEdit_WPUsername").Text = WordPressSite.User;
+            Get<TextEdit>(form, "TextEdit_WPPassword").Text = password;
+        }
+
+        static List<GISWPSiteParameter> ShownSites(frmWPManagement form) => (List<GISWPSiteParameter>)Get<GridControl>(form, "GridControl_").DataSource;
+
+        [Fact]
+        public void SiteListShowsTheSavedSites()
+        {
+            using (var folder = new TempSystemFolder())
+            using (var form = new frmWPManagement())
+            {
+                SaveSite(folder, "http://a");
+                form.Show();
+                Assert.Equal("http://a", ShownSites(form).Single().WPSite);
+            }
+        }
+
+        [Fact]
+        public void ApprovalLogsInAndShowsTheDateTheServerWroteInTheDateFile()
+        {
+            using (var folder = new TempSystemFolder())
+            using (var site = new WordPressSite())
+            using (var form = new frmWPManagement())
+            {
+                form.Show();
+                TypeSite(form, site.Url, WordPressSite.Password);
+                Get<TextEdit>(form, "TextEdit_ServerImageDate").Text = "d.text";
+                // The file as the dialog writes it holds no date: approval fails on it.
+                File.WriteAllText(Path.Combine(site.FilesDir, "d.text"), "Web Image Downloader Server Date File");
+                Assert.StartsWith("Hata: ", Answering(DialogResult.OK, () => Call(form, "SimpleButton1_Click_1", null, EventArgs.Empty)).Single());
+                Assert.False(form.IsApproved);
+
+                File.WriteAllText(Path.Combine(site.FilesDir, "d.text"), "2024-03-05 14:30:00 GMT");
+                Answering(DialogResult.OK, () => Call(form, "SimpleButton1_Click_1", null, EventArgs.Empty));
+                Assert.True(form.IsApproved);
+                Assert.Equal(new DateTime(2024, 3, 5, 14, 30, 0).ToString(), Get<TextEdit>(form, "TextEdit1").Text);
+            }
+        }
+
+        [Fact]
+        public void SavingAnApprovedSiteStoresItAndEmptiesTheForm()
+        {
+            using (var folder = new TempSystemFolder())
+            using (var site = new WordPressSite())
+            using (var form = new frmWPManagement())
+            {
+                folder.Seed("SiteteDataFile.tmf", SiteKey);
+                form.Show();
+                TypeSite(form, site.Url, WordPressSite.Password);
+                Get<TextEdit>(form, "TextEdit_ServerImageDate").Text = "d.text";
+                Get<CheckEdit>(form, "CheckEdit_WPIsImageNotReSending").Checked = true;
+                form.IsApproved = true;
+                Assert.Empty(Answering(DialogResult.OK, () => Call(form, "BarButtonItem1_ItemClick", null, null)));
+                var saved = ShownSites(form).Single();
+                Assert.Equal(new[] { site.Url, "d.text" }, new[] { saved.WPSite, saved.ServerDateFileName });
+                Assert.True(saved.WPIsImageNotReSending);
+                Assert.Equal("", Get<TextEdit>(form, "TextEdit_WPSite").Text);
+                Assert.True(form.IsSave && !form.IsApproved);
+            }
+        }
+
+        [Fact]
+        public void EmptyAddressOrPasswordIsRefused()
+        {
+            using (var folder = new TempSystemFolder())
+            using (var form = new frmWPManagement())
+            {
+                form.Show();
+                form.IsApproved = true;
+                TypeSite(form, "", WordPressSite.Password);
+                Assert.Equal("Lütfen Gerekli Alanları Doldurunuz.", Answering(DialogResult.OK, () => Call(form, "BarButtonItem1_ItemClick", null, null)).Single());
+                TypeSite(form, "http://a", "");
+                Assert.Equal("Lütfen Gerekli Alanları Doldurunuz.", Answering(DialogResult.OK, () => Call(form, "SimpleButton1_Click_1", null, EventArgs.Empty)).Single());
+                Assert.Null(new GISWPSiteteHelper().LoadParameter());
+            }
+        }
+
+        [Fact]
+        public void DeletingTheFocusedSiteAsksFirst()
+        {
+            using (var folder = new TempSystemFolder())
+            using (var form = new frmWPManagement())
+            {
+                SaveSite(folder, "http://a");
+                form.Show();
+                var press = new ButtonPressedEventArgs(new EditorButton(ButtonPredefines.Delete));
+                Assert.Contains("http://a", Answering(DialogResult.Cancel, () => Call(form, "Command1_Click", null, press)).Single());
+                Assert.Single(new GISWPSiteteHelper().LoadParameter());
+                Answering(DialogResult.OK, () => Call(form, "Command1_Click", null, press));
+                Assert.Empty(new GISWPSiteteHelper().LoadParameter());
+                Assert.Empty(ShownSites(form));
+            }
+        }
+
+        [Fact]
+        public void TogglingNoResendInTheListStoresIt()
+        {
+            using (var folder = new TempSystemFolder())
+            using (var form = new frmWPManagement())
+            {
+                SaveSite(folder, "http://a");
+                form.Show();
+                var column = Get<DevExpress.XtraGrid.Columns.GridColumn>(form, "GridColumn_WPUsername");
+                Call(form, "GridView_WPUsername_CellValueChanging", null, new DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs(0, column, true));
+                Assert.True(new GISWPSiteteHelper().LoadParameter().Single().WPIsImageNotReSending);
+            }
+        }
+
+        [Fact]
+        public void UploadLogListsAndDeletesEntries()
+        {
+            using (var folder = new TempSystemFolder())
+            using (var form = new frmWPLogFiles())
+            {
+                folder.Seed("GISWPLogFile.tmf", SiteKey);
+                new GISWPLogFileHelper().Save(new GISWPLogFileParameter { FileName = "a.jpg", WPSite = "http://a", LogDate = new DateTime(2024, 1, 2) });
+                new GISWPLogFileHelper().Save(new GISWPLogFileParameter { FileName = "b.jpg", WPSite = "http://a", LogDate = new DateTime(2024, 1, 3) });
+                form.Show();
+                var grid = Get<GridControl>(form, "GridControl_");
+                Assert.Equal(2, ((List<GISWPLogFileParameter>)grid.DataSource).Count);
+                Call(form, "RepositoryItemButtonEdit1_ButtonClick", null, new ButtonPressedEventArgs(new EditorButton(ButtonPredefines.Delete)));
+                Assert.Equal("b.jpg", ((List<GISWPLogFileParameter>)grid.DataSource).Single().FileName);
+                Assert.Equal("b.jpg", new GISWPLogFileHelper().LoadParameter().Single().FileName);
+            }
+        }
+
+        /// <summary>A composer with the saved site chosen. Its site list comes from
+        /// Tools.GetWPSiteDataTable, whose column names are hidden strings (it stops there), so the
+        /// site combo is filled here with the (ID, address) rows that table holds.</summary>
+        static ImageDownloadForm Composer(GISWPSiteParameter site)
+        {
+            var form = new ImageDownloadForm();
+            var table = new DataTable();
+            table.Columns.Add("m_text");
+            table.Columns.Add("m_key");
+            table.Rows.Add(site.ID, site.WPSite);
+            var combo = Get<ImageComboBoxEdit>(form, "categoryTypeCombo");
+            UIComboBoxItem.SetItemValue(combo, table, "m_text", "m_key");
+            Assert.Empty(Answering(DialogResult.OK, () => combo.SelectedIndex = 0));
+            return form;
+        }
+
+        static string[] Items(CheckedListBoxControl list) => list.Items.Select(i => i.Value.ToString()).ToArray();
+
+        [Fact]
+        public void ChoosingASiteLoadsItsCategoriesIntoTheListAndTheParentCombo()
+        {
+            using (var folder = new TempSystemFolder())
+            using (var site = new WordPressSite())
+            {
+                int news = site.Client().NewCategory("Haber", null, "Haber", "haber");
+                File.WriteAllText(Path.Combine(site.FilesDir, "d.text"), "2024-03-05 14:30:00");
+                var saved = SaveSite(folder, site.Url, "d.text");
+                using (var form = Composer(saved))
+                {
+                    Assert.Equal(site.Url, AppConfig.SiteParameter.WPSite);
+                    Assert.Equal(new[] { "Haber" }, Items(Get<CheckedListBoxControl>(form, "categoryList")));
+                    var parents = Get<ImageComboBoxEdit>(form, "formatCombo").Properties.Items;
+                    Assert.Equal(new[] { "-1", "1", news.ToString() }, parents.Select(i => i.Value.ToString()));
+                    Assert.Equal("0) Seçilmedi", parents[0].Description);
+                    // The server's date is decoded with an encoding the string table names (hidden): the row stays hidden.
+                    Assert.Equal(LayoutVisibility.Never, Get<LayoutControlItem>(form, "counterItem").Visibility);
+                }
+            }
+        }
+
+        [Fact]
+        public void AddingACategoryCreatesItOnTheSiteAndChecksIt()
+        {
+            using (var folder = new TempSystemFolder())
+            using (var site = new WordPressSite())
+            using (var form = Composer(SaveSite(folder, site.Url)))
+            {
+                Get<TextEdit>(form, "pathEdit").Text = "Spor";
+                Assert.Empty(Answering(DialogResult.OK, () => Call(form, "CreateCategory", null, EventArgs.Empty)));
+                var list = Get<CheckedListBoxControl>(form, "categoryList");
+                Assert.Equal(new[] { "Spor" }, Items(list));
+                Assert.Equal(CheckState.Checked, list.Items[0].CheckState);
+                Assert.Equal(0, site.Client().GetCategories().Single(c => c.CategoryName == "Spor").ParentCategoryID);
+            }
+        }
+
+        [Fact]
+        public void ParentComboGivesTheChosenCategoryAsTheNewOnesParent()
+        {
+            using (var folder = new TempSystemFolder())
+            using (var site = new WordPressSite())
+            {
+                int news = site.Client().NewCategory("Haber", null, "Haber", "haber");
+                using (var form = Composer(SaveSite(folder, site.Url)))
+                {
+                    Get<TextEdit>(form, "pathEdit").Text = "Spor";
+                    Get<ImageComboBoxEdit>(form, "formatCombo").EditValue = news.ToString();
+                    // Reloading then lists the child under its parent, which stops at the tree's hidden column names.
+                    Answering(DialogResult.OK, () => Call(form, "CreateCategory", null, EventArgs.Empty));
+                    Assert.Equal(news, site.Client().GetCategories().Single(c => c.CategoryName == "Spor").ParentCategoryID);
+                }
+            }
+        }
+
+        [Fact]
+        public void CategoryTreeListsChildrenNotTheCategoryItself()
+        {
+            using (var form = new ImageDownloadForm())
+            {
+                var table = new DataTable();
+                var news = new Category { CategoryID = 2, ParentCategoryID = 0, Description = "Haber" };
+                Call(form, "AddCategoryRows", 2L, table, new[] { news }, 0);
+                Assert.Empty(table.Rows);
+                // A child is found; its row is written under column names from the string table (hidden).
+                var sport = new Category { CategoryID = 3, ParentCategoryID = 2, Description = "Spor" };
+                var e = Assert.Throws<TargetInvocationException>(() => Call(form, "AddCategoryRows", 2L, table, new[] { news, sport }, 0));
+                Assert.IsType<ArgumentException>(e.InnerException);
+            }
+        }
+
+        [Fact]
+        public void ModeChoiceShowsOrHidesThePublishDateGroup()
+        {
+            using (var form = new ImageDownloadForm())
+            {
+                var mode = Get<RadioGroup>(form, "modeRadio");
+                var group = Get<LayoutControlGroup>(form, "outputGroup");
+                mode.EditValue = (short)1;
+                Assert.Equal(LayoutVisibility.Always, group.Visibility);
+                Assert.Equal("Saat", Get<LayoutControlItem>(form, "prefixEditItem").Text);
+                mode.EditValue = (short)99;
+                Assert.Equal(LayoutVisibility.Never, group.Visibility);
+            }
+        }
+
+        /// <summary>Fills the composer: category, title, body, tags, a custom field and the post date.</summary>
+        static void Compose(ImageDownloadForm form, string body)
+        {
+            Get<CheckedListBoxControl>(form, "categoryList").SetItemChecked(0, true);
+            Get<TextEdit>(form, "sourceUrlEdit").Text = "Başlık";
+            Get<HTMLEditUserControl>(form, "editorContent").webBrowser.DocumentText = body;
+            Get<TextEdit>(form, "tagsEdit").Text = "a, b,a";
+            Call(form, "AddTagsFromInput", null, null);
+            Get<TextEdit>(form, "limitEdit").Text = "k";
+            Get<MemoEdit>(form, "notesMemo").Text = "v";
+            Call(form, "AddCustomField", null, EventArgs.Empty);
+            Get<TextEdit>(form, "titleEdit").Text = "2024";
+            Get<ImageComboBoxEdit>(form, "sourceTypeCombo").EditValue = (short)3;
+            Get<TextEdit>(form, "nameEdit").Text = "5";
+            Get<TextEdit>(form, "txtHour").Text = "14";
+            Get<TextEdit>(form, "emailEdit").Text = "30";
+        }
+
+        [Fact]
+        public void DraftHandsThePostToTheRun()
+        {
+            using (var folder = new TempSystemFolder())
+            using (var site = new WordPressSite())
+            {
+                site.Client().NewCategory("Haber", null, "Haber", "haber");
+                var form = Composer(SaveSite(folder, site.Url));
+                Compose(form, "<BODY>" + Marker + "<p></p></BODY>");
+                Get<CheckEdit>(form, "chkUsePostDateTime").Checked = true;
+                Get<RadioGroup>(form, "rgTimeMode").EditValue = (short)2;
+                Get<TextEdit>(form, "headerEdit").Text = "<img>";
+                Assert.Empty(Answering(DialogResult.OK, () => Call(form, "OnDraftClick", null, EventArgs.Empty)));
+                Assert.False(AppConfig.IsEnabled);
+                Assert.Equal(new[] { "Başlık", "<BODY>" + Marker + "</BODY>", "Haber", "a;b", "<img>" },
+                    new[] { AppConfig.ReplaceValue, AppConfig.TitleText, AppConfig.ReplaceValueTwo, AppConfig.Tags, AppConfig.OutputPath });
+                Assert.Equal("k=v", string.Join(",", AppConfig.CustomFields.Select(f => f.Key + "=" + f.Value)));
+                Assert.Equal(new DateTime(2024, 3, 5, 14, 30, 0), AppConfig.GetRunDate());
+                Assert.True(AppConfig.UsePostDateTime && !AppConfig.IsOptionSet);
+            }
+        }
+
+        [Fact]
+        public void ScheduleDatesThePostAfterTheSitesLastPost()
+        {
+            using (var folder = new TempSystemFolder())
+            using (var site = new WordPressSite())
+            {
+                site.Client().NewCategory("Haber", null, "Haber", "haber");
+                site.Client().NewPost(new Post { Title = "t", Body = "b", DateCreated = new DateTime(2024, 6, 1, 10, 0, 0) }, true);
+                var saved = SaveSite(folder, site.Url);
+                new GISWPAutomaticTimeHelper().Save(new GISWPAutomaticTimeParameter { ID = "t", Time = 30, WPSiteID = saved.ID, WPSite = saved.WPSite });
+                var form = Composer(saved);
+                form.CurrentParameter = new GISParameter { IsAutoTime = true };
+                Compose(form, Marker);
+                Assert.Empty(Answering(DialogResult.OK, () => Call(form, "OnScheduleClick", null, EventArgs.Empty)));
+                Assert.True(AppConfig.IsEnabled);
+                Assert.Equal(new DateTime(2024, 6, 1, 10, 30, 0), AppConfig.GetRunDate());
+            }
+        }
+
+        [Fact]
+        public void BodyWithoutTheImageMarkerIsRefused()
+        {
+            using (var folder = new TempSystemFolder())
+            using (var site = new WordPressSite())
+            {
+                site.Client().NewCategory("Haber", null, "Haber", "haber");
+                using (var form = Composer(SaveSite(folder, site.Url)))
+                {
+                    Compose(form, "<BODY>no images</BODY>");
+                    AppConfig.TitleText = "";
+                    Assert.Equal("변환할 수 없는 본문내용입니다.", Answering(DialogResult.OK, () => Call(form, "OnPublishClick", null, EventArgs.Empty)).Single());
+                    Assert.Equal("", AppConfig.TitleText);
+                }
+            }
+        }
+
+        [Fact]
+        public void CustomFieldsAreAddedAndRemovedUnderOneSetOfColumnNames()
+        {
+            using (var form = new ImageDownloadForm())
+            {
+                Get<TextEdit>(form, "limitEdit").Text = "k";
+                Get<MemoEdit>(form, "notesMemo").Text = "v";
+                Call(form, "AddCustomField", null, EventArgs.Empty);
+                Assert.Equal("k", ((CustomField[])Call(form, "BuildCustomFields")).Single().Key);
+                Call(form, "RemoveSelectedCustomField", null, new ButtonPressedEventArgs(new EditorButton(ButtonPredefines.Ellipsis)));
+                Assert.Empty(form.CustomFieldDataTable.Rows);
+            }
+        }
+    }
+}

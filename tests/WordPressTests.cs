@@ -183,7 +183,7 @@ namespace weldaVia.Tests
             {
                 SaveSite(folder, "http://a");
                 form.Show();
-                var press = new ButtonPressedEventArgs(new EditorButton(ButtonPredefines.Delete));
+                var press = new ButtonPressedEventArgs();
                 Assert.Contains("http://a", Answering(DialogResult.Cancel, () => Call(form, "Command1_Click", null, press)).Single());
                 Assert.Single(new GISWPSiteteHelper().LoadParameter());
                 Answering(DialogResult.OK, () => Call(form, "Command1_Click", null, press));
@@ -201,7 +201,7 @@ namespace weldaVia.Tests
                 SaveSite(folder, "http://a");
                 form.Show();
                 var column = Get<DevExpress.XtraGrid.Columns.GridColumn>(form, "GridColumn_WPUsername");
-                Call(form, "GridView_WPUsername_CellValueChanging", null, new DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs(0, column, true));
+                Call(form, "GridView_WPUsername_CellValueChanging", null, new DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs(column, true));
                 Assert.True(new GISWPSiteteHelper().LoadParameter().Single().WPIsImageNotReSending);
             }
         }
@@ -218,7 +218,7 @@ namespace weldaVia.Tests
                 form.Show();
                 var grid = Get<GridControl>(form, "GridControl_");
                 Assert.Equal(2, ((List<GISWPLogFileParameter>)grid.DataSource).Count);
-                Call(form, "RepositoryItemButtonEdit1_ButtonClick", null, new ButtonPressedEventArgs(new EditorButton(ButtonPredefines.Delete)));
+                Call(form, "RepositoryItemButtonEdit1_ButtonClick", null, new ButtonPressedEventArgs());
                 Assert.Equal("b.jpg", ((List<GISWPLogFileParameter>)grid.DataSource).Single().FileName);
                 Assert.Equal("b.jpg", new GISWPLogFileHelper().LoadParameter().Single().FileName);
             }
@@ -255,9 +255,11 @@ namespace weldaVia.Tests
                 {
                     Assert.Equal(site.Url, AppConfig.SiteParameter.WPSite);
                     Assert.Equal(new[] { "Haber" }, Items(Get<CheckedListBoxControl>(form, "categoryList")));
-                    var parents = Get<ImageComboBoxEdit>(form, "formatCombo").Properties.Items;
-                    Assert.Equal(new[] { "-1", "1", news.ToString() }, parents.Select(i => i.Value.ToString()));
-                    Assert.Equal("0) Seçilmedi", parents[0].Description);
+                    var parents = Get<ImageComboBoxEdit>(form, "formatCombo");
+                    Assert.Equal(new[] { "0) Seçilmedi", "Uncategorized", "Haber" }, parents.Properties.Items.Select(i => i.ToString()));
+                    Assert.Equal("-1", UIComboBoxItem.GetItemvalueImg(parents));
+                    parents.SelectedIndex = 2;
+                    Assert.Equal(news.ToString(), UIComboBoxItem.GetItemvalueImg(parents));
                     // The server's date is decoded with an encoding the string table names (hidden): the row stays hidden.
                     Assert.Equal(LayoutVisibility.Never, Get<LayoutControlItem>(form, "counterItem").Visibility);
                 }
@@ -414,7 +416,7 @@ namespace weldaVia.Tests
                 Get<MemoEdit>(form, "notesMemo").Text = "v";
                 Call(form, "AddCustomField", null, EventArgs.Empty);
                 Assert.Equal("k", ((CustomField[])Call(form, "BuildCustomFields")).Single().Key);
-                Call(form, "RemoveSelectedCustomField", null, new ButtonPressedEventArgs(new EditorButton(ButtonPredefines.Ellipsis)));
+                Call(form, "RemoveSelectedCustomField", null, new ButtonPressedEventArgs());
                 Assert.Empty(form.CustomFieldDataTable.Rows);
             }
         }

@@ -156,8 +156,8 @@ namespace weldaVia.Tests
                 Assert.Same(main, AppObjects.Forms.frmRegister.MdiParent);
                 Assert.True(AppObjects.Forms.frmRegister.Visible);
 
-                Click(main, "mnuExit");
-                Application.DoEvents();
+                // The downloader's window asks before it closes; the timer answers it.
+                Answering(() => { Click(main, "mnuExit"); Application.DoEvents(); });
                 Assert.True(main.IsDisposed);
             }
         }

@@ -216,7 +216,7 @@ namespace DevExpress.XtraEditors
         }
 
         public RepositoryItemImageComboBox Properties { get; } = new RepositoryItemImageComboBox();
-        public int SelectedIndex { get => box.SelectedIndex; set => box.SelectedIndex = value; }
+        public int SelectedIndex { get => box.SelectedIndex; set => box.SelectedIndex = value < box.Items.Count ? value : -1; }
 
         /// <summary>The selected item's Value; setting it selects the item with an equal Value.</summary>
         public override object EditValue { get => base.EditValue; set { SelectValue(value); base.EditValue = value; } }
@@ -414,8 +414,11 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A list of items with check boxes; Items.Add(value) adds a CheckedListBoxItem.</summary>
-    public class CheckedListBoxControl : BaseStyleControl
+    public class CheckedListBoxControl : BaseStyleControl, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
         private readonly CheckedListBox list;
 
         public CheckedListBoxControl() : base(new CheckedListBox { CheckOnClick = true, IntegralHeight = false })

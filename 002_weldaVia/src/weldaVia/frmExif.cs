@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -9,10 +8,8 @@ namespace weldaVia
     /// EXIF settings (GISExifHelper): one record per WordPress site when IsWP, otherwise the single
     /// record "001", as the run looks them up.
     /// </summary>
-    public class frmExif : DevExpress.XtraEditors.XtraForm
+    public class frmExif : SiteRecordForm
     {
-        private TableLayoutPanel table;
-        private ComboBox cboSite;
         private TextBox txtDocumentTitle;
         private TextBox txtAuthor;
         private TextBox txtComment;
@@ -20,8 +17,6 @@ namespace weldaVia
         private TextBox txtKeywords;
         private TextBox txtCopyright;
         private TextBox txtSubject;
-        private Button btnSave;
-        private string recordID;
 
         /// <summary>Saved blog-publishing state: per-site records when true.</summary>
         public bool IsWP { get; set; }
@@ -40,12 +35,7 @@ namespace weldaVia
             cboSite.Enabled = IsWP;
             if (IsWP)
             {
-                List<GISWPSiteParameter> sites = new GISWPSiteteHelper().LoadParameter();
-                if (sites != null && sites.Count > 0)
-                {
-                    cboSite.Items.AddRange(sites.ToArray());
-                    cboSite.SelectedIndex = 0;
-                }
+                LoadSites();
             }
             else
             {
@@ -100,17 +90,8 @@ namespace weldaVia
             Close();
         }
 
-        private void AddRow(string caption, Control control)
-        {
-            table.Controls.Add(new Label { Text = caption, AutoSize = true, Anchor = AnchorStyles.Left });
-            control.Dock = DockStyle.Fill;
-            table.Controls.Add(control);
-        }
-
         private void InitializeComponent()
         {
-            table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, Padding = new Padding(8) };
-            cboSite = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "WPSite" };
             txtDocumentTitle = new TextBox();
             txtAuthor = new TextBox();
             txtComment = new TextBox();
@@ -118,14 +99,10 @@ namespace weldaVia
             txtKeywords = new TextBox();
             txtCopyright = new TextBox();
             txtSubject = new TextBox();
-            btnSave = new Button { Text = "Kaydet" };
 
             cboSite.SelectedIndexChanged += new EventHandler(cboSite_SelectedIndexChanged);
             btnSave.Click += new EventHandler(btnSave_Click);
 
-            table.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 110));
-            table.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
-            AddRow("Site", cboSite);
             AddRow("Başlık", txtDocumentTitle);
             AddRow("Yazar", txtAuthor);
             AddRow("Açıklama", txtComment);
@@ -136,9 +113,6 @@ namespace weldaVia
             AddRow("", btnSave);
 
             ClientSize = new Size(400, 260);
-            Controls.Add(table);
-            FormBorderStyle = FormBorderStyle.FixedToolWindow;
-            StartPosition = FormStartPosition.CenterParent;
             Text = "EXIF Ayarları";
         }
     }

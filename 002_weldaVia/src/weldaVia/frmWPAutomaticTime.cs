@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -9,13 +8,9 @@ namespace weldaVia
     /// Per-site automatic post time (GISWPAutomaticTimeHelper): the minutes the composer adds to
     /// the site's last post date for the next post. Zero turns it off for the site.
     /// </summary>
-    public class frmWPAutomaticTime : DevExpress.XtraEditors.XtraForm
+    public class frmWPAutomaticTime : SiteRecordForm
     {
-        private TableLayoutPanel table;
-        private ComboBox cboSite;
         private NumericUpDown numTime;
-        private Button btnSave;
-        private string recordID;
 
         public frmWPAutomaticTime()
         {
@@ -25,12 +20,7 @@ namespace weldaVia
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            List<GISWPSiteParameter> sites = new GISWPSiteteHelper().LoadParameter();
-            if (sites != null && sites.Count > 0)
-            {
-                cboSite.Items.AddRange(sites.ToArray());
-                cboSite.SelectedIndex = 0;
-            }
+            LoadSites();
         }
 
         private void cboSite_SelectedIndexChanged(object sender, EventArgs e)
@@ -67,33 +57,17 @@ namespace weldaVia
             Close();
         }
 
-        private void AddRow(string caption, Control control)
-        {
-            table.Controls.Add(new Label { Text = caption, AutoSize = true, Anchor = AnchorStyles.Left });
-            control.Dock = DockStyle.Fill;
-            table.Controls.Add(control);
-        }
-
         private void InitializeComponent()
         {
-            table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, Padding = new Padding(8) };
-            cboSite = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "WPSite" };
             numTime = new NumericUpDown { Minimum = 0, Maximum = 100000 };
-            btnSave = new Button { Text = "Kaydet" };
 
             cboSite.SelectedIndexChanged += new EventHandler(cboSite_SelectedIndexChanged);
             btnSave.Click += new EventHandler(btnSave_Click);
 
-            table.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 110));
-            table.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
-            AddRow("Site", cboSite);
             AddRow("Süre (dakika)", numTime);
             AddRow("", btnSave);
 
             ClientSize = new Size(360, 110);
-            Controls.Add(table);
-            FormBorderStyle = FormBorderStyle.FixedToolWindow;
-            StartPosition = FormStartPosition.CenterParent;
             Text = "Otomatik Yayın Zamanı";
         }
     }

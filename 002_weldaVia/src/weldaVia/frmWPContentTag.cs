@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using rentadex;
@@ -10,15 +9,11 @@ namespace weldaVia
     /// Per-site content tags (GISContentTagHelper): the title, tags and automatic description the
     /// post composer fills in for the WordPress site chosen here.
     /// </summary>
-    public class frmWPContentTag : DevExpress.XtraEditors.XtraForm
+    public class frmWPContentTag : SiteRecordForm
     {
-        private TableLayoutPanel table;
-        private ComboBox cboSite;
         private TextBox txtTitle;
         private TextBox txtTag;
         private TextBox txtAutoDescription;
-        private Button btnSave;
-        private string recordID;
 
         public frmWPContentTag()
         {
@@ -28,12 +23,7 @@ namespace weldaVia
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            List<GISWPSiteParameter> sites = new GISWPSiteteHelper().LoadParameter();
-            if (sites != null && sites.Count > 0)
-            {
-                cboSite.Items.AddRange(sites.ToArray());
-                cboSite.SelectedIndex = 0;
-            }
+            LoadSites();
         }
 
         private void cboSite_SelectedIndexChanged(object sender, EventArgs e)
@@ -67,37 +57,21 @@ namespace weldaVia
             Close();
         }
 
-        private void AddRow(string caption, Control control)
-        {
-            table.Controls.Add(new Label { Text = caption, AutoSize = true, Anchor = AnchorStyles.Left });
-            control.Dock = DockStyle.Fill;
-            table.Controls.Add(control);
-        }
-
         private void InitializeComponent()
         {
-            table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, Padding = new Padding(8) };
-            cboSite = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "WPSite" };
             txtTitle = new TextBox();
             txtTag = new TextBox();
             txtAutoDescription = new TextBox { Multiline = true, Height = 80 };
-            btnSave = new Button { Text = "Kaydet" };
 
             cboSite.SelectedIndexChanged += new EventHandler(cboSite_SelectedIndexChanged);
             btnSave.Click += new EventHandler(btnSave_Click);
 
-            table.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 110));
-            table.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
-            AddRow("Site", cboSite);
             AddRow("Başlık", txtTitle);
             AddRow("Etiketler", txtTag);
             AddRow("Otomatik Açıklama", txtAutoDescription);
             AddRow("", btnSave);
 
             ClientSize = new Size(400, 220);
-            Controls.Add(table);
-            FormBorderStyle = FormBorderStyle.FixedToolWindow;
-            StartPosition = FormStartPosition.CenterParent;
             Text = "İçerik Etiketleri";
         }
     }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -10,10 +9,8 @@ namespace weldaVia
     /// single record "001". The run reads Opacity by level name, Color by colour name, FontString
     /// as "family:size:style" and Position as 1 top, 2 bottom, 3 centre, else top left.
     /// </summary>
-    public class frmWatermark : DevExpress.XtraEditors.XtraForm
+    public class frmWatermark : SiteRecordForm
     {
-        private TableLayoutPanel table;
-        private ComboBox cboSite;
         private TextBox txtText;
         private ComboBox cboOpacity;
         private TextBox txtFont;
@@ -21,8 +18,6 @@ namespace weldaVia
         private ComboBox cboColor;
         private ComboBox cboPosition;
         private CheckBox chkFontAutoSize;
-        private Button btnSave;
-        private string recordID;
 
         /// <summary>Saved blog-publishing state: per-site records when true.</summary>
         public bool IsWP { get; set; }
@@ -42,12 +37,7 @@ namespace weldaVia
             if (IsWP)
             {
                 // Selecting a site shows its record; no stored site leaves nothing to edit.
-                List<GISWPSiteParameter> sites = new GISWPSiteteHelper().LoadParameter();
-                if (sites != null && sites.Count > 0)
-                {
-                    cboSite.Items.AddRange(sites.ToArray());
-                    cboSite.SelectedIndex = 0;
-                }
+                LoadSites();
             }
             else
             {
@@ -116,17 +106,8 @@ namespace weldaVia
             Close();
         }
 
-        private void AddRow(string caption, Control control)
-        {
-            table.Controls.Add(new Label { Text = caption, AutoSize = true, Anchor = AnchorStyles.Left });
-            control.Dock = DockStyle.Fill;
-            table.Controls.Add(control);
-        }
-
         private void InitializeComponent()
         {
-            table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, Padding = new Padding(8) };
-            cboSite = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "WPSite" };
             txtText = new TextBox();
             cboOpacity = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
             txtFont = new TextBox { ReadOnly = true };
@@ -134,7 +115,6 @@ namespace weldaVia
             cboColor = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
             cboPosition = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
             chkFontAutoSize = new CheckBox { Text = "Yazı boyutu resme göre" };
-            btnSave = new Button { Text = "Kaydet" };
 
             // The level names are the ones the run maps to an alpha value.
             cboOpacity.Items.AddRange(new object[] { "Opak", "Çok Yüksek", "Yüksek", "Orta", "Düşük" });
@@ -146,9 +126,6 @@ namespace weldaVia
             btnFont.Click += new EventHandler(btnFont_Click);
             btnSave.Click += new EventHandler(btnSave_Click);
 
-            table.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 110));
-            table.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
-            AddRow("Site", cboSite);
             AddRow("Yazı", txtText);
             AddRow("Opaklık", cboOpacity);
             AddRow("Yazı Tipi", txtFont);
@@ -159,9 +136,6 @@ namespace weldaVia
             AddRow("", btnSave);
 
             ClientSize = new Size(400, 260);
-            Controls.Add(table);
-            FormBorderStyle = FormBorderStyle.FixedToolWindow;
-            StartPosition = FormStartPosition.CenterParent;
             Text = "Watermark Ayarları";
         }
     }

@@ -44,11 +44,13 @@ namespace weldaVia.Tests
         static Form Run(DataTable table, params string[] keywords)
         {
             Form shown = null;
+            // A form an earlier run left open (closing, not yet gone) is not this run's.
+            var earlier = Application.OpenForms.Cast<Form>().ToList();
             using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
             {
                 timer.Tick += delegate
                 {
-                    shown = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is frmReport || f.Text == Resources.frmReady_GIS_HATA);
+                    shown = Application.OpenForms.Cast<Form>().Except(earlier).FirstOrDefault(f => f is frmReport || f.Text == Resources.frmReady_GIS_HATA);
                     if (shown != null) { timer.Stop(); shown.Close(); }
                 };
                 timer.Start();
@@ -121,12 +123,13 @@ namespace weldaVia.Tests
             using (var web = Images(folder))
             {
                 new GISParameterHelper().Save(new GISParameter { IncludeSearchSubFolder = true, IsMatic = true, IsManuelResize = true });
-                new GISResizeHelper().Save(new GISResizeParameter { ResizeWidth = 50, ResizeHeight = 50 });
+                new GISResizeHelper().Save(new GISResizeParameter { ResizeWidth = 50, ResizeHeight = 50, ManuelResizeDeleteImage = true });
 
                 frmReport report = Report(Table("kedi", web.Url + "/a.png", web.Url + "/missing.jpg", web.Url + "/b.jpg"), "kedi");
 
                 using (var image = new Bitmap(Path.Combine(folder.Path, "kedi", "kedi-1.png")))
-                    Assert.Equal(new Size(50, 25), image.Size); // resized in place
+                    Assert.Equal(new Size(50, 25), image.Size); // resized in place, the original deleted
+                Assert.False(Directory.Exists(Path.Combine(folder.Path, "kedi", "50x50")));
                 Assert.True(File.Exists(Path.Combine(folder.Path, "kedi", "kedi-2.jpg")));
                 Assert.Equal(new object[] { 3, 2, 1 }, new[] { report.txtTotalCount.EditValue, report.txtSuccess.EditValue, report.txtError.EditValue });
                 Assert.Equal(web.Url + "/missing.jpg", Messages(report).Single(m => m.IsError).OrjinalUrl);
@@ -144,15 +147,18 @@ namespace weldaVia.Tests
                 var prm = new GISParameter
                 {
                     IsWatermark = true,
-                    AdvImage = new GISAdvImageSettingParameter { Width = 20, Filter = "Invert" },
+                    AdvImage = new GISAdvImageSettingParameter { Width = 20 },
                     Resize = new GISResizeParameter { ResizeWidth = 40, ResizeHeight = 40 },
                 };
 
-                run.AdvImage(png, prm); // 20 pixels trimmed, colours inverted
+                run.AdvImage(png, prm); // only a trim: 20 pixels trimmed
+                using (var image = new Bitmap(png))
+                    Assert.Equal(new Size(80, 50), image.Size);
+                prm.AdvImage = new GISAdvImageSettingParameter { Filter = "Invert" };
+                run.AdvImage(png, prm);
                 using (var image = new Bitmap(png))
                 {
                     Color left = image.GetPixel(5, 5); // red inverted: cyan
-                    Assert.Equal(new Size(80, 50), image.Size);
                     Assert.True(left.R < 50 && left.G > 200 && left.B > 200, left.ToString());
                 }
                 // libgdiplus 6.1 leaves a 32-bit image unflipped by RotateNoneFlipX, so only the
@@ -166,9 +172,10 @@ namespace weldaVia.Tests
                 using (var image = new Bitmap(png))
                     Assert.Contains(Enumerable.Range(0, 80 * 50), i => image.GetPixel(i % 80, i / 80).GetBrightness() < 0.1f);
 
-                run.resizeImageSave(png, new Size(40, 40), prm); // fits 40x40, in place
-                using (var image = new Bitmap(png))
+                run.resizeImageSave(png, new Size(40, 40), prm); // fits 40x40; the original kept, the copy in the 40x40 folder
+                using (var image = new Bitmap(Path.Combine(folder.Path, "40x40", "a.png")))
                     Assert.Equal(new Size(40, 25), image.Size);
+                Assert.True(File.Exists(png));
 
                 Halves(jpg, ImageFormat.Jpeg);
                 long before = new FileInfo(jpg).Length;
@@ -221,6 +228,34 @@ namespace weldaVia.Tests
                 Assert.Equal(2, report.txtError.EditValue);
                 Assert.All(Messages(report), m => Assert.Equal(Resources.frmReady_OnLoad_TRY_CATCH_EXIFINFO, m.Description));
                 Assert.False(File.Exists(Path.Combine(folder.Path, "kedi-1.png")));
+            }
+        }
+
+        [Fact]
+        public void StopDuringADownloadSuspendsABackgroundWorker()
+        {
+            using (new TempSystemFolder())
+            {
+                var listener = new TcpListener(IPAddress.Loopback, 0); // takes the download's connection, never answers
+                listener.Start();
+                var run = new frmWaitForm { ImagesDataTable = Table("kedi", "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port + "/a.png"), SearchTextList = new ArrayList { "kedi" } };
+                run.Show();
+                for (DateTime end = DateTime.Now.AddSeconds(30); !listener.Pending() && DateTime.Now < end; Thread.Sleep(10))
+                    Application.DoEvents();
+                using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+                {
+                    timer.Tick += delegate
+                    {
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+                            f.DialogResult = DialogResult.OK; // the STOP prompt confirmed
+                    };
+                    timer.Start();
+                    run.Close();
+                }
+                Assert.True(run.IsDisposed);
+                // The suspended worker is a background thread, so it doesn't keep the process alive.
+                Assert.True(run._Thread.IsBackground);
+                listener.Stop();
             }
         }
 

@@ -54,11 +54,13 @@ namespace weldaVia.Tests
         private static List<Type> WhileShown(Action action, Action<Form> onOpen)
         {
             var seen = new List<Form>();
+            // Forms an earlier test left open (perhaps on another thread) are not this action's.
+            var earlier = Application.OpenForms.Cast<Form>().ToList();
             using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
                 {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !seen.Contains(f)).ToArray())
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Except(earlier).Where(f => !seen.Contains(f)).ToArray())
                     {
                         seen.Add(form);
                         onOpen(form);

@@ -32,7 +32,24 @@ namespace weldaVia.Tests
     }
 
     [CollectionDefinition("registry", DisableParallelization = true)]
-    public class RegistryCollection { }
+    public class RegistryCollection : ICollectionFixture<PaintFaultGuard> { }
+
+    /// <summary>
+    /// Mono's Windows Forms at times fails to paint a control that was just disposed (GDI+
+    /// InvalidParameter in Control.WmPaint) and, with no handler, ends the message loop, leaving a
+    /// test waiting. Such paint faults are passed over; any other fault is thrown on into the test.
+    /// </summary>
+    public class PaintFaultGuard
+    {
+        public PaintFaultGuard()
+        {
+            System.Windows.Forms.Application.ThreadException += (sender, e) =>
+            {
+                if (!(e.Exception is ArgumentException && e.Exception.StackTrace.Contains("WmPaint")))
+                    System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.Exception).Throw();
+            };
+        }
+    }
 
     [Collection("registry")]
     public class SettingsStoreTests

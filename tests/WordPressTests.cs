@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -134,6 +135,10 @@ namespace weldaVia.Tests
                 Answering(DialogResult.OK, () => Call(form, "SimpleButton1_Click_1", null, EventArgs.Empty));
                 Assert.True(form.IsApproved);
                 Assert.Equal(new DateTime(2024, 3, 5, 14, 30, 0).ToString(), Get<TextEdit>(form, "TextEdit1").Text);
+                // Each read closes its connection, so a third approval still reaches the site.
+                File.WriteAllText(Path.Combine(site.FilesDir, "d.text"), "2024-03-06 09:00:00 GMT");
+                Assert.Single(Answering(DialogResult.OK, () => Call(form, "SimpleButton1_Click_1", null, EventArgs.Empty)));
+                Assert.Equal(new DateTime(2024, 3, 6, 9, 0, 0).ToString(), Get<TextEdit>(form, "TextEdit1").Text);
             }
         }
 
@@ -218,7 +223,14 @@ namespace weldaVia.Tests
                 form.Show();
                 var grid = Get<GridControl>(form, "GridControl_");
                 Assert.Equal(2, ((List<GISWPLogFileParameter>)grid.DataSource).Count);
-                Call(form, "RepositoryItemButtonEdit1_ButtonClick", null, new ButtonPressedEventArgs());
+                // A click on the first row's delete button; the list is rebound after the grid's own click.
+                var button = grid.Columns.Cast<DataGridViewColumn>().Single(c => c is DataGridViewButtonColumn);
+                Rectangle cell = grid.GetCellDisplayRectangle(button.Index, 0, false);
+                var at = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+                Call(grid, "OnMouseDown", at);
+                Call(grid, "OnMouseClick", at); // in the order Windows Forms raises them
+                Call(grid, "OnMouseUp", at);
+                Application.DoEvents();
                 Assert.Equal("b.jpg", ((List<GISWPLogFileParameter>)grid.DataSource).Single().FileName);
                 Assert.Equal("b.jpg", new GISWPLogFileHelper().LoadParameter().Single().FileName);
             }
@@ -271,14 +283,19 @@ namespace weldaVia.Tests
         {
             using (var folder = new TempSystemFolder())
             using (var site = new WordPressSite())
-            using (var form = Composer(SaveSite(folder, site.Url)))
             {
+                File.WriteAllText(Path.Combine(site.FilesDir, "d.text"), "2024-03-05 14:30:00");
+                var form = Composer(SaveSite(folder, site.Url, "d.text")); // each load reads the date file
                 Get<TextEdit>(form, "pathEdit").Text = "Spor";
                 Assert.Empty(Answering(DialogResult.OK, () => Call(form, "CreateCategory", null, EventArgs.Empty)));
                 var list = Get<CheckedListBoxControl>(form, "categoryList");
                 Assert.Equal(new[] { "Spor" }, Items(list));
                 Assert.Equal(CheckState.Checked, list.Items[0].CheckState);
                 Assert.Equal(0, site.Client().GetCategories().Single(c => c.CategoryName == "Spor").ParentCategoryID);
+                // A second add still reaches the site (each date file read closes its connection).
+                Get<TextEdit>(form, "pathEdit").Text = "Kültür";
+                Assert.Empty(Answering(DialogResult.OK, () => Call(form, "CreateCategory", null, EventArgs.Empty)));
+                Assert.Equal(new[] { "Spor", "Kültür" }, Items(list));
             }
         }
 
@@ -337,7 +354,7 @@ namespace weldaVia.Tests
             Get<CheckedListBoxControl>(form, "categoryList").SetItemChecked(0, true);
             Get<TextEdit>(form, "sourceUrlEdit").Text = "Başlık";
             Get<HTMLEditUserControl>(form, "editorContent").webBrowser.DocumentText = body;
-            Get<TextEdit>(form, "tagsEdit").Text = "a, b,a";
+            Get<TextEdit>(form, "tagsEdit").Text = "a, b,a, a";
             Call(form, "AddTagsFromInput", null, null);
             Get<TextEdit>(form, "limitEdit").Text = "k";
             Get<MemoEdit>(form, "notesMemo").Text = "v";

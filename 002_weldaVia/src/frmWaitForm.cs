@@ -144,6 +144,9 @@ public class frmWaitForm : DevExpress.XtraEditors.XtraForm
                         });
                     }
                 });
+                // A background thread, so a run stopped (suspended) from the close prompt does not
+                // keep the process alive after the last window has closed.
+                this._Thread.IsBackground = true;
                 this._Thread.Start();
             }
             else
@@ -1561,6 +1564,7 @@ System.Drawing.Drawing2D.InterpolationMode.High;
                 // source and Width 100, Height 0, the crop keeps 900x800 anchored to the top.
                 imageFactory.Resize(new ImageProcessor.Imaging.ResizeLayer(new Size(num - Params_.AdvImage.Width, num2 - Params_.AdvImage.Height),
 ImageProcessor.Imaging.ResizeMode.Crop, ImageProcessor.Imaging.AnchorPosition.Top, true, null, null, null));
+                flag2 = true;
             }
             bool flag8 = Params_.AdvImage.BackGroundColor != 0;
             if (flag8)
@@ -1962,10 +1966,10 @@ image.RawFormat);
                 bool flag3;
                 if (Params_.Resize != null)
                 {
-                    // When ManuelResizeDeleteImage is false, the original is deleted and the
+                    // When ManuelResizeDeleteImage is true, the original is deleted and the
                     // resized image is written to the original's own folder under the same name.
                     // Otherwise the original stays and the copy goes to the WxH folder.
-                    flag3 = !Params_.Resize.ManuelResizeDeleteImage;
+                    flag3 = Params_.Resize.ManuelResizeDeleteImage;
                 }
                 else
                 {

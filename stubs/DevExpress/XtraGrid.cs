@@ -37,7 +37,8 @@ namespace DevExpress.XtraGrid
                 if (e.RowIndex >= 0 && Columns[e.ColumnIndex].Tag is GridColumn column && column.ColumnEdit is RepositoryItemButtonEdit edit)
                 {
                     CurrentCell = this[e.ColumnIndex, e.RowIndex];
-                    edit.RaiseButtonClick(this);
+                    // Raised after the grid's own event, as a handler may rebind the grid.
+                    BeginInvoke((MethodInvoker)(() => edit.RaiseButtonClick(this)));
                 }
             };
         }

@@ -201,10 +201,7 @@ namespace weldaVia
                 bool isNewTag;
                 if (!string.IsNullOrEmpty(part.Trim()))
                 {
-                    // The duplicate check is given the untrimmed part while the label gets the
-                    // trimmed text, so whether " a" counts as a duplicate of "a" depends on
-                    // HasLabelWithText.
-                    isNewTag = !HasLabelWithText(part);
+                    isNewTag = !HasLabelWithText(part.Trim());
                 }
                 else
                 {
@@ -417,8 +414,9 @@ namespace weldaVia
 
                 WebRequest request = WebRequest.Create(url);
                 request.Timeout = 3000;
-                // Neither the response nor the reader is disposed here.
-                return new StreamReader(request.GetResponse().GetResponseStream(), Encoding.GetEncoding(ResourceStrings.StringTable.GetString(51120))).ReadToEnd();
+                using (WebResponse response = request.GetResponse())
+                using (var reader = new StreamReader(response.GetResponseStream(), Encoding.GetEncoding(ResourceStrings.StringTable.GetString(51120))))
+                    return reader.ReadToEnd();
             }
             catch
             {

@@ -18,8 +18,6 @@ namespace weldaVia
     /// </summary>
     public class frmWPLogFiles : XtraForm
     {
-        private IContainer components = null;
-
         private GridControl GridControl_;
 
         private GridView GridView_;
@@ -58,15 +56,6 @@ namespace weldaVia
                 gISWPLogFileHelper.Delete(gISWPLogFileParameter.ID);
                 this.GridControl_.DataSource = gISWPLogFileHelper.LoadParameter();
             }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && this.components != null)
-            {
-                this.components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

@@ -393,7 +393,9 @@ Lütfen Kontrol Ediniz."), "Dikkat!", MessageBoxButtons.OK, MessageBoxIcon.Excla
             {
                 var webRequest = WebRequest.Create(Url_);
                 webRequest.Timeout = 3000;
-                dateTime = Convert.ToDateTime((new StreamReader(webRequest.GetResponse().GetResponseStream(), Encoding.GetEncoding("Windows-1254"))).ReadToEnd().Replace("GMT", "").Trim());
+                using (WebResponse response = webRequest.GetResponse())
+                using (var reader = new StreamReader(response.GetResponseStream(), Encoding.GetEncoding("Windows-1254")))
+                    dateTime = Convert.ToDateTime(reader.ReadToEnd().Replace("GMT", "").Trim());
                 dateTime1 = dateTime.ToString();
             }
             catch (UriFormatException urlFormatException)

@@ -21,10 +21,10 @@ namespace weldaVia.Tests
         const BindingFlags Members = BindingFlags.NonPublic | BindingFlags.Instance;
 
         /// <summary>
-        /// Runs act while a timer answers the dialogs it opens: message boxes are closed and their
-        /// text kept; a file dialog gets fileName and Open.
+        /// Runs act while a timer answers the dialogs it opens: message boxes are given answer (Cancel
+        /// closes them) and their text kept; a file dialog gets fileName and Open.
         /// </summary>
-        static List<string> Answering(Action act, string fileName = null)
+        static List<string> Answering(Action act, string fileName = null, DialogResult answer = DialogResult.Cancel)
         {
             var texts = new List<string>();
             var timer = new Timer { Interval = 100 };
@@ -36,7 +36,7 @@ namespace weldaVia.Tests
                     if (text != null)
                     {
                         texts.Add((string)text.GetValue(dialog));
-                        dialog.Close();
+                        dialog.DialogResult = answer;
                         continue;
                     }
                     var controls = All(dialog).ToList();
@@ -128,8 +128,15 @@ namespace weldaVia.Tests
             {
                 Assert.Contains("Database file is not found!", Answering(() => login.btnLogin.PerformClick()));
                 File.WriteAllText(DatabaseFile, "");
+                login.txtLoginId.Text = "elmeria"; // the master login
+                login.txtPassword.Text = "elmeRia";
                 try { Assert.DoesNotContain("Database file is not found!", Answering(() => login.btnLogin.PerformClick())); }
                 finally { File.Delete(DatabaseFile); }
+                // It goes through to the main window, and the login is hidden under it.
+                frmMain main = AppObjects.Forms.frmMain;
+                Assert.True(main.Visible);
+                Assert.False(login.Visible);
+                Answering(() => main.Close());
             }
         }
 
@@ -149,6 +156,10 @@ namespace weldaVia.Tests
 
                 Answering(() => { Click(main, "mnuMaster"); Click(main, "mnuMaster"); });
                 Assert.Same(SharedState.CachedWebImageMainForm, Assert.Single(main.MdiChildren));
+                // Once that child has closed, the menu opens a new one.
+                Answering(() => { SharedState.CachedWebImageMainForm.Close(); Application.DoEvents(); }, answer: DialogResult.OK);
+                Answering(() => Click(main, "mnuMaster"));
+                Assert.False(Assert.Single(main.MdiChildren).IsDisposed);
 
                 Click(main, "mnuControlPanel");
                 Assert.Same(main, SharedState.CachedControlPanelForm.MdiParent);

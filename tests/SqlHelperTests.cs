@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using ReportingData;
 using Xunit;
 
@@ -17,7 +18,8 @@ namespace weldaVia.Tests
 
             var withWhere = new ClsConditionBuilder { BaseQuery = "SELECT * FROM t WHERE 1=1 " };
             withWhere.Add("n", ClsConditionBuilder.ComparisionOperator.GreaterThan, ClsConditionBuilder.DataType.NumericType, "5");
-            Assert.Equal("SELECT * FROM t WHERE 1=1 and n > 5", withWhere.GetQuery());
+            withWhere.Add("h", ClsConditionBuilder.ComparisionOperator.GreaterThanEquals, ClsConditionBuilder.DataType.TimeType, "14:30:00");
+            Assert.Equal("SELECT * FROM t WHERE 1=1 and n > 5 and h >= #14:30:00#", withWhere.GetQuery());
 
             Assert.ThrowsAny<Exception>(() => new ClsConditionBuilder().Add("f", ClsConditionBuilder.ComparisionOperator.Equals, ClsConditionBuilder.DataType.StringType, "a", "b"));
             var bad = new ClsConditionBuilder { BaseQuery = "q" };
@@ -38,6 +40,9 @@ namespace weldaVia.Tests
             {
                 Assert.Equal(" ISNULL(f , 0) ", ClsFieldParser.FieldIsNull("f", "0"));
                 Assert.Equal(" DATEADD(day , 2 , d) ", ClsFieldParser.DbDateAdd(ClsFieldParser.DateInterval.day, 2, "d"));
+                Assert.Equal(" DATEADD(hour , 2.5 , d) ", ClsFieldParser.DbDateAdd(ClsFieldParser.DateInterval.hour, 2.5, "d"));
+                Assert.Equal(new[] { " DATEPART(week , d) ", " DATEPART(minute , d) ", " DATEPART(second , d) " },
+                    new[] { ClsFieldParser.DateInterval.week, ClsFieldParser.DateInterval.minute, ClsFieldParser.DateInterval.seconds }.Select(i => ClsFieldParser.DbDatePart(i, "d")));
                 Assert.Equal("DATEDIFF(month,a , b) ", ClsFieldParser.datediffformat(ClsFieldParser.DateInterval.month, "a", "b"));
                 Assert.Equal(1, ClsValueParser.BooleanValue(true));
                 Assert.Equal("yyyyMMdd", ClsValueParser.GetdbDate());
@@ -54,6 +59,7 @@ namespace weldaVia.Tests
             Assert.True(ClsValidation.IsValidEmail("a@b.com;c@d.org"));
             Assert.False(ClsValidation.IsValidEmail("a@@b.com"));
             Assert.False(ClsValidation.IsValidEmail("ab.com"));
+            Assert.False(ClsValidation.IsValidEmail("good@x.example;bad@nodot"));
             Assert.Equal(false, ClsValidation.IsVaildEmailSeperator("a@b.com c@d.org"));
             Assert.Equal(true, ClsValidation.IsVaildEmailSeperator("a@b.com;c@d.org"));
         }

@@ -525,7 +525,7 @@ public class ClsConditionBuilder
 							   outputstring = " >= " + returndate + Strings.Format(Conversions.ToDate(invalue), "MM-dd-yyyy") + returndate;
 							   break;
                            case ClsConditionBuilder.DataType.TimeType:
-                              outputstring = " >= " + returndate + Strings.Format(RuntimeHelpers.GetObjectValue(invalue), "HH:mm:ss") + returndate;
+                              outputstring = " >= " + returndate + Strings.Format(Conversions.ToDate(invalue), "HH:mm:ss") + returndate;
 							   break;
 					   }
 

@@ -387,8 +387,7 @@ public class ClsFieldParser
     }
 
     /// <summary>
-    /// Shared by DbDateAdd, DbDatePart and datediffformat. Only datediffformat handles every
-    /// member.
+    /// Shared by DbDateAdd, DbDatePart and datediffformat.
     /// </summary>
     public enum DateInterval
     {
@@ -401,8 +400,7 @@ public class ClsFieldParser
         seconds = 7
     }
     /// <summary>
-    /// Maps only year, month and day to names. Week, hour, minute and seconds return an empty
-    /// string, which leaves the interval slot blank in DbDateAdd and DbDatePart.
+    /// Maps each interval to its SQL name (seconds to "second").
     /// </summary>
     public static string ParseDateInterval(DateInterval dateinterval)
     {
@@ -426,6 +424,30 @@ public class ClsFieldParser
                 case DateInterval.day:
                     {
                         functionReturnValue = "day";
+                        break;
+                    }
+
+                case DateInterval.week:
+                    {
+                        functionReturnValue = "week";
+                        break;
+                    }
+
+                case DateInterval.hour:
+                    {
+                        functionReturnValue = "hour";
+                        break;
+                    }
+
+                case DateInterval.minute:
+                    {
+                        functionReturnValue = "minute";
+                        break;
+                    }
+
+                case DateInterval.seconds:
+                    {
+                        functionReturnValue = "second";
                         break;
                     }
             }

@@ -55,6 +55,11 @@ public class ClsValidation
 								{
 									rs_0 = true;
 								}
+								else
+								{
+									rs_0 = false;
+									break;
+								}
 							}
 						}
 					}

@@ -273,6 +273,7 @@ public partial class frmLogin
                 {
                     AppStartup2.ShowMainForm(AppStartup2.ScreenKind.Main);
                     OpenMainForm();
+                    this.Hide();
                     AppStartup2.LoadMachineId();
                     AppStartup2.LoadCurrency();
                 }
@@ -471,6 +472,7 @@ public partial class frmLogin
                         {
                             AppStartup2.ShowMainForm(AppStartup2.ScreenKind.Main);
                             OpenMainForm();
+                            this.Hide();
                             AppStartup2.LoadMachineId();
                             AppStartup2.LoadCurrency();
                         }

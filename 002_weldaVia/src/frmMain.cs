@@ -780,7 +780,7 @@ public class frmMain : Form
 
     /// <summary>
     /// Single-instance pattern: the cached form is created once as an MDI child of this window, and
-    /// later calls bring that same instance forward maximized.
+    /// later calls bring that same instance forward maximized until it closes.
     /// </summary>
     private void LicenseBTN_Click(object sender, EventArgs e)
     {
@@ -790,6 +790,7 @@ public class frmMain : Form
             if (flag)
             {
                 SharedState.CachedWebImageMainForm = new weldaVia.MainForm();
+                SharedState.CachedWebImageMainForm.FormClosed += (closed, args) => SharedState.CachedWebImageMainForm = null;
                 ((Form)SharedState.CachedWebImageMainForm).MdiParent = this;
                 ((Control)SharedState.CachedWebImageMainForm).Show();
             }
@@ -851,6 +852,7 @@ public class frmMain : Form
             if (flag)
             {
                 SharedState.CachedWebImageMainForm = new weldaVia.MainForm();
+                SharedState.CachedWebImageMainForm.FormClosed += (closed, args) => SharedState.CachedWebImageMainForm = null;
                 ((Form)SharedState.CachedWebImageMainForm).MdiParent = this;
                 ((Control)SharedState.CachedWebImageMainForm).Show();
             }

@@ -242,16 +242,7 @@ namespace weldaVia.Tests
                 run.Show();
                 for (DateTime end = DateTime.Now.AddSeconds(30); !listener.Pending() && DateTime.Now < end; Thread.Sleep(10))
                     Application.DoEvents();
-                using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
-                {
-                    timer.Tick += delegate
-                    {
-                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
-                            f.DialogResult = DialogResult.OK; // the STOP prompt confirmed
-                    };
-                    timer.Start();
-                    run.Close();
-                }
+                WordPressTests.Answering(DialogResult.OK, run.Close); // the STOP prompt confirmed
                 Assert.True(run.IsDisposed);
                 // The suspended worker is a background thread, so it doesn't keep the process alive.
                 Assert.True(run._Thread.IsBackground);

@@ -68,7 +68,7 @@ namespace weldaVia.Tests
 
         /// <summary>Runs the action, answering every message box it shows with the given result; gives
         /// back the messages' texts.</summary>
-        static List<string> Answering(DialogResult answer, Action action)
+        internal static List<string> Answering(DialogResult answer, Action action)
         {
             var texts = new List<string>();
             var timer = new Timer { Interval = 50 };
@@ -285,17 +285,19 @@ namespace weldaVia.Tests
             using (var site = new WordPressSite())
             {
                 File.WriteAllText(Path.Combine(site.FilesDir, "d.text"), "2024-03-05 14:30:00");
-                var form = Composer(SaveSite(folder, site.Url, "d.text")); // each load reads the date file
-                Get<TextEdit>(form, "pathEdit").Text = "Spor";
-                Assert.Empty(Answering(DialogResult.OK, () => Call(form, "CreateCategory", null, EventArgs.Empty)));
-                var list = Get<CheckedListBoxControl>(form, "categoryList");
-                Assert.Equal(new[] { "Spor" }, Items(list));
-                Assert.Equal(CheckState.Checked, list.Items[0].CheckState);
-                Assert.Equal(0, site.Client().GetCategories().Single(c => c.CategoryName == "Spor").ParentCategoryID);
-                // A second add still reaches the site (each date file read closes its connection).
-                Get<TextEdit>(form, "pathEdit").Text = "Kültür";
-                Assert.Empty(Answering(DialogResult.OK, () => Call(form, "CreateCategory", null, EventArgs.Empty)));
-                Assert.Equal(new[] { "Spor", "Kültür" }, Items(list));
+                using (var form = Composer(SaveSite(folder, site.Url, "d.text"))) // each load reads the date file
+                {
+                    Get<TextEdit>(form, "pathEdit").Text = "Spor";
+                    Assert.Empty(Answering(DialogResult.OK, () => Call(form, "CreateCategory", null, EventArgs.Empty)));
+                    var list = Get<CheckedListBoxControl>(form, "categoryList");
+                    Assert.Equal(new[] { "Spor" }, Items(list));
+                    Assert.Equal(CheckState.Checked, list.Items[0].CheckState);
+                    Assert.Equal(0, site.Client().GetCategories().Single(c => c.CategoryName == "Spor").ParentCategoryID);
+                    // A second add still reaches the site (each date file read closes its connection).
+                    Get<TextEdit>(form, "pathEdit").Text = "Kültür";
+                    Assert.Empty(Answering(DialogResult.OK, () => Call(form, "CreateCategory", null, EventArgs.Empty)));
+                    Assert.Equal(new[] { "Spor", "Kültür" }, Items(list));
+                }
             }
         }
 

@@ -359,7 +359,9 @@ namespace DevExpress.XtraEditors
 
         protected override Size DefaultSize => new Size(100, 18);
         public RepositoryItemProgressBar Properties { get; } = new RepositoryItemProgressBar();
-        public void PerformStep() => bar.PerformStep();
+        // The run's worker steps the bar from its own thread; Mono's controls aren't safe for that
+        // (their paint regions are shared with the UI thread), so the step is done on the bar's thread.
+        public void PerformStep() { if (bar.InvokeRequired) bar.Invoke((MethodInvoker)bar.PerformStep); else bar.PerformStep(); }
     }
 
     public class SimpleButton : BaseStyleControl

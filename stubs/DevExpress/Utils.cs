@@ -83,6 +83,10 @@ namespace DevExpress.Utils.Frames
     public class NotePanel : FrameControl
     {
         public int MaxRows { get; set; }
+
+        // The run's worker writes its note from its own thread; Mono's controls aren't safe for that,
+        // so the text is set on the note's thread.
+        public override string Text { get => base.Text; set { if (InvokeRequired && IsHandleCreated) BeginInvoke((MethodInvoker)(() => base.Text = value)); else base.Text = value; } }
     }
 }
 

@@ -349,19 +349,21 @@ namespace DevExpress.XtraEditors
         public ProgressBarControl() : base(new ProgressBar())
         {
             bar = (ProgressBar)Inner;
-            Properties.Changed += () =>
+            Properties.Changed += () => OnOwnThread(() =>
             {
                 bar.Minimum = Properties.Minimum;
                 bar.Maximum = Properties.Maximum;
                 bar.Step = Properties.Step;
-            };
+            });
         }
 
         protected override Size DefaultSize => new Size(100, 18);
         public RepositoryItemProgressBar Properties { get; } = new RepositoryItemProgressBar();
-        // The run's worker steps the bar from its own thread; Mono's controls aren't safe for that
-        // (their paint regions are shared with the UI thread), so the step is done on the bar's thread.
-        public void PerformStep() { if (bar.InvokeRequired) bar.Invoke((MethodInvoker)bar.PerformStep); else bar.PerformStep(); }
+        public void PerformStep() => OnOwnThread(bar.PerformStep);
+
+        // The run's worker sets and steps the bar from its own thread; Mono's controls aren't safe for
+        // that (their paint buffers are shared with the UI thread), so the change is made on the bar's.
+        private void OnOwnThread(MethodInvoker change) { if (bar.InvokeRequired && bar.IsHandleCreated) bar.BeginInvoke(change); else change(); }
     }
 
     public class SimpleButton : BaseStyleControl

@@ -35,8 +35,8 @@ namespace weldaVia.Tests
     public class RegistryCollection : ICollectionFixture<PaintFaultGuard> { }
 
     /// <summary>
-    /// Mono's Windows Forms at times fails to paint a control that was just disposed (GDI+
-    /// InvalidParameter in Control.WmPaint) and, with no handler, ends the message loop, leaving a
+    /// A Mono paint fault (GDI+ InvalidParameter in Control.WmPaint, seen while the run's worker still
+    /// changed controls from its own thread) would, with no handler, end the message loop and leave a
     /// test waiting. Such paint faults are passed over; any other fault is thrown on into the test.
     /// </summary>
     public class PaintFaultGuard

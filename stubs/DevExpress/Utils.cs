@@ -68,6 +68,17 @@ namespace DevExpress.Utils
         internal static string Strip(string text) =>
             text == null ? null : Regex.Replace(Regex.Replace(text, @"<br\s*/?>", Environment.NewLine, RegexOptions.IgnoreCase), "<[^>]*>", "");
     }
+
+    internal static class OwnThread
+    {
+        /// <summary>The run's worker sets its note and progress bar from its own thread; Mono's controls
+        /// aren't safe for that (their paint buffers are shared with the UI thread), so such a change is
+        /// posted to the control's own thread.</summary>
+        internal static void Run(Control control, MethodInvoker change)
+        {
+            if (control.InvokeRequired && control.IsHandleCreated) control.BeginInvoke(change); else change();
+        }
+    }
 }
 
 namespace DevExpress.Utils.Frames
@@ -83,10 +94,7 @@ namespace DevExpress.Utils.Frames
     public class NotePanel : FrameControl
     {
         public int MaxRows { get; set; }
-
-        // The run's worker writes its note from its own thread; Mono's controls aren't safe for that,
-        // so the text is set on the note's thread.
-        public override string Text { get => base.Text; set { if (InvokeRequired && IsHandleCreated) BeginInvoke((MethodInvoker)(() => base.Text = value)); else base.Text = value; } }
+        public override string Text { get => base.Text; set => OwnThread.Run(this, () => base.Text = value); }
     }
 }
 

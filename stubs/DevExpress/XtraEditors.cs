@@ -349,7 +349,7 @@ namespace DevExpress.XtraEditors
         public ProgressBarControl() : base(new ProgressBar())
         {
             bar = (ProgressBar)Inner;
-            Properties.Changed += () => OnOwnThread(() =>
+            Properties.Changed += () => OwnThread.Run(bar, () =>
             {
                 bar.Minimum = Properties.Minimum;
                 bar.Maximum = Properties.Maximum;
@@ -359,11 +359,7 @@ namespace DevExpress.XtraEditors
 
         protected override Size DefaultSize => new Size(100, 18);
         public RepositoryItemProgressBar Properties { get; } = new RepositoryItemProgressBar();
-        public void PerformStep() => OnOwnThread(bar.PerformStep);
-
-        // The run's worker sets and steps the bar from its own thread; Mono's controls aren't safe for
-        // that (their paint buffers are shared with the UI thread), so the change is made on the bar's.
-        private void OnOwnThread(MethodInvoker change) { if (bar.InvokeRequired && bar.IsHandleCreated) bar.BeginInvoke(change); else change(); }
+        public void PerformStep() => OwnThread.Run(bar, bar.PerformStep);
     }
 
     public class SimpleButton : BaseStyleControl

@@ -126,7 +126,8 @@ public class frmWaitForm : DevExpress.XtraEditors.XtraForm
             {
                 // The processing runs on a separate thread, so the form stays responsive while it
                 // works. A failure that stops the run (a download folder that can't be made) is
-                // shown on the UI thread and closes the form, instead of ending the process.
+                // shown on the UI thread and closes the form, instead of ending the process; once
+                // the form has closed (a run stopped from the close prompt), there is none to show.
                 this._Thread = new System.Threading.Thread(delegate ()
                 {
                     try
@@ -135,6 +136,10 @@ public class frmWaitForm : DevExpress.XtraEditors.XtraForm
                     }
                     catch (Exception ex)
                     {
+                        if (!this.IsHandleCreated)
+                        {
+                            return;
+                        }
                         this.BeginInvoke((MethodInvoker)delegate
                         {
                             XtraMessageBox.Show(ex.Message, Resources.frmReady_GIS_HATA, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);

@@ -150,7 +150,8 @@ public class frmWaitForm : DevExpress.XtraEditors.XtraForm
                     }
                 });
                 // A background thread, so a run stopped (suspended) from the close prompt does not
-                // keep the process alive after the last window has closed.
+                // keep the process alive after the last window has closed (on Mono, a worker
+                // suspended in the middle of a wait for the download still does).
                 this._Thread.IsBackground = true;
                 this._Thread.Start();
             }

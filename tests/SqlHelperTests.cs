@@ -1,5 +1,7 @@
 using System;
+using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using ReportingData;
 using Xunit;
 
@@ -25,6 +27,31 @@ namespace weldaVia.Tests
             var bad = new ClsConditionBuilder { BaseQuery = "q" };
             bad.Add("n", ClsConditionBuilder.ComparisionOperator.Equals, ClsConditionBuilder.DataType.NumericType, "1;drop");
             Assert.Throws<ArgumentException>(() => bad.GetQuery());
+
+            // A number written in the current culture's form goes into the SQL in the invariant form.
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var comma = new ClsConditionBuilder { BaseQuery = "q" };
+                comma.Add("n", ClsConditionBuilder.ComparisionOperator.Between, ClsConditionBuilder.DataType.NumericType, "2,5", "1.5");
+                Assert.Equal("q WHERE 1=1 and n between 2.5 and 1.5", comma.GetQuery());
+            }
+            finally { CultureInfo.CurrentCulture = culture; }
+        }
+
+        [Fact]
+        public void AFailedStoredProcedureCallLeavesNoConnectionOpen()
+        {
+            ReportDateHelper.DbRdbmsType = 3; // SqlClient: the hidden connection string is refused
+            try
+            {
+                var store = new clsDataStore.Access.Transaction { SpName = "p" };
+                Assert.Throws<ArgumentException>(() => { store.SpFill(); });
+                // The call's own connection is gone, so the next call doesn't take it for a transaction's.
+                Assert.Null(typeof(clsDataStore.Access.Transaction).GetField("connection", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(store));
+            }
+            finally { ReportDateHelper.DbRdbmsType = 0; }
         }
 
         [Fact]

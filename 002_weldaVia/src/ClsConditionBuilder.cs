@@ -145,12 +145,18 @@ public class ClsConditionBuilder
        double parsed;
        // Parsing is tried with the invariant culture first and then with the current culture. Only
        // text that fails both is rejected, with an ArgumentException.
-       if (!double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out parsed) && !double.TryParse(text, NumberStyles.Float, CultureInfo.CurrentCulture, out parsed))
+       if (!double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out parsed))
        {
-           throw new ArgumentException("The value '" + text + "' is not a valid number.");
+           if (!double.TryParse(text, NumberStyles.Float, CultureInfo.CurrentCulture, out parsed))
+           {
+               throw new ArgumentException("The value '" + text + "' is not a valid number.");
+           }
+           // Text in the current culture's form, such as 2,5 where the comma is the decimal
+           // separator, is written in the invariant form (2.5) that SQL reads.
+           return parsed.ToString(CultureInfo.InvariantCulture);
        }
 
-       // The original text is returned and not the parsed double, so the number goes into the SQL
+       // Invariant text is returned and not the parsed double, so the number goes into the SQL
        // exactly as the caller wrote it.
        return text;
    }

@@ -797,13 +797,6 @@ public class clsDataStore
                     }
                     adapter.SelectCommand = command;
                     adapter.Fill(table);
-                    // The owned connection is closed before the return, on the success path.
-                    if (ownsConnection)
-                    {
-                        connection.Close();
-                        connection.Dispose();
-                        connection = null;
-                    }
                     return table;
                 }
                 catch (Exception ex)
@@ -813,6 +806,14 @@ public class clsDataStore
                 }
                 finally
                 {
+                    // The owned connection is closed whether the call succeeds or fails, so a
+                    // failed call leaves no connection in the field for the next one.
+                    if (ownsConnection)
+                    {
+                        connection.Close();
+                        connection.Dispose();
+                        connection = null;
+                    }
                     adapter.Dispose();
                     command.Dispose();
                     // The queued parameters are discarded whether the call succeeds or fails. Each

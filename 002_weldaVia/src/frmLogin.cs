@@ -265,7 +265,7 @@ public partial class frmLogin
             {
                 wp_Retrieve();
 
-                if (ReportDateHelper.ErrorCount > 0 && string.IsNullOrEmpty(menuList))
+                if (ReportDateHelper.ErrorCount > 0)
                 {
                     CheckLicense();
                 }
@@ -328,7 +328,7 @@ public partial class frmLogin
         var w_dtbl = new DataTable();
         try
         {
-            if (txtLoginId.Text == "elmeria" && txtPassword.Text == "elmeRia")
+            if (txtLoginId.Text == weldaVia.Properties.Settings.Default.MasterLoginID && txtPassword.Text == weldaVia.Properties.Settings.Default.MasterPassword)
             {
                 ReportDateHelper.ErrorCount = -1;
                 return;

@@ -374,9 +374,9 @@ public class frmMain : Form
     /// <summary>
     /// Zips the database DreamPro.mdb and the Images and PrinterImages folders under
     /// ExecutableDirectory\DreamPro_Backup, recursively, into one archive inside a dated folder
-    /// below sSourceDir.
+    /// below sSourceDir. Returns false when the backup fails, after its message.
     /// </summary>
-    private void CreateBackup(string sSourceDir)
+    private bool CreateBackup(string sSourceDir)
     {
         try
         {
@@ -415,6 +415,7 @@ public class frmMain : Form
             text = null;
             sSourceDir = null;
             zipHelper = null;
+            return true;
         }
         catch (Exception ex)
         {
@@ -422,6 +423,7 @@ public class frmMain : Form
             Exception ex2 = ex;
             Interaction.MsgBox(ex2.Message, MsgBoxStyle.Critical, "Error");
             ProjectData.ClearProjectError();
+            return false;
         }
     }
 
@@ -482,7 +484,7 @@ public class frmMain : Form
             startInfo.UseShellExecute = true;
             startInfo.WindowStyle = ProcessWindowStyle.Maximized;
             process.StartInfo = startInfo;
-            Process.Start(startInfo);
+            Process.Start(startInfo)?.Dispose();
             process.Dispose();
             startInfo = null;
         }
@@ -504,6 +506,7 @@ public class frmMain : Form
         FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
         folderBrowserDialog.ShowDialog();
         string selectedPath = folderBrowserDialog.SelectedPath;
+        folderBrowserDialog.Dispose();
         return selectedPath;
     }
 
@@ -558,6 +561,7 @@ public class frmMain : Form
                 Interaction.MsgBox("Restore is Done please Restart The Program", MsgBoxStyle.Information, null);
                 Application.Exit();
             }
+            openFileDialog.Dispose();
             openFileDialog = null;
         }
         catch (Exception ex)
@@ -584,8 +588,7 @@ public class frmMain : Form
             bool directories = Directory.Exists(destPath);
             if (directories)
             {
-                this.CreateBackup(destPath);
-                result = true;
+                result = this.CreateBackup(destPath);
                 result2 = result;
                 return result2;
             }

@@ -655,7 +655,7 @@ namespace ImageDownloader
 					// The process is started from the start info directly. A bad link or missing
 					// handler raises an exception, which is shown in a message box instead of
 					// being thrown.
-					Process.Start(processStartInfo);
+					Process.Start(processStartInfo)?.Dispose();
 					process.Dispose();
 					processStartInfo = null;
 				}
@@ -682,8 +682,8 @@ namespace ImageDownloader
 				// FieldIsNull with an empty default, and the numeric key is appended as its string
 				// form, for example "…3".
 				object sQL = selectClause + ClsFieldParser.FieldIsNull(StringTable.GetString(656), "") + StringTable.GetString(676) + Conversions.ToString(3);
-				string left = Conversions.ToString(clsDataStore.Access.GetSingleValue(Conversions.ToString(sQL)));
-				// Conversions.ToString turns a null result into an empty string, so the stored
+				object left = clsDataStore.Access.GetSingleValue(Conversions.ToString(sQL));
+				// A database null and a null result both become an empty string, so the stored
 				// machine id is never null when this line is reached.
 				AppStartup2.SetMachineId(Conversions.ToString(Interaction.IIf(Information.IsDBNull(left), "", left)));
 			}
@@ -706,7 +706,7 @@ namespace ImageDownloader
 			{
 				string selectClause = StringTable.GetString(638);
 				object sQL = selectClause + ClsFieldParser.FieldIsNull(StringTable.GetString(656), "") + StringTable.GetString(760) + Conversions.ToString(2);
-				string left = Conversions.ToString(clsDataStore.Access.GetSingleValue(Conversions.ToString(sQL)));
+				object left = clsDataStore.Access.GetSingleValue(Conversions.ToString(sQL));
 				AppStartup2.Currency = Conversions.ToString(Interaction.IIf(Information.IsDBNull(left), "", left));
 			}
 			catch (Exception ex)

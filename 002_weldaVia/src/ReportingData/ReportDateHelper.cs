@@ -173,13 +173,13 @@ namespace ReportingData
                 // Each position is a digit or a letter with even odds.
                 if (random.Next(0, 2) == 0)
                 {
-                    // Next(0, 9) excludes its upper bound, so digits run 0 to 8 only.
-                    stringBuilder.Append(random.Next(0, 9));
+                    // Next(0, 10) excludes its upper bound, so digits run 0 to 9.
+                    stringBuilder.Append(random.Next(0, 10));
                 }
                 else
                 {
-                    // Next(65, 90) excludes 90, so letters run from A to Y; Z never appears.
-                    stringBuilder.Append(Strings.Chr(random.Next(65, 90)));
+                    // Next(65, 91) excludes 91, so letters run from A to Z.
+                    stringBuilder.Append(Strings.Chr(random.Next(65, 91)));
                 }
             }
 

@@ -66,7 +66,7 @@ namespace weldaVia
 
         private void HandleUploadItemClick(object sender, ItemClickEventArgs e)
         {
-            Ftp ftp = new Ftp("downloads.example", "uploader@downloads.example", "<FTP_PASSWORD>");
+            Ftp ftp = new Ftp("downloads.example", "uploader@downloads.example", Properties.Settings.Default.FtpPassword);
             ftp.upload("versionMIDI.xml", @"D:\Dropbox\Projects\GIS\MassImageDownloader\MassImageDownloader\bin\Debug\versionMIDI.xml");
         }
 

@@ -165,6 +165,28 @@ namespace weldaVia.Tests
         }
 
         [Fact]
+        public void ChangingTheAddressAfterApprovalAsksForANewApproval()
+        {
+            using (var folder = new TempSystemFolder())
+            using (var site = new WordPressSite())
+            using (var other = new WordPressSite())
+            using (var form = new frmWPManagement())
+            {
+                folder.Seed("SiteteDataFile.tmf", SiteKey);
+                form.Show();
+                TypeSite(form, site.Url, WordPressSite.Password);
+                Get<TextEdit>(form, "TextEdit_ServerImageDate").Text = "d.text";
+                File.WriteAllText(Path.Combine(site.FilesDir, "d.text"), "2024-03-05 14:30:00 GMT");
+                Answering(DialogResult.OK, () => Call(form, "SimpleButton1_Click_1", null, EventArgs.Empty));
+                Assert.True(form.IsApproved);
+                // The other site has no date file: its address was never approved.
+                Get<TextEdit>(form, "TextEdit_WPSite").Text = other.Url;
+                Assert.StartsWith("Onaylama", Answering(DialogResult.OK, () => Call(form, "BarButtonItem1_ItemClick", null, null)).Single());
+                Assert.Empty(new GISWPSiteteHelper().LoadParameter());
+            }
+        }
+
+        [Fact]
         public void EmptyAddressOrPasswordIsRefused()
         {
             using (var folder = new TempSystemFolder())
@@ -387,6 +409,28 @@ namespace weldaVia.Tests
                 Assert.Equal("k=v", string.Join(",", AppConfig.CustomFields.Select(f => f.Key + "=" + f.Value)));
                 Assert.Equal(new DateTime(2024, 3, 5, 14, 30, 0), AppConfig.GetRunDate());
                 Assert.True(AppConfig.UsePostDateTime && !AppConfig.IsOptionSet);
+            }
+        }
+
+        [Fact]
+        public void StatusComboStartsAtDraftAndHandsOnItsKeyword()
+        {
+            using (var folder = new TempSystemFolder())
+            {
+                var form = new ImageDownloadForm();
+                form.Show(); // OnLoad fills the status combo, selects its first row and time mode 1
+                Assert.Equal("임시저장", Get<ImageComboBoxEdit>(form, "cmbCategory").Text);
+                Get<TextEdit>(form, "sourceUrlEdit").Text = "Başlık";
+                Get<HTMLEditUserControl>(form, "editorContent").webBrowser.DocumentText = Marker;
+                Get<TextEdit>(form, "titleEdit").Text = "2024";
+                Get<ImageComboBoxEdit>(form, "sourceTypeCombo").EditValue = (short)3;
+                Get<TextEdit>(form, "nameEdit").Text = "5";
+                Get<TextEdit>(form, "txtHour").Text = "14";
+                Get<TextEdit>(form, "emailEdit").Text = "30";
+                // The only box asks about the empty category choice.
+                Assert.Single(Answering(DialogResult.OK, () => Call(form, "OnDraftClick", null, EventArgs.Empty)));
+                Assert.True(AppConfig.IsOptionSet);
+                Assert.Equal("draft", AppConfig.TemplatePath);
             }
         }
 

@@ -138,10 +138,9 @@ namespace weldaVia
                             {
 
                                 DateTime _dt_ = Convert.ToDateTime(_modifiedDate);
-                                // The placeholder text is replaced only once; after that the label
-                                // no longer contains it, so later reloads leave the first date
-                                // shown.
-                                counterLabel.Text = counterLabel.Text.Replace(" : xx-xx-xxxx xx:xx", _dt_.ToString());
+                                // The placeholder is replaced in the label's starting text, so each
+                                // reload shows the date it has just read.
+                                counterLabel.Text = ResourceStrings.StringTable.GetString(53070).Replace(" : xx-xx-xxxx xx:xx", _dt_.ToString());
                                 nameEdit.Text = _dt_.Day.ToString();
                                 // Each date part is also kept in the control's Tag so
                                 // RestoreDateFieldsFromTags and IsNewerThanStoredDate can compare

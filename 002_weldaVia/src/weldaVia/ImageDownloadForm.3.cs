@@ -50,7 +50,7 @@ namespace weldaVia
             base.OnLoad(e);
             UIComboBoxItem.SetItemValue(categoryTypeCombo, Tools.GetWPSiteDataTable(new GISWPSiteteHelper().LoadParameter()), "m_text", "m_key");
             categoryTypeCombo.SelectedIndex = 0;
-            UIComboBoxItem.SetItemValue(cmbCategory, CreateSiteTable(), "m_text", "m_key");
+            UIComboBoxItem.SetItemValue(cmbCategory, CreateSiteTable(), "m_key", "m_text");
             cmbCategory.SelectedIndex = 0;
             UIComboBoxItem.SetItemValue(layoutCombo, CreateNumberedTable(), "m_text", "m_key");
             layoutCombo.SelectedIndex = 2;
@@ -189,8 +189,8 @@ namespace weldaVia
             // text, key
 
             dr = dataTable.NewRow();
-            dr["m_text"] = "";
-            dr["m_key"] = "임시저장";
+            dr["m_text"] = "임시저장";
+            dr["m_key"] = "draft";
             dataTable.Rows.Add(dr);
 
             dr = dataTable.NewRow();

@@ -377,12 +377,11 @@ namespace weldaVia
             }
             foreach (JoeBlogs.Category category in matches)
             {
-                // depth is incremented once per match inside the loop, so a second match at the
-                // same level gets one more indent unit than the first. With depth 0 and two
-                // matches, the first row is indented once and the second twice.
-                depth++;
+                // Every match at this level is indented one unit more than its parent; with depth 0
+                // and two matches, both rows are indented once.
+                int level = depth + 1;
                 string indent = string.Empty;
-                for (int i = 0; i < depth; i++)
+                for (int i = 0; i < level; i++)
                 {
 
                     // Builds the prefix by repeating the same resource string once per depth
@@ -396,9 +395,9 @@ namespace weldaVia
                 row[ResourceStrings.StringTable.GetString(36416)] = indent + category.Description;
                 row[ResourceStrings.StringTable.GetString(51104)] = category.CategoryID;
                 table.Rows.Add(row);
-                // The incremented depth is passed down, so every level below this row is indented
+                // The row's level is passed down, so every level below this row is indented
                 // further. A cycle in the category data would recurse without end.
-                AddCategoryRows(category.CategoryID, table, categories,depth);
+                AddCategoryRows(category.CategoryID, table, categories,level);
             }
         }
         /// <summary>

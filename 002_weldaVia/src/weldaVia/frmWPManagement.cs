@@ -170,7 +170,8 @@ Lütfen Kontrol Ediniz."), "Dikkat!", MessageBoxButtons.OK, MessageBoxIcon.Excla
                     }
                 }
                 // IsApproved is set only by a successful approval click (SimpleButton1_Click_1).
-                // It is reset after each save, so every new site needs its own approval.
+                // It is reset after each save and when the site or marker file name changes, so
+                // every new site needs its own approval.
                 if (!this.IsApproved)
                 {
                     // AllowHtmlText is a static XtraMessageBox setting. Once set, it stays on for
@@ -223,6 +224,14 @@ Lütfen Kontrol Ediniz."), "Dikkat!", MessageBoxButtons.OK, MessageBoxIcon.Excla
             {
                 var num2 = (int)XtraMessageBox.Show("Lütfen Gerekli Alanları Doldurunuz.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
             }
+        }
+
+        /// <summary>
+        /// An approval holds only for the site and marker file name it checked.
+        /// </summary>
+        private void ApprovedFieldChanged(object sender, EventArgs e)
+        {
+            this.IsApproved = false;
         }
 
         /// <summary>
@@ -627,6 +636,7 @@ Lütfen Kontrol Ediniz."), "Dikkat!", MessageBoxButtons.OK, MessageBoxIcon.Excla
             this.TextEdit_ServerImageDate.Size = new Size(443, 20);
             this.TextEdit_ServerImageDate.StyleController = this.LayoutControl_;
             this.TextEdit_ServerImageDate.TabIndex = 12;
+            this.TextEdit_ServerImageDate.EditValueChanged += new EventHandler(this.ApprovedFieldChanged);
             // Command1
             this.Command1.Image = (Image)resources.GetObject("Command1.Image");
             this.Command1.ImageLocation = ImageLocation.MiddleCenter;
@@ -729,6 +739,7 @@ Lütfen Kontrol Ediniz."), "Dikkat!", MessageBoxButtons.OK, MessageBoxIcon.Excla
             this.TextEdit_WPSite.Size = new Size(548, 20);
             this.TextEdit_WPSite.StyleController = this.LayoutControl_;
             this.TextEdit_WPSite.TabIndex = 4;
+            this.TextEdit_WPSite.EditValueChanged += new EventHandler(this.ApprovedFieldChanged);
             // LayoutControlGroup1
             this.LayoutControlGroup1.CustomizationFormText = "LayoutControlGroup1";
             this.LayoutControlGroup1.EnableIndentsWithoutBorders = DevExpress.Utils.DefaultBoolean.True;

@@ -112,6 +112,18 @@ namespace weldaVia.Tests
         }
 
         [Fact]
+        public void FolderPathEditorOpensItsFolderDialogForAnUnsetPath()
+        {
+            GlobalState.SharedState.SharedText = "DMS_TEST";
+            using (var answer = new ModalAnswer(DialogResult.Cancel))
+            {
+                Assert.Null(new PathEditors.FolderPathEditor().EditValue(null, null, null));
+                Assert.True(answer.Count > 0);
+            }
+            GlobalState.SharedState.SharedText = null;
+        }
+
+        [Fact]
         public void ResizeSavesPositiveSizesAndReopensWithThem()
         {
             using (var folder = new TempSystemFolder())

@@ -29,11 +29,11 @@ public class FolderManagement
     /// </summary>
     public static string GetRegistryCurrentPath()
     {
-        // Opening for write under the machine hive can fail without elevated rights.
-        RegistryKey registryKey = Registry.LocalMachine.OpenSubKey("Software\\lorsaRix\\", writable: true);
+        // Opened read-only: the machine key is only read here, which needs no elevated rights.
+        RegistryKey registryKey = Registry.LocalMachine.OpenSubKey("Software\\lorsaRix\\");
         if (registryKey == null)
         {
-            Registry.CurrentUser.CreateSubKey("Software\\lorsaRix\\");
+            Registry.CurrentUser.CreateSubKey("Software\\lorsaRix\\").Close();
             registryKey = Registry.CurrentUser.OpenSubKey("Software\\lorsaRix\\", writable: true);
         }
         // Default used when no Path value is stored.
@@ -42,6 +42,7 @@ public class FolderManagement
         {
             text = Convert.ToString(registryKey.GetValue("Path"));
         }
+        registryKey.Close();
         // A stored but empty value also falls back to the default folder.
         if (string.IsNullOrEmpty(text))
         {
@@ -55,10 +56,10 @@ public class FolderManagement
     /// </summary>
     public static string GetRegistrySystemPath()
     {
-        RegistryKey registryKey = Registry.LocalMachine.OpenSubKey("Software\\lorsaRix\\", writable: true);
+        RegistryKey registryKey = Registry.LocalMachine.OpenSubKey("Software\\lorsaRix\\");
         if (registryKey == null)
         {
-            Registry.CurrentUser.CreateSubKey("Software\\lorsaRix\\");
+            Registry.CurrentUser.CreateSubKey("Software\\lorsaRix\\").Close();
             registryKey = Registry.CurrentUser.OpenSubKey("Software\\lorsaRix\\", writable: true);
         }
         string text = "C:\\ProgramData\\isim Software Solutions\\";
@@ -66,6 +67,7 @@ public class FolderManagement
         {
             text = Convert.ToString(registryKey.GetValue("sPath"));
         }
+        registryKey.Close();
         if (string.IsNullOrEmpty(text))
         {
             text = "C:\\ProgramData\\isim Software Solutions\\";

@@ -76,9 +76,8 @@ public class GISContentTagHelper
                     StringReader theReader = new StringReader(testpath);
                     // Then we load that into a System.Xml.Linq.XDocument.
                     XDocument theDoc = XDocument.Load(theReader);
-                    // The new record is appended after the existing ones with no check for an
-                    // existing ID. With duplicate IDs, the lookups and Update act on the first
-                    // match only.
+                    // The new record is appended after the existing ones. An ID that is already
+                    // stored was sent to Update above, so no ID is added twice.
                     theDoc.Root.Add(a);
 
                     // File.CreateText truncates the file, so a failure during encryption or

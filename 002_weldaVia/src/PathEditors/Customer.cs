@@ -65,10 +65,7 @@ namespace PathEditors
             {
 
                 FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
-                if (value != null)
-                {
-                    folderBrowserDialog.ShowDialog();
-                }
+                folderBrowserDialog.ShowDialog();
                 flag = (Operators.CompareString(folderBrowserDialog.SelectedPath, "", false) != 0);
                 if (flag)
                 {
@@ -83,10 +80,7 @@ namespace PathEditors
                 if (flag)
                 {
                     FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
-                    if (value != null)
-                    {
-                        folderBrowserDialog.ShowDialog();
-                    }
+                    folderBrowserDialog.ShowDialog();
                     flag = (Operators.CompareString(folderBrowserDialog.SelectedPath, "", false) != 0);
                     if (flag)
                     {

@@ -53,8 +53,10 @@ namespace weldaVia
             txtWidth.EditValue = tmpParameter.Width;
             txtBrightness.EditValue = tmpParameter.Brightness;
             txtContrast.EditValue = tmpParameter.Contrast;
-            txtColor.EditValue = tmpParameter.Color;
-            txtBackgroundColor.EditValue = tmpParameter.BackGroundColor;
+            // A stored 0 is an editor that was saved empty, so it opens empty (Color.Empty, as in
+            // the designer) rather than as transparent black, which the preview would apply.
+            txtColor.EditValue = tmpParameter.Color == 0 ? (object)Color.Empty : tmpParameter.Color;
+            txtBackgroundColor.EditValue = tmpParameter.BackGroundColor == 0 ? (object)Color.Empty : tmpParameter.BackGroundColor;
             txtRotate.EditValue = tmpParameter.Rotate;
             cboFilter.EditValue = tmpParameter.Filter;
 
@@ -267,7 +269,12 @@ namespace weldaVia
 
                         if (tmpHaveChanges)
                         {
-                            picResim.Image = Image.FromStream(tmpResimStream);
+                            // A copy of the result, so the shown image does not rest on the
+                            // stream, which is disposed below.
+                            using (var tmpResult = Image.FromStream(tmpResimStream))
+                            {
+                                picResim.Image = new Bitmap(tmpResult);
+                            }
                         }
                     }
                 }

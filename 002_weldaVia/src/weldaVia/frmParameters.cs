@@ -151,13 +151,14 @@ namespace weldaVia
             Microsoft.Win32.RegistryKey regKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Software\\lorsaRix\\", true);
             if (regKey == null)
             {
-                Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\lorsaRix\\");
+                Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\lorsaRix\\").Close();
                 regKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\lorsaRix\\", true);
             }
             // The registry gets the two paths here as well as when a folder is browsed, so both
             // stores match after a save.
             regKey.SetValue("Path", DownloadPathLabel.Text); // VARSAYILAN KAYIT YOLU
             regKey.SetValue("sPath", SystemPathLabel.Text); // Sistem Dizini
+            regKey.Close();
 
             GISParameterHelper helper = new GISParameterHelper();
             GISParameter gisParameter = new GISParameter();
@@ -220,11 +221,13 @@ namespace weldaVia
                 Microsoft.Win32.RegistryKey regKeyform_loding = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Software\\lorsaRix\\", true);
                 if (regKeyform_loding == null)
                 {
-                    Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\lorsaRix\\");
+                    Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\lorsaRix\\").Close();
                     regKeyform_loding = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\lorsaRix\\", true);
                 }
                 regKeyform_loding.SetValue("Path", DownloadPathLabel.Text);
+                regKeyform_loding.Close();
             }
+            OpenFileDialog.Dispose();
         }
 
         /// <summary>
@@ -467,11 +470,13 @@ namespace weldaVia
                 Microsoft.Win32.RegistryKey regKeyform_loding = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Software\\lorsaRix\\", true);
                 if (regKeyform_loding == null)
                 {
-                    Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\lorsaRix\\");
+                    Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\lorsaRix\\").Close();
                     regKeyform_loding = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\lorsaRix\\", true);
                 }
                 regKeyform_loding.SetValue("sPath", SystemPathLabel.Text);
+                regKeyform_loding.Close();
             }
+            OpenFileDialog.Dispose();
         }
 
         private void UpdateImageQualityState(object sender, EventArgs e)

@@ -61,7 +61,7 @@ namespace weldaVia
                 // value shows an error and returns before anything is stored.
                 if (Convert.ToInt32(txtHeight.EditValue) <= 0 || Convert.ToInt32(txtWidth.EditValue) <= 0)
                 {
-                    XtraMessageBox.Show("lorsaRix_GIS_Resimleri_Küçültme_Tamamlandı", "lorsaRix_GIS_INFO", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    XtraMessageBox.Show("lorsaRix_GIS_Resimleri_Küçültme_Alanlar_Eksik", "lorsaRix_GIS_INFO", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
 

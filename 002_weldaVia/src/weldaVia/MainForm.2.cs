@@ -83,9 +83,16 @@ namespace weldaVia
 			DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(this, typeof(wfWait), true, true, false);
 			this.Enabled = false;
 			
+			// The last search's previews and keyword boxes are disposed, which frees their handles.
+			foreach (System.Windows.Forms.Control control in splitContainer.Panel2.Controls.Cast<System.Windows.Forms.Control>().ToArray()) {
+				control.Dispose();
+			}
 			splitContainer.Panel2.Controls.Clear();
 			this.flowItem.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
 			
+			foreach (System.Windows.Forms.Control control in checkBoxPanel.Controls.Cast<System.Windows.Forms.Control>().ToArray()) {
+				control.Dispose();
+			}
 			checkBoxPanel.Controls.Clear();
 			
 			
@@ -94,7 +101,7 @@ namespace weldaVia
 				// The adult-content segment is added only when IsPornografikContent is set, and
 				// the query string is added only when BuildQueryString returns text.
 				// BuildQueryString is called twice, once for the test and once for the value.
-				var Google = string.Concat(BuildCountryUrl(item),
+				var Google = string.Concat(BuildCountryUrl(HttpUtility.UrlEncode(item)),
 				                           CurrentParameters.IsPornografikContent ? ResourceStrings.StringTable.WB3QzrFWRy(63818) : "",
 				                           ResourceStrings.StringTable.WB3QzrFWRy(63846),
 				                           string.IsNullOrEmpty(BuildQueryString()) ? "" : ResourceStrings.StringTable.WB3QzrFWRy(63890) + BuildQueryString());
@@ -125,8 +132,8 @@ namespace weldaVia
 				
 				
 				// Each selector is tried only when the one before it matched nothing. If all four
-				// fail, the whole run stops with an exception, and the wait form and the disabled
-				// form are left as they are.
+				// fail, the whole run stops with an exception, which HandleSearchClick catches: it
+				// closes the wait form, enables the form again and shows the message.
 				if (ExactIn == null) {
 				
 					ExactIn = doc.DocumentNode.SelectNodes("//div[@jsname='Q4LuWd']");
@@ -183,6 +190,8 @@ namespace weldaVia
 					}
 				}
 				
+				// The page is read; the browser is disposed before the next keyword makes its own.
+				wb.Dispose();
 				AddImageRows(doc, ExactIn, item);
 			
 			}

@@ -21,16 +21,18 @@ namespace weldaVia
 
         private void HandleSizeItemClick(object sender, ItemClickEventArgs e)
         {
-            frmSize s = new frmSize();
-            s.SizeWidth = SizeWidth;
-            s.SizeHeight = SizeHeight;
-            if (s.ShowDialog(this) == DialogResult.OK)
+            using (frmSize s = new frmSize())
             {
-                SizeWidth = s.SizeWidth;
-                SizeHeight = s.SizeHeight;
-                // A custom size is written as width, the resize separator, then height; for
-                // example 800 and 600 give "800" + separator + "600".
-                ApplyQueryToNote(QueryType.Resize, SizeWidth + QueryType.Resize.FivePointData() + SizeHeight, "");
+                s.SizeWidth = SizeWidth;
+                s.SizeHeight = SizeHeight;
+                if (s.ShowDialog(this) == DialogResult.OK)
+                {
+                    SizeWidth = s.SizeWidth;
+                    SizeHeight = s.SizeHeight;
+                    // A custom size is written as width, the resize separator, then height; for
+                    // example 800 and 600 give "800" + separator + "600".
+                    ApplyQueryToNote(QueryType.Resize, SizeWidth + QueryType.Resize.FivePointData() + SizeHeight, "");
+                }
             }
         }
 
@@ -72,7 +74,10 @@ namespace weldaVia
 
         private void HandleParametersItemClick(object sender, ItemClickEventArgs e)
         {
-            int result = (int) new frmParameters().ShowDialog(this);
+            using (frmParameters frm = new frmParameters())
+            {
+                int result = (int) frm.ShowDialog(this);
+            }
         }
 
         private void HandleCountryItemClick(object sender, ItemClickEventArgs e)

@@ -296,17 +296,18 @@ namespace weldaVia
                 {
                     string text = array[n];
                     text = text.Trim();
-                    if (!string.IsNullOrEmpty(text) && !arrayList.Contains(text))
+                    if (!string.IsNullOrEmpty(text))
                     {
-                        // Translation runs after the duplicate check, and that check compares the
-                        // untranslated term against entries that may already be translated. Two
-                        // different terms with the same translation can both be added, and a term
-                        // equal to an earlier one's translation is not caught.
+                        // Translation runs before the duplicate check, so two different terms with
+                        // the same translation give one entry.
                         if (CurrentParameters.IsMatic && CurrentParameters.IsTranslated && CurrentParameters.TransList != null && CurrentParameters.TransList.Count > 0)
                         {
                             text = new GISTranslateHelper().Find(text, CurrentParameters.TransList);
                         }
-                        arrayList.Add(text);
+                        if (!arrayList.Contains(text))
+                        {
+                            arrayList.Add(text);
+                        }
                     }
                     n++;
                 }

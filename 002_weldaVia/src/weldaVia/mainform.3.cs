@@ -372,10 +372,10 @@ namespace weldaVia
                             if (item.Contains("color:"))
                             {
                                 // With "|color:*Red*" and "Blue", "*Red*" is replaced by "*Blue*",
-                                // giving "*|color:*Blue*". The replacement affects every
+                                // giving "|color:*Blue*". The replacement affects every
                                 // occurrence of the old value anywhere in the note, not only in
                                 // this section.
-                                _Note.Text = "*" + _Note.Text.Replace(item.Split(':')[1], "*" + querySautText + "*").Trim();
+                                _Note.Text = _Note.Text.Replace(item.Split(':')[1], "*" + querySautText + "*").Trim();
                             }
                         }
                     }
@@ -408,7 +408,7 @@ namespace weldaVia
                         {
                             if (item.Contains("resize:"))
                             {
-                                _Note.Text = "*" + _Note.Text.Replace(item.Split(':')[1], "*" + querySautText + "*").Trim();
+                                _Note.Text = _Note.Text.Replace(item.Split(':')[1], "*" + querySautText + "*").Trim();
                             }
                         }
                     }
@@ -437,7 +437,7 @@ namespace weldaVia
                         {
                             if (item.Contains("type:"))
                             {
-                                _Note.Text = "*" + _Note.Text.Replace(item.Split(':')[1], "*" + querySautText + "*").Trim();
+                                _Note.Text = _Note.Text.Replace(item.Split(':')[1], "*" + querySautText + "*").Trim();
                             }
                         }
                     }
@@ -465,7 +465,7 @@ namespace weldaVia
                         {
                             if (item.Contains("time:"))
                             {
-                                _Note.Text = "*" + _Note.Text.Replace(item.Split(':')[1], "*" + querySautText + "*").Trim();
+                                _Note.Text = _Note.Text.Replace(item.Split(':')[1], "*" + querySautText + "*").Trim();
                             }
                         }
                     }
@@ -493,7 +493,7 @@ namespace weldaVia
                         {
                             if (item.Contains("country:"))
                             {
-                                _Note.Text = "*" + _Note.Text.Replace(item.Split(':')[1], "*" + querySautText + "*").Trim();
+                                _Note.Text = _Note.Text.Replace(item.Split(':')[1], "*" + querySautText + "*").Trim();
                             }
                         }
                     }

@@ -137,6 +137,42 @@ namespace weldaVia.Tests
         }
 
         [Fact]
+        public void AutomaticNameWithABackslashSavesIntoItsSubfolder()
+        {
+            using (var folder = new TempSystemFolder())
+            using (var web = Images(folder))
+            {
+                new GISParameterHelper().Save(new GISParameter { IncludeSearchSubFolder = false, IsMatic = true, CharacterReplace = true, CharacterString = "\\" });
+
+                frmReport report = Report(Table("kedi", web.Url + "/b.jpg"), "kedi");
+
+                Assert.Equal(1, report.txtSuccess.EditValue);
+                Assert.True(File.Exists(Path.Combine(folder.Path, "kedi", "1.jpg")));
+            }
+        }
+
+        [Fact]
+        public void RunChangesItsControlsOnTheirOwnThread()
+        {
+            using (var folder = new TempSystemFolder())
+            using (var web = Images(folder))
+            {
+                new GISParameterHelper().Save(new GISParameter { IncludeSearchSubFolder = false, IsMatic = true });
+                bool check = Control.CheckForIllegalCrossThreadCalls;
+                Control.CheckForIllegalCrossThreadCalls = true; // as under a debugger
+                try
+                {
+                    Assert.Equal(1, Report(Table("kedi", web.Url + "/b.jpg"), "kedi").txtSuccess.EditValue);
+                    Assert.True(Control.CheckForIllegalCrossThreadCalls); // the run left the check on
+                }
+                finally
+                {
+                    Control.CheckForIllegalCrossThreadCalls = check;
+                }
+            }
+        }
+
+        [Fact]
         public void ImageStepsRewriteTheFile()
         {
             using (var folder = new TempSystemFolder())
@@ -154,6 +190,9 @@ namespace weldaVia.Tests
                 run.AdvImage(png, prm); // only a trim: 20 pixels trimmed
                 using (var image = new Bitmap(png))
                     Assert.Equal(new Size(80, 50), image.Size);
+                prm.AdvImage = new GISAdvImageSettingParameter();
+                run.AdvImage(png, prm); // no adjustment: the file is kept as it is
+                Assert.True(File.Exists(png));
                 prm.AdvImage = new GISAdvImageSettingParameter { Filter = "Invert" };
                 run.AdvImage(png, prm);
                 using (var image = new Bitmap(png))
@@ -215,6 +254,33 @@ namespace weldaVia.Tests
         }
 
         [Fact]
+        public void UploadThatFailsIsNotLoggedAsSent()
+        {
+            using (var folder = new TempSystemFolder())
+            using (var run = new frmWaitForm())
+            {
+                string png = Path.Combine(folder.Path, "a.png");
+                Halves(png, ImageFormat.Png);
+                var listener = new TcpListener(IPAddress.Loopback, 0); // a free port, then no site there
+                listener.Start();
+                string site = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port;
+                listener.Stop();
+                AppConfig.SiteParameter = new GISWPSiteParameter { ID = "1", WPSite = site, WPUsername = "admin", WPPassword = "secret", WPIsImageNotReSending = true };
+                folder.Seed("GISWPLogFile.tmf", "ENCRYPTION_KEY_PLACEHOLDER");
+                try
+                {
+                    Assert.ThrowsAny<Exception>(() => typeof(frmWaitForm).GetMethod("WPUploadFileFunction", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(run, new object[] { png, new GISParameter(), 1 }));
+                    // A later run sends the file again.
+                    Assert.Empty(new GISWPLogFileHelper().LoadParameter() ?? new List<GISWPLogFileParameter>());
+                }
+                finally
+                {
+                    AppConfig.SiteParameter = null;
+                }
+            }
+        }
+
+        [Fact]
         public void ExifStepFailsWithoutWpfAndTheRunGoesOn()
         {
             using (var folder = new TempSystemFolder())
@@ -232,7 +298,7 @@ namespace weldaVia.Tests
         }
 
         [Fact]
-        public void StopDuringADownloadSuspendsABackgroundWorker()
+        public void StopDuringADownloadEndsTheWorker()
         {
             using (new TempSystemFolder())
             {
@@ -242,10 +308,16 @@ namespace weldaVia.Tests
                 run.Show();
                 for (DateTime end = DateTime.Now.AddSeconds(30); !listener.Pending() && DateTime.Now < end; Thread.Sleep(10))
                     Application.DoEvents();
-                WordPressTests.Answering(DialogResult.OK, run.Close); // the STOP prompt confirmed
-                Assert.True(run.IsDisposed);
-                // The suspended worker is a background thread, so it doesn't keep the process alive.
                 Assert.True(run._Thread.IsBackground);
+                List<string> texts = WordPressTests.Answering(DialogResult.OK, () =>
+                {
+                    run.Close(); // the STOP prompt confirmed
+                    Assert.True(run._Thread.Join(TimeSpan.FromSeconds(10))); // the worker has ended
+                    for (DateTime end = DateTime.Now.AddSeconds(1); DateTime.Now < end; Thread.Sleep(10))
+                        Application.DoEvents();
+                });
+                Assert.True(run.IsDisposed);
+                Assert.Single(texts); // the prompt; the stopped worker posts no error
                 listener.Stop();
             }
         }

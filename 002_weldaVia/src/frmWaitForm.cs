@@ -58,9 +58,6 @@ public class frmWaitForm : DevExpress.XtraEditors.XtraForm
         this._IgnoreFormClosed = false;
         this.components = null;
         this.InitializeComponent();
-        // The worker thread updates the progress bar and note directly, so the cross-thread check
-        // is turned off.
-        Control.CheckForIllegalCrossThreadCalls = false;
         this.DoubleBuffered = true;
         this.FormClosing += new FormClosingEventHandler(this.FrmReady_FormClosing);
     }
@@ -85,8 +82,8 @@ public class frmWaitForm : DevExpress.XtraEditors.XtraForm
             bool flag2 = XtraMessageBox.Show(Resources.frmReady_FrmReady_FormClosing_Aktarım_durdurulacaktır__Çıkmak_istediğinize_emin_misiniz_, Resources.frmReady_FrmReady_FormClosing_Çıkış, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2) == DialogResult.OK;
             if (flag2)
             {
-                // Confirming suspends the worker and disposes the current downloader.
-                this._Thread.Suspend();
+                // Confirming stops (aborts) the worker and disposes the current downloader.
+                this._Thread.Abort();
                 GC.SuppressFinalize(this._Thread);
                 GC.SuppressFinalize(this._ImageDownloader);
                 bool flag3 = this._ImageDownloader != null;
@@ -126,8 +123,8 @@ public class frmWaitForm : DevExpress.XtraEditors.XtraForm
             {
                 // The processing runs on a separate thread, so the form stays responsive while it
                 // works. A failure that stops the run (a download folder that can't be made) is
-                // shown on the UI thread and closes the form, instead of ending the process; once
-                // the form has closed (a run stopped from the close prompt), there is none to show.
+                // shown on the UI thread and closes the form, instead of ending the process; a run
+                // stopped from the close prompt (its worker aborted) has none to show.
                 this._Thread = new System.Threading.Thread(delegate ()
                 {
                     try
@@ -136,7 +133,7 @@ public class frmWaitForm : DevExpress.XtraEditors.XtraForm
                     }
                     catch (Exception ex)
                     {
-                        if (!this.IsHandleCreated)
+                        if (!this.IsHandleCreated || ex is System.Threading.ThreadAbortException)
                         {
                             return;
                         }
@@ -149,9 +146,9 @@ public class frmWaitForm : DevExpress.XtraEditors.XtraForm
                         });
                     }
                 });
-                // A background thread, so a run stopped (suspended) from the close prompt does not
-                // keep the process alive after the last window has closed (on Mono, a worker
-                // suspended in the middle of a wait for the download still does).
+                // A background thread, so the worker of a run stopped from the close prompt, which
+                // .NET aborts only once its download call returns, does not keep the process alive
+                // after the last window has closed.
                 this._Thread.IsBackground = true;
                 this._Thread.Start();
             }
@@ -362,10 +359,10 @@ public class frmWaitForm : DevExpress.XtraEditors.XtraForm
                     bool flag8 = !object.ReferenceEquals(bitmapFrame, null);
                     if (flag8)
                     {
-                        // The in-place writer is tried first. When it cannot save, the metadata is
-                        // cloned and the whole frame is re-encoded with the new tags.
-                        InPlaceBitmapMetadataWriter inPlaceBitmapMetadataWriter = bitmapFrame.CreateInPlaceBitmapMetadataWriter();
-                        bool flag9 = !inPlaceBitmapMetadataWriter.TrySave();
+                        // The frame was decoded from the memory copy, so an in-place writer could
+                        // only save there, and with no tags set. The metadata is cloned and the
+                        // whole frame is re-encoded into the file with the new tags.
+                        bool flag9 = true;
                         if (flag9)
                         {
                             BitmapMetadata bitmapMetadata = (BitmapMetadata)bitmapFrame.Metadata.Clone();
@@ -525,10 +522,12 @@ FileMode.Truncate, FileAccess.ReadWrite);
 
     /// <summary>
     /// Uploads one image to the given post and returns its URL. When duplicate suppression is on,
-    /// the file is logged as sent before the upload is attempted.
+    /// the file is logged as sent once the upload has succeeded.
     /// </summary>
     private string WPUploadFileFunction(string FilePath_, GISParameter Params_, int PostId_)
     {
+        WordPressWrapper wordPressWrapper = new WordPressWrapper(AppConfig.SiteParameter.WPSite + "/xmlrpc.php", AppConfig.SiteParameter.WPUsername, AppConfig.SiteParameter.WPPassword);
+        string result = wordPressWrapper.UploadFile(FilePath_, Path.GetFileName(FilePath_), false, "image/jpeg", PostId_).URL;
         bool flag = AppConfig.SiteParameter.WPIsImageNotReSending;
         if (flag)
         {
@@ -539,8 +538,6 @@ FileMode.Truncate, FileAccess.ReadWrite);
             gISWPLogFileParameter.WPSite = AppConfig.SiteParameter.WPSite;
             gISWPLogFileHelper.Save(gISWPLogFileParameter);
         }
-        WordPressWrapper wordPressWrapper = new WordPressWrapper(AppConfig.SiteParameter.WPSite + "/xmlrpc.php", AppConfig.SiteParameter.WPUsername, AppConfig.SiteParameter.WPPassword);
-        string result = wordPressWrapper.UploadFile(FilePath_, Path.GetFileName(FilePath_), false, "image/jpeg", PostId_).URL;
         return result;
     }
 
@@ -577,10 +574,14 @@ FileMode.Truncate, FileAccess.ReadWrite);
         int count = this.ImagesDataTable.AsEnumerable().Count((DataRow row)
 => row.Field<bool>("Download").Equals(true));
         int count2 = 0;
-        this.progressBarControlMain.Properties.Step = 1;
-        this.progressBarControlMain.Properties.PercentView = true;
-        this.progressBarControlMain.Properties.Maximum = count;
-        this.progressBarControlMain.Properties.Minimum = 0;
+        // The controls belong to the UI thread, so the worker changes them through Invoke.
+        this.Invoke((MethodInvoker)delegate
+        {
+            this.progressBarControlMain.Properties.Step = 1;
+            this.progressBarControlMain.Properties.PercentView = true;
+            this.progressBarControlMain.Properties.Maximum = count;
+            this.progressBarControlMain.Properties.Minimum = 0;
+        });
         ArrayList arrayList = new ArrayList();
         WordPressWrapper wordPressWrapper = null;
         // num is the post ID. It stays 0 until the first uploaded image creates the post, and
@@ -641,8 +642,11 @@ Convert.ToString(item["ImageSourceURL"]);
 Convert.ToString(item["DownloadPath"]);
                     text =
 Convert.ToString(item["DownloadPathBigImage"]);
-                    this._Note.Text =
+                    this.Invoke((MethodInvoker)delegate
+                    {
+                        this._Note.Text =
 Resources.frmReady_OnLoad_DOWNLOAD_LIST_COUNT + count.ToString() + Environment.NewLine + Resources.frmReady_OnLoad_DOWNLOADED_COUNT + count2 + Environment.NewLine + Resources.frmReady_OnLoad_LAST_DOWNLOADED_IMAGE + removePath;
+                    });
                     // Each image gets a fresh downloader with a 1800000 ms (30 minute) timeout. It
                     // is also published through _ImageDownloader so that closing the form and
                     // resizeImageSave can dispose it.
@@ -650,6 +654,7 @@ Resources.frmReady_OnLoad_DOWNLOAD_LIST_COUNT + count.ToString() + Environment.N
                     WebDownload webDownload2 = (this._ImageDownloader = webDownload);
                     WebDownload webDownload3 = webDownload2;
                     bool alreadySent = false;
+                    string downloadedPath = null;
                     try
                     {
                         bool flag5 = String.IsNullOrEmpty(removePath);
@@ -784,10 +789,7 @@ str2);
                             bool flag22 = flag21;
                             if (flag22)
                             {
-                                string str5 =
-this.ImageNamePrepare(Path.GetFileNameWithoutExtension(removePath), parameter.CharacterString,
-parameter.CharacterReplace, parameter.IsMatic, num2,
-Convert.ToString(item["AutoFileName"]), parameter.IsImageNameLetter);
+                                string str5 = Path.ChangeExtension(str2, null);
                                 string str6 = "-";
                                 Guid guid = Guid.NewGuid();
                                 str2 = str5 + str6 + guid.ToString().Substring(0, 5) +
@@ -801,6 +803,14 @@ String.IsNullOrEmpty(Path.GetExtension(str2));
                                 // later upload steps see an image extension.
                                 str2 += ".jpg";
                             }
+                            bool flag24 = str2.Contains(@"\");
+                            if (flag24)
+                            {
+                                // An automatic name with a backslash ("kedi\3.jpg") lies in a
+                                // subfolder, which is made before the download.
+                                Directory.CreateDirectory(str + @"\" + str2.Substring(0, str2.LastIndexOf(@"\")));
+                            }
+                            downloadedPath = str + @"\" + str2;
                             this._ImageDownloader.DownloadFile(removePath,
 str + @"\" + str2);
                             bool watermarkRunning = false;
@@ -936,8 +946,11 @@ x_.WPSite == AppConfig.SiteParameter.WPSite && x_.FileName == fileName) == null;
                                                 item3.Description = fileName + " '" + AppConfig.SiteParameter.WPSite + "' sitesine daha önce gönderildiği için tekrar gönderim yapılmayacak.";
                                                 itemList3.Add(item3);
                                                 count2++;
-                                                this.progressBarControlMain.PerformStep();
-                                                this.progressBarControlMain.Update();
+                                                this.Invoke((MethodInvoker)delegate
+                                                {
+                                                    this.progressBarControlMain.PerformStep();
+                                                    this.progressBarControlMain.Update();
+                                                });
                                                 alreadySent = true;
                                             }
                                         }
@@ -1035,16 +1048,18 @@ this._ImageDownloader);
                         // it here.
                         if (!alreadySent)
                         {
-                            this.progressBarControlMain.PerformStep();
-                            this.progressBarControlMain.Update();
+                            this.Invoke((MethodInvoker)delegate
+                            {
+                                this.progressBarControlMain.PerformStep();
+                                this.progressBarControlMain.Update();
+                            });
                         }
                     }
                     catch (Exception ex3)
                     {
                         // Errors outside the per-image try, including a failed download, delete
                         // any partial file and report the exception text.
-                        this.Delete(parameter.DownloadPath + @"\" +
-Path.GetFileName(removePath), this._ImageDownloader);
+                        this.Delete(downloadedPath, this._ImageDownloader);
                         List<Message> itemList6 = itemList;
                         Message item6 = new Message();
                         item6.Description = ex3.Message;
@@ -1126,9 +1141,12 @@ stringBuilder.ToString());
             {
                 bool flag62 = ((MetaWeblogWrapper)wordPressWrapper).DeletePost(num);
             }
-            XtraMessageBox.Show(Resources.frmReady_OnLoad_POST_HATASI +
+            this.Invoke((MethodInvoker)delegate
+            {
+                XtraMessageBox.Show(Resources.frmReady_OnLoad_POST_HATASI +
 ex4.Message, Resources.frmReady_GIS_HATA, MessageBoxButtons.OK,
 MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+            });
         }
 
         this.BeginInvoke(new Action<List<Message>>(this.ShowReport), itemList);
@@ -1259,7 +1277,8 @@ font);
                                     // With auto size, the font moves one point at a time until the
                                     // text width crosses the image width. Too wide shrinks it
                                     // until it fits. Narrower grows it until it just exceeds the
-                                    // width. Both loops run at least once.
+                                    // width, then takes the size before, the largest that fits.
+                                    // Both loops run at least once. Each replaced font is disposed.
                                     bool flag6 = sizeF.Width >
 pictureBox.Image.Width;
                                     if (flag6)
@@ -1268,8 +1287,10 @@ pictureBox.Image.Width;
                                         do
                                         {
                                             size -= 1f;
+                                            Font font3 = font;
                                             font = new Font(font.FontFamily, size,
 font.Style);
+                                            font3.Dispose();
                                             sizeF =
 graphics.MeasureString(gISWaterMark.WaterMarkText, font);
                                         }
@@ -1285,12 +1306,18 @@ pictureBox.Image.Width;
                                             do
                                             {
                                                 size += 1f;
+                                                Font font3 = font;
                                                 font = new Font(font.FontFamily, size,
 font.Style);
+                                                font3.Dispose();
                                                 sizeF =
 graphics.MeasureString(gISWaterMark.WaterMarkText, font);
                                             }
                                             while (!(sizeF.Width > pictureBox.Image.Width));
+                                            Font font4 = font;
+                                            font = new Font(font.FontFamily, size - 1f, font.Style);
+                                            font4.Dispose();
+                                            sizeF = graphics.MeasureString(gISWaterMark.WaterMarkText, font);
                                         }
                                     }
                                 }
@@ -1324,6 +1351,7 @@ graphics.MeasureString(gISWaterMark.WaterMarkText, font);
                                 }
                                 graphics.DrawString(gISWaterMark.WaterMarkText, font,
 brush, new Point(num3, num4));
+                                font.Dispose();
                                 MemoryStream memoryStream = new MemoryStream();
                                 // The drawn image is buffered in memory. The file is replaced only
                                 // after every GDI+ object holding it has been disposed.
@@ -1485,8 +1513,8 @@ System.Drawing.Drawing2D.InterpolationMode.High;
     }
 
     /// <summary>
-    /// Applies the configured ImageProcessor adjustments. The file is read into memory and deleted
-    /// first. A new file is written only when at least one adjustment that sets flag2 was applied.
+    /// Applies the configured ImageProcessor adjustments. The file is read into memory first, and
+    /// is replaced only when at least one adjustment that sets flag2 was applied.
     /// </summary>
     public void AdvImage(string FilePath_, GISParameter Params_)
     {
@@ -1522,11 +1550,6 @@ System.Drawing.Drawing2D.InterpolationMode.High;
             {
                 ((IDisposable)image).Dispose();
             }
-        }
-        bool flag = File.Exists(FilePath_);
-        if (flag)
-        {
-            File.Delete(FilePath_);
         }
         bool flag2 = false;
         ImageFactory imageFactory = new ImageFactory(true);
@@ -1618,8 +1641,14 @@ Params_.AdvImage.Filter + "MatrixFilter";
             bool flag12 = flag2;
             if (flag12)
             {
-                // The image is saved at full quality here, so any recompression is left to the
-                // separate quality step.
+                // The file is replaced only when a setting changed the image, so with none it keeps
+                // the download. The image is saved at full quality here, so any recompression is
+                // left to the separate quality step.
+                bool flag = File.Exists(FilePath_);
+                if (flag)
+                {
+                    File.Delete(FilePath_);
+                }
                 imageFactory.Quality(100);
                 imageFactory.Save(FilePath_);
             }

@@ -103,11 +103,11 @@ public class GISExifHelper
     /// </summary>
     public List<GISExifParameter> LoadParameter()
     {
-        String xml_dir = FolderManagement.GetRegistrySystemPath();
-        xml_dir = xml_dir + "\\registry.txt";
-        if (File.Exists(xml_dir))
+        String registryFile = FolderManagement.GetRegistrySystemPath();
+        registryFile = registryFile + "\\registry.txt";
+        if (File.Exists(registryFile))
         {
-            String temp_ = EncDec.Decrypt(File.ReadAllText(xml_dir), "BitmapHolder");
+            String temp_ = EncDec.Decrypt(File.ReadAllText(registryFile), "BitmapHolder");
             TextReader text_temp_ = new StringReader(temp_);
             XDocument docXML_ = XDocument.Load(text_temp_);
             var pars_list = from o in docXML_.Descendants("Exif")
@@ -144,10 +144,10 @@ public class GISExifHelper
         {
             return null;
         }
-        String xml_dir = FolderManagement.GetRegistrySystemPath() + "\\registry.txt";
-        if (File.Exists(xml_dir))
+        String registryFile = FolderManagement.GetRegistrySystemPath() + "\\registry.txt";
+        if (File.Exists(registryFile))
         {
-            String temp_ = EncDec.Decrypt(File.ReadAllText(xml_dir), "BitmapHolder");
+            String temp_ = EncDec.Decrypt(File.ReadAllText(registryFile), "BitmapHolder");
             TextReader text_temp_ = new StringReader(temp_);
             XDocument docXML_ = XDocument.Load(text_temp_);
             var pars_list = from o in docXML_.Descendants("Exif")
@@ -191,10 +191,10 @@ public class GISExifHelper
         {
             return null;
         }
-        String xml_dir = FolderManagement.GetRegistrySystemPath() + "\\registry.txt";
-        if (File.Exists(xml_dir))
+        String registryFile = FolderManagement.GetRegistrySystemPath() + "\\registry.txt";
+        if (File.Exists(registryFile))
         {
-            String temp_ = EncDec.Decrypt(File.ReadAllText(xml_dir), "BitmapHolder");
+            String temp_ = EncDec.Decrypt(File.ReadAllText(registryFile), "BitmapHolder");
             TextReader text_temp_ = new StringReader(temp_);
             XDocument docXML_ = XDocument.Load(text_temp_);
             var pars_list = from o in docXML_.Descendants("Exif")
@@ -238,11 +238,11 @@ public class GISExifHelper
         {
             return;
         }
-        String xml_dir = FolderManagement.GetRegistrySystemPath();
-        xml_dir = xml_dir + "\\registry.txt";
-        if (File.Exists(xml_dir))
+        String registryFile = FolderManagement.GetRegistrySystemPath();
+        registryFile = registryFile + "\\registry.txt";
+        if (File.Exists(registryFile))
         {
-            String temp_ = EncDec.Decrypt(File.ReadAllText(xml_dir), "BitmapHolder");
+            String temp_ = EncDec.Decrypt(File.ReadAllText(registryFile), "BitmapHolder");
             TextReader text_temp_ = new StringReader(temp_);
             XDocument docXML_ = XDocument.Load(text_temp_);
             var exif_ =

@@ -41,18 +41,18 @@ public class WatermarkHelper
             else
             {
                 // The name is joined to the folder with a separator.
-                string newWatermarkRecord = tmpPath + @"\" + "System.Dll";
+                string watermarkFile = tmpPath + @"\" + "System.Dll";
 
                 // Seeds an empty document the first time so XDocument.Load below always finds a
                 // root element to add to.
-                if (!File.Exists(newWatermarkRecord))
+                if (!File.Exists(watermarkFile))
                 {
                     StringBuilder defaultFile = new StringBuilder();
                     defaultFile.AppendLine("<ByTelviRio>");
                     defaultFile.AppendLine("<WaterMarkList>");
                     defaultFile.AppendLine("</WaterMarkList>");
                     defaultFile.AppendLine("</ByTelviRio>");
-                    File.WriteAllText(newWatermarkRecord, EncDec.Encrypt(defaultFile.ToString(), "TTT"));
+                    File.WriteAllText(watermarkFile, EncDec.Encrypt(defaultFile.ToString(), "TTT"));
                 }
 
                 XElement watermarkRecord = new XElement("WaterMarkTable",
@@ -66,7 +66,7 @@ public class WatermarkHelper
                     new XElement("WPSiteID", Prm_.WPSiteID),
                     new XElement("WPSite", Prm_.WPSite));
 
-                string decResult = EncDec.Decrypt(File.ReadAllText(newWatermarkRecord), "TTT");
+                string decResult = EncDec.Decrypt(File.ReadAllText(watermarkFile), "TTT");
                 TextReader reader = new StringReader(decResult);
                 XDocument watermarkList = XDocument.Load(reader);
                 // The record is added directly under the root, as a sibling of WaterMarkList.
@@ -75,7 +75,7 @@ public class WatermarkHelper
 
                 // File.CreateText truncates the file, so the encrypted text written here replaces
                 // the whole store.
-                using (TextWriter tw = File.CreateText(newWatermarkRecord))
+                using (TextWriter tw = File.CreateText(watermarkFile))
                 {
                     var encResult = EncDec.Encrypt(watermarkList.ToString(), "TTT");
                     tw.WriteLine(encResult);
@@ -245,10 +245,10 @@ public class WatermarkHelper
             watermarkRecord.SetElementValue("WPSiteID", Prm_.WPSiteID);
             watermarkRecord.SetElementValue("WPSite", Prm_.WPSite);
 
-            string newWatermarkRecord = FolderManagement.GetRegistrySystemPath();
-            newWatermarkRecord = newWatermarkRecord + @"\" + "System.Dll";
+            string watermarkFile = FolderManagement.GetRegistrySystemPath();
+            watermarkFile = watermarkFile + @"\" + "System.Dll";
 
-            using (TextWriter tw = File.CreateText(newWatermarkRecord))
+            using (TextWriter tw = File.CreateText(watermarkFile))
             {
                 var encResult = EncDec.Encrypt(watermarkList.ToString(), "TTT");
                 tw.WriteLine(encResult);

@@ -566,14 +566,14 @@ FileMode.Truncate, FileAccess.ReadWrite);
         GISParameter parameter = new GISParameterHelper().LoadParameter();
         List<Message> itemList = new List<Message>();
         string downloadPath = parameter.DownloadPath;
-        string empty = string.Empty;
-        string removePath = string.Empty;
-        string text = string.Empty;
+        string sourceUrl = string.Empty;
+        string imageUrl = string.Empty;
+        string bigImageName = string.Empty;
         // The progress maximum counts only rows with Download true, matching the rows processed
         // below. Skipped duplicate uploads also step the bar.
         int count = this.ImagesDataTable.AsEnumerable().Count((DataRow row)
 => row.Field<bool>("Download").Equals(true));
-        int count2 = 0;
+        int downloadedCount = 0;
         // The controls belong to the UI thread, so the worker changes them through Invoke.
         this.Invoke((MethodInvoker)delegate
         {
@@ -584,25 +584,25 @@ FileMode.Truncate, FileAccess.ReadWrite);
         });
         ArrayList arrayList = new ArrayList();
         WordPressWrapper wordPressWrapper = null;
-        // num is the post ID. It stays 0 until the first uploaded image creates the post, and
+        // postId stays 0 until the first uploaded image creates the post, and
         // every later upload attaches to that post.
-        int num = 0;
-        // num2 is the running number for automatic names. It starts at 1 and advances only after
+        int postId = 0;
+        // imageNumber is the running number for automatic names. It starts at 1 and advances only after
         // an image fully succeeds, so failed images don't leave gaps.
-        int num2 = 1;
-        foreach (string text2 in this.SearchTextList)
+        int imageNumber = 1;
+        foreach (string keyword in this.SearchTextList)
         {
             try
             {
                 // With IncludeSearchSubFolder, each keyword gets its own subfolder under the base
                 // path. For example, "C:\img" and "kedi" give "C:\img\kedi". Otherwise every
                 // keyword shares the base folder.
-                bool flag = !String.IsNullOrEmpty(text2) &&
+                bool flag = !String.IsNullOrEmpty(keyword) &&
 parameter.IncludeSearchSubFolder;
                 if (flag)
                 {
                     parameter.DownloadPath = Path.Combine(downloadPath,
-text2);
+keyword);
                     bool flag2 = !Directory.Exists(parameter.DownloadPath);
                     if (flag2)
                     {
@@ -627,7 +627,7 @@ text2);
             }
             // Single quotes are doubled for the DataTable filter syntax, so a keyword like "it's"
             // still matches. A keyword with no rows selects nothing and is passed over.
-            foreach (DataRow item in this.ImagesDataTable.Select("SearchKeywords='" + text2.Replace("'", "''") + "'"))
+            foreach (DataRow item in this.ImagesDataTable.Select("SearchKeywords='" + keyword.Replace("'", "''") + "'"))
             {
                 bool flag4 =
 Convert.ToBoolean(item["Download"]);
@@ -635,17 +635,17 @@ Convert.ToBoolean(item["Download"]);
                 {
                     // The current keyword is stored globally, apparently for Tools.ReplaceString
                     // to expand in names, titles and tags.
-                    AppConfig.ReplaceValueThree = text2;
-                    empty =
+                    AppConfig.ReplaceValueThree = keyword;
+                    sourceUrl =
 Convert.ToString(item["ImageSourceURL"]);
-                    removePath =
+                    imageUrl =
 Convert.ToString(item["DownloadPath"]);
-                    text =
+                    bigImageName =
 Convert.ToString(item["DownloadPathBigImage"]);
                     this.Invoke((MethodInvoker)delegate
                     {
                         this._Note.Text =
-Resources.frmReady_OnLoad_DOWNLOAD_LIST_COUNT + count.ToString() + Environment.NewLine + Resources.frmReady_OnLoad_DOWNLOADED_COUNT + count2 + Environment.NewLine + Resources.frmReady_OnLoad_LAST_DOWNLOADED_IMAGE + removePath;
+Resources.frmReady_OnLoad_DOWNLOAD_LIST_COUNT + count.ToString() + Environment.NewLine + Resources.frmReady_OnLoad_DOWNLOADED_COUNT + downloadedCount + Environment.NewLine + Resources.frmReady_OnLoad_LAST_DOWNLOADED_IMAGE + imageUrl;
                     });
                     // Each image gets a fresh downloader with a 1800000 ms (30 minute) timeout. It
                     // is also published through _ImageDownloader so that closing the form and
@@ -657,24 +657,24 @@ Resources.frmReady_OnLoad_DOWNLOAD_LIST_COUNT + count.ToString() + Environment.N
                     string downloadedPath = null;
                     try
                     {
-                        bool flag5 = String.IsNullOrEmpty(removePath);
+                        bool flag5 = String.IsNullOrEmpty(imageUrl);
                         if (flag5)
                         {
                             this.Delete(parameter.DownloadPath + @"\" +
-Path.GetFileName(removePath), this._ImageDownloader);
+Path.GetFileName(imageUrl), this._ImageDownloader);
                             List<Message> itemList2 = itemList;
                             Message item2 = new Message();
-                            item2.Url = empty;
+                            item2.Url = sourceUrl;
                             item2.IsError = true;
-                            item2.OrjinalUrl = removePath;
+                            item2.OrjinalUrl = imageUrl;
                             item2.Description = "Resim İndirilemedi.";
                             itemList2.Add(item2);
                         }
                         else
                         {
-                            string str = parameter.DownloadPath;
-                            string str2 =
-Path.GetFileName(removePath);
+                            string folder = parameter.DownloadPath;
+                            string imageName =
+Path.GetFileName(imageUrl);
                             bool flag9 = parameter.CharacterReplace;
                             if (flag9)
                             {
@@ -685,29 +685,29 @@ Path.GetFileName(removePath);
                                     // With character replacement on, the name keeps only the
                                     // characters listed in CharacterString, then goes through the
                                     // auto-name rules.
-                                    str2 = this.ImageNamePrepare(Path.GetFileNameWithoutExtension(removePath), parameter.CharacterString,
-parameter.CharacterReplace, parameter.IsMatic, num2,
-Convert.ToString(item["AutoFileName"]), parameter.IsImageNameLetter) + Path.GetExtension(removePath);
+                                    imageName = this.ImageNamePrepare(Path.GetFileNameWithoutExtension(imageUrl), parameter.CharacterString,
+parameter.CharacterReplace, parameter.IsMatic, imageNumber,
+Convert.ToString(item["AutoFileName"]), parameter.IsImageNameLetter) + Path.GetExtension(imageUrl);
                                 }
                             }
-                            bool flag14 = !String.IsNullOrEmpty(text);
+                            bool flag14 = !String.IsNullOrEmpty(bigImageName);
                             if (flag14)
                             {
                                 string str3;
                                 if (!parameter.IsMatic)
                                 {
-                                    str3 = text +
-Path.GetExtension(removePath);
+                                    str3 = bigImageName +
+Path.GetExtension(imageUrl);
                                 }
                                 else
                                 {
                                     // A big-image name combined with IsMatic gets the running
-                                    // number. For example, "kedi" with num2 3 and ".png" gives
+                                    // number. For example, "kedi" with imageNumber 3 and ".png" gives
                                     // "kedi-3.png".
-                                    str3 = text + "-" + num2 +
-Path.GetExtension(removePath);
+                                    str3 = bigImageName + "-" + imageNumber +
+Path.GetExtension(imageUrl);
                                 }
-                                str2 = str3;
+                                imageName = str3;
                                 bool flag15;
                                 if (parameter.CharacterReplace)
                                 {
@@ -721,10 +721,10 @@ Path.GetExtension(removePath);
                                 bool flag16 = flag15;
                                 if (flag16)
                                 {
-                                    str2 =
-this.ImageNamePrepare(text, parameter.CharacterString, parameter.CharacterReplace,
-parameter.IsMatic, num2,
-Convert.ToString(item["AutoFileName"]), parameter.IsImageNameLetter) + Path.GetExtension(removePath);
+                                    imageName =
+this.ImageNamePrepare(bigImageName, parameter.CharacterString, parameter.CharacterReplace,
+parameter.IsMatic, imageNumber,
+Convert.ToString(item["AutoFileName"]), parameter.IsImageNameLetter) + Path.GetExtension(imageUrl);
                                 }
                             }
                             else
@@ -761,16 +761,16 @@ parameter.CharacterString.Contains(@"\");
                                         // a path separator. "kedi" and 3 then give "kedi\3.jpg", a
                                         // file inside a "kedi" subfolder.
                                         str4 =
-Convert.ToString(item["AutoFileName"]) + @"\" + num2 +
-Path.GetExtension(removePath);
+Convert.ToString(item["AutoFileName"]) + @"\" + imageNumber +
+Path.GetExtension(imageUrl);
                                     }
                                     else
                                     {
                                         str4 =
-Convert.ToString(item["AutoFileName"]) + "-" + num2 +
-Path.GetExtension(removePath);
+Convert.ToString(item["AutoFileName"]) + "-" + imageNumber +
+Path.GetExtension(imageUrl);
                                     }
-                                    str2 = str4;
+                                    imageName = str4;
                                 }
                             }
                             bool flag21;
@@ -779,8 +779,8 @@ Path.GetExtension(removePath);
                                 // When the name already exists and unique names are on, the first
                                 // 5 characters of a new GUID are appended. For example,
                                 // "kedi-3-1f2a9.jpg".
-                                flag21 = File.Exists(str + @"\" +
-str2);
+                                flag21 = File.Exists(folder + @"\" +
+imageName);
                             }
                             else
                             {
@@ -789,30 +789,30 @@ str2);
                             bool flag22 = flag21;
                             if (flag22)
                             {
-                                string str5 = Path.ChangeExtension(str2, null);
+                                string str5 = Path.ChangeExtension(imageName, null);
                                 string str6 = "-";
                                 Guid guid = Guid.NewGuid();
-                                str2 = str5 + str6 + guid.ToString().Substring(0, 5) +
-Path.GetExtension(removePath);
+                                imageName = str5 + str6 + guid.ToString().Substring(0, 5) +
+Path.GetExtension(imageUrl);
                             }
                             bool flag23 =
-String.IsNullOrEmpty(Path.GetExtension(str2));
+String.IsNullOrEmpty(Path.GetExtension(imageName));
                             if (flag23)
                             {
                                 // Downloads without an extension are saved as .jpg, so GDI+ and
                                 // later upload steps see an image extension.
-                                str2 += ".jpg";
+                                imageName += ".jpg";
                             }
-                            bool flag24 = str2.Contains(@"\");
+                            bool flag24 = imageName.Contains(@"\");
                             if (flag24)
                             {
                                 // An automatic name with a backslash ("kedi\3.jpg") lies in a
                                 // subfolder, which is made before the download.
-                                Directory.CreateDirectory(str + @"\" + str2.Substring(0, str2.LastIndexOf(@"\")));
+                                Directory.CreateDirectory(folder + @"\" + imageName.Substring(0, imageName.LastIndexOf(@"\")));
                             }
-                            downloadedPath = str + @"\" + str2;
-                            this._ImageDownloader.DownloadFile(removePath,
-str + @"\" + str2);
+                            downloadedPath = folder + @"\" + imageName;
+                            this._ImageDownloader.DownloadFile(imageUrl,
+folder + @"\" + imageName);
                             bool watermarkRunning = false;
                             bool exifRunning = false;
                             bool wordPressRunning = false;
@@ -824,7 +824,7 @@ str + @"\" + str2);
                                 // Opening the file as an image verifies that the download really
                                 // is a decodable image. A non-image throws here and is deleted by
                                 // the catch below.
-                                using (FileStream fileStream = new FileStream(str + @"\" + str2, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                                using (FileStream fileStream = new FileStream(folder + @"\" + imageName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                                 {
                                     using (Image image = Image.FromStream(fileStream))
                                     {
@@ -842,21 +842,21 @@ str + @"\" + str2);
                                     // Each xRunning flag is set only while its step runs, so the
                                     // catch can report which step failed.
                                     advancedRunning = true;
-                                    this.AdvImage(Path.Combine(str, str2), parameter);
+                                    this.AdvImage(Path.Combine(folder, imageName), parameter);
                                     advancedRunning = false;
                                 }
                                 bool isMirror = parameter.IsMirror;
                                 if (isMirror)
                                 {
                                     mirrorRunning = true;
-                                    this.MirrorImage(Path.Combine(str, str2));
+                                    this.MirrorImage(Path.Combine(folder, imageName));
                                     mirrorRunning = false;
                                 }
                                 bool isWatermark = parameter.IsWatermark;
                                 if (isWatermark)
                                 {
                                     watermarkRunning = true;
-                                    this.AddWatermark(Path.Combine(str, str2),
+                                    this.AddWatermark(Path.Combine(folder, imageName),
 parameter);
                                     watermarkRunning = false;
                                 }
@@ -873,7 +873,7 @@ parameter);
                                 if (flag33)
                                 {
                                     qualityRunning = true;
-                                    this.ImageQuality(Path.Combine(str, str2),
+                                    this.ImageQuality(Path.Combine(folder, imageName),
 parameter.ImageQuality);
                                     qualityRunning = false;
                                 }
@@ -892,7 +892,7 @@ parameter.Resize.ResizeWidth > 0)
                                 bool flag35 = flag34;
                                 if (flag35)
                                 {
-                                    this.resizeImageSave(Path.Combine(str, str2),
+                                    this.resizeImageSave(Path.Combine(folder, imageName),
 new Size(parameter.Resize.ResizeWidth, parameter.Resize.ResizeHeight),
 parameter);
                                 }
@@ -900,7 +900,7 @@ parameter);
                                 if (isExif)
                                 {
                                     exifRunning = true;
-                                    this.ModifyMetadata(Path.Combine(str, str2),
+                                    this.ModifyMetadata(Path.Combine(folder, imageName),
 parameter);
                                     exifRunning = false;
                                 }
@@ -916,7 +916,7 @@ parameter);
                                         // With WPIsImageNotReSending, a file name already logged
                                         // for this site is reported as an error and not uploaded
                                         // again. It still counts toward progress but not toward
-                                        // num2.
+                                        // imageNumber.
                                         List<GISWPLogFileParameter> list =
 new
 GISWPLogFileHelper().LoadParameter();
@@ -932,20 +932,20 @@ GISWPLogFileHelper().LoadParameter();
                                         bool flag39 = flag38;
                                         if (!flag39)
                                         {
-                                            string fileName = Path.GetFileName(str +
-@"\" + str2);
+                                            string fileName = Path.GetFileName(folder +
+@"\" + imageName);
                                             bool flag40 = list.Find((GISWPLogFileParameter x_) =>
 x_.WPSite == AppConfig.SiteParameter.WPSite && x_.FileName == fileName) == null;
                                             if (!flag40)
                                             {
                                                 List<Message> itemList3 = itemList;
                                                 Message item3 = new Message();
-                                                item3.Url = empty;
+                                                item3.Url = sourceUrl;
                                                 item3.IsError = true;
-                                                item3.OrjinalUrl = removePath;
+                                                item3.OrjinalUrl = imageUrl;
                                                 item3.Description = fileName + " '" + AppConfig.SiteParameter.WPSite + "' sitesine daha önce gönderildiği için tekrar gönderim yapılmayacak.";
                                                 itemList3.Add(item3);
-                                                count2++;
+                                                downloadedCount++;
                                                 this.Invoke((MethodInvoker)delegate
                                                 {
                                                     this.progressBarControlMain.PerformStep();
@@ -961,25 +961,25 @@ x_.WPSite == AppConfig.SiteParameter.WPSite && x_.FileName == fileName) == null;
                                         // The first uploaded image is also sent as a "-thumb"
                                         // media object and becomes the featured image of the new
                                         // post. An empty media ID is sent as "0".
-                                        bool flag41 = num == 0;
+                                        bool flag41 = postId == 0;
                                         if (flag41)
                                         {
-                                            string text3 =
-this.WPMediaUploadFunction(str + @"\" + str2, parameter);
-                                            string text4;
-                                            if (string.IsNullOrEmpty(text3))
+                                            string mediaId =
+this.WPMediaUploadFunction(folder + @"\" + imageName, parameter);
+                                            string thumbnailId;
+                                            if (string.IsNullOrEmpty(mediaId))
                                             {
-                                                text4 = "0";
+                                                thumbnailId = "0";
                                             }
                                             else
                                             {
-                                                text4 = text3;
+                                                thumbnailId = mediaId;
                                             }
-                                            num = this.WPWordpressNewPost(text4);
+                                            postId = this.WPWordpressNewPost(thumbnailId);
                                         }
                                         // The uploaded URLs are collected in order for the post
                                         // body built after the loop.
-                                        arrayList.Add((object)this.WPUploadFileFunction(str + @"\" + str2, parameter, num));
+                                        arrayList.Add((object)this.WPUploadFileFunction(folder + @"\" + imageName, parameter, postId));
                                         wordPressRunning = false;
                                     }
                                 }
@@ -987,60 +987,60 @@ this.WPMediaUploadFunction(str + @"\" + str2, parameter);
                                 {
                                     List<Message> itemList4 = itemList;
                                     Message item4 = new Message();
-                                    item4.Url = empty;
+                                    item4.Url = sourceUrl;
                                     item4.IsError = false;
-                                    item4.OrjinalUrl = removePath;
+                                    item4.OrjinalUrl = imageUrl;
                                     item4.Description = "";
                                     itemList4.Add(item4);
-                                    count2++;
-                                    num2++;
+                                    downloadedCount++;
+                                    imageNumber++;
                                 }
                             }
                             catch (Exception)
                             {
-                                this.Delete(str + @"\" + str2,
+                                this.Delete(folder + @"\" + imageName,
 this._ImageDownloader);
-                                string str7 = "";
+                                string errorDescription = "";
                                 // Watermark, EXIF and WordPress failures are checked in that order
                                 // and only one is reported. A mirror or quality failure overrides
                                 // that choice. Any other failure gets an empty description.
                                 bool flag43 = parameter.IsWatermark & watermarkRunning;
                                 if (flag43)
                                 {
-                                    str7 = Resources.frmReady_OnLoad_TRY_CATCH_WATERMARK;
+                                    errorDescription = Resources.frmReady_OnLoad_TRY_CATCH_WATERMARK;
                                 }
                                 else
                                 {
                                     bool flag45 = parameter.IsExif & exifRunning;
                                     if (flag45)
                                     {
-                                        str7 = Resources.frmReady_OnLoad_TRY_CATCH_EXIFINFO;
+                                        errorDescription = Resources.frmReady_OnLoad_TRY_CATCH_EXIFINFO;
                                     }
                                     else
                                     {
                                         bool flag47 = parameter.IsWP & wordPressRunning;
                                         if (flag47)
                                         {
-                                            str7 = Resources.frmReady_OnLoad_TRY_CATCH_WP;
+                                            errorDescription = Resources.frmReady_OnLoad_TRY_CATCH_WP;
                                         }
                                     }
                                 }
                                 bool flag49 = parameter.IsMirror & mirrorRunning;
                                 if (flag49)
                                 {
-                                    str7 = Resources.frmReady_OnLoad_TRY_CATCH_MIRROR;
+                                    errorDescription = Resources.frmReady_OnLoad_TRY_CATCH_MIRROR;
                                 }
                                 bool flag51 = parameter.IsImageQuality & qualityRunning;
                                 if (flag51)
                                 {
-                                    str7 = Resources.frmReady_OnLoad_TRY_CATCH_IMAGE_QUALITY;
+                                    errorDescription = Resources.frmReady_OnLoad_TRY_CATCH_IMAGE_QUALITY;
                                 }
                                 List<Message> itemList5 = itemList;
                                 Message item5 = new Message();
-                                item5.Url = empty;
+                                item5.Url = sourceUrl;
                                 item5.IsError = true;
-                                item5.OrjinalUrl = removePath;
-                                item5.Description = str7;
+                                item5.OrjinalUrl = imageUrl;
+                                item5.Description = errorDescription;
                                 itemList5.Add(item5);
                             }
                         }
@@ -1064,8 +1064,8 @@ this._ImageDownloader);
                         Message item6 = new Message();
                         item6.Description = ex3.Message;
                         item6.IsError = true;
-                        item6.Url = empty;
-                        item6.OrjinalUrl = removePath;
+                        item6.Url = sourceUrl;
+                        item6.OrjinalUrl = imageUrl;
                         itemList6.Add(item6);
                     }
                     finally
@@ -1096,50 +1096,50 @@ this._ImageDownloader);
             if (flag54)
             {
                 wordPressWrapper = new WordPressWrapper(AppConfig.SiteParameter.WPSite + "/xmlrpc.php", AppConfig.SiteParameter.WPUsername, AppConfig.SiteParameter.WPPassword);
-                string str8 = Tools.ReplaceString(AppConfig.TitleText);
-                str8 = str8.Replace("&lt;&lt;GIS_POST_TAG_START&gt;&gt;",
+                string body = Tools.ReplaceString(AppConfig.TitleText);
+                body = body.Replace("&lt;&lt;GIS_POST_TAG_START&gt;&gt;",
 "").Replace("&lt;&lt;GIS_POST_TAG_END&gt;&gt;", "").Replace("&lt;&lt;GIS_POST_CATEGORY_START&gt;&gt;", "").Trim();
-                str8 = str8.Replace("&lt;&lt;GIS_POST_CATEGORY_END&gt;&gt;",
+                body = body.Replace("&lt;&lt;GIS_POST_CATEGORY_END&gt;&gt;",
 "").Replace("&lt;&lt;GIS_POST_CUSTOM_START&gt;&gt;", "").Replace("&lt;&lt;GIS_POST_CUSTOM_END&gt;&gt;", "").Trim();
-                str8 = str8.Replace("&lt;&lt;GIS_POST_POST_START&gt;&gt;", "").Trim();
+                body = body.Replace("&lt;&lt;GIS_POST_POST_START&gt;&gt;", "").Trim();
                 StringBuilder stringBuilder = new StringBuilder();
                 JoeBlogs.Post post;
                 bool result;
-                foreach (string item7 in arrayList)
+                foreach (string uploadedUrl in arrayList)
                 {
-                    bool flag59 = !String.IsNullOrEmpty(item7);
+                    bool flag59 = !String.IsNullOrEmpty(uploadedUrl);
                     if (flag59)
                     {
-                        string str9 = AppConfig.OutputPath;
+                        string imageBlock = AppConfig.OutputPath;
                         // OutputPath is a per-image template. The URL fills the image placeholder,
                         // and the file name without its extension fills the media-ID placeholder.
                         // The site placeholder is blanked.
-                        str9 = str9.Replace("&lt;&lt;GIS_POST_IMAGE_INSERT&gt;&gt;",
-item7);
-                        str9 = str9.Replace("&lt;&lt;GIS_IMAGE_MEDIA_ID&gt;&gt;",
-Path.GetFileNameWithoutExtension(item7));
-                        str9 = str9.Replace("&lt;&lt;GIS_IMAGE_WP_SITE&gt;&gt;", "");
-                        str9 = Tools.ReplaceString(str9);
-                        stringBuilder.AppendLine(str9);
+                        imageBlock = imageBlock.Replace("&lt;&lt;GIS_POST_IMAGE_INSERT&gt;&gt;",
+uploadedUrl);
+                        imageBlock = imageBlock.Replace("&lt;&lt;GIS_IMAGE_MEDIA_ID&gt;&gt;",
+Path.GetFileNameWithoutExtension(uploadedUrl));
+                        imageBlock = imageBlock.Replace("&lt;&lt;GIS_IMAGE_WP_SITE&gt;&gt;", "");
+                        imageBlock = Tools.ReplaceString(imageBlock);
+                        stringBuilder.AppendLine(imageBlock);
                     }
                 }
-                str8 = str8.Replace("&lt;&lt;GIS_POST_IMAGE_INSERT&gt;&gt;",
+                body = body.Replace("&lt;&lt;GIS_POST_IMAGE_INSERT&gt;&gt;",
 stringBuilder.ToString());
                 // The existing post is fetched and only its body replaced, so the other fields set
                 // at creation are kept.
-                post = ((MetaWeblogWrapper)wordPressWrapper).GetPost(num);
-                post.Body = str8;
-                result = wordPressWrapper.EditPost(num, post, AppConfig.IsEnabled);
+                post = ((MetaWeblogWrapper)wordPressWrapper).GetPost(postId);
+                post.Body = body;
+                result = wordPressWrapper.EditPost(postId, post, AppConfig.IsEnabled);
             }
         }
         catch (Exception ex4)
         {
             // If publishing fails after the post was created, the post is deleted, so no
             // half-built post stays on the site.
-            bool flag61 = num > 0;
+            bool flag61 = postId > 0;
             if (flag61)
             {
-                bool flag62 = ((MetaWeblogWrapper)wordPressWrapper).DeletePost(num);
+                bool flag62 = ((MetaWeblogWrapper)wordPressWrapper).DeletePost(postId);
             }
             this.Invoke((MethodInvoker)delegate
             {

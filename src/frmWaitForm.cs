@@ -650,9 +650,7 @@ Resources.frmReady_OnLoad_DOWNLOAD_LIST_COUNT + count.ToString() + Environment.N
                     // Each image gets a fresh downloader with a 1800000 ms (30 minute) timeout. It
                     // is also published through _ImageDownloader so that closing the form and
                     // resizeImageSave can dispose it.
-                    WebDownload webDownload = new WebDownload(1800000);
-                    WebDownload webDownload2 = (this._ImageDownloader = webDownload);
-                    WebDownload webDownload3 = webDownload2;
+                    WebDownload webDownload = this._ImageDownloader = new WebDownload(1800000);
                     bool alreadySent = false;
                     string downloadedPath = null;
                     try
@@ -662,13 +660,12 @@ Resources.frmReady_OnLoad_DOWNLOAD_LIST_COUNT + count.ToString() + Environment.N
                         {
                             this.Delete(parameter.DownloadPath + @"\" +
 Path.GetFileName(imageUrl), this._ImageDownloader);
-                            List<Message> itemList2 = itemList;
                             Message item2 = new Message();
                             item2.Url = sourceUrl;
                             item2.IsError = true;
                             item2.OrjinalUrl = imageUrl;
                             item2.Description = "Resim İndirilemedi.";
-                            itemList2.Add(item2);
+                            itemList.Add(item2);
                         }
                         else
                         {
@@ -693,10 +690,9 @@ Convert.ToString(item["AutoFileName"]), parameter.IsImageNameLetter) + Path.GetE
                             bool flag14 = !String.IsNullOrEmpty(bigImageName);
                             if (flag14)
                             {
-                                string str3;
                                 if (!parameter.IsMatic)
                                 {
-                                    str3 = bigImageName +
+                                    imageName = bigImageName +
 Path.GetExtension(imageUrl);
                                 }
                                 else
@@ -704,10 +700,9 @@ Path.GetExtension(imageUrl);
                                     // A big-image name combined with IsMatic gets the running
                                     // number. For example, "kedi" with imageNumber 3 and ".png" gives
                                     // "kedi-3.png".
-                                    str3 = bigImageName + "-" + imageNumber +
+                                    imageName = bigImageName + "-" + imageNumber +
 Path.GetExtension(imageUrl);
                                 }
-                                imageName = str3;
                                 bool flag15;
                                 if (parameter.CharacterReplace)
                                 {
@@ -718,8 +713,7 @@ Path.GetExtension(imageUrl);
                                 {
                                     flag15 = false;
                                 }
-                                bool flag16 = flag15;
-                                if (flag16)
+                                if (flag15)
                                 {
                                     imageName =
 this.ImageNamePrepare(bigImageName, parameter.CharacterString, parameter.CharacterReplace,
@@ -742,9 +736,8 @@ Convert.ToString(item["AutoFileName"]), parameter.IsImageNameLetter) + Path.GetE
                                     {
                                         flag17 = false;
                                     }
-                                    bool flag18 = flag17;
                                     bool flag19;
-                                    if (flag18)
+                                    if (flag17)
                                     {
                                         flag19 =
 parameter.CharacterString.Contains(@"\");
@@ -753,24 +746,21 @@ parameter.CharacterString.Contains(@"\");
                                     {
                                         flag19 = false;
                                     }
-                                    bool flag20 = flag19;
-                                    string str4;
-                                    if (flag20)
+                                    if (flag19)
                                     {
                                         // A backslash in CharacterString turns the separator into
                                         // a path separator. "kedi" and 3 then give "kedi\3.jpg", a
                                         // file inside a "kedi" subfolder.
-                                        str4 =
+                                        imageName =
 Convert.ToString(item["AutoFileName"]) + @"\" + imageNumber +
 Path.GetExtension(imageUrl);
                                     }
                                     else
                                     {
-                                        str4 =
+                                        imageName =
 Convert.ToString(item["AutoFileName"]) + "-" + imageNumber +
 Path.GetExtension(imageUrl);
                                     }
-                                    imageName = str4;
                                 }
                             }
                             bool flag21;
@@ -786,13 +776,9 @@ imageName);
                             {
                                 flag21 = false;
                             }
-                            bool flag22 = flag21;
-                            if (flag22)
+                            if (flag21)
                             {
-                                string str5 = Path.ChangeExtension(imageName, null);
-                                string str6 = "-";
-                                Guid guid = Guid.NewGuid();
-                                imageName = str5 + str6 + guid.ToString().Substring(0, 5) +
+                                imageName = Path.ChangeExtension(imageName, null) + "-" + Guid.NewGuid().ToString().Substring(0, 5) +
 Path.GetExtension(imageUrl);
                             }
                             bool flag23 =
@@ -869,8 +855,7 @@ parameter);
                                 {
                                     flag32 = false;
                                 }
-                                bool flag33 = flag32;
-                                if (flag33)
+                                if (flag32)
                                 {
                                     qualityRunning = true;
                                     this.ImageQuality(Path.Combine(folder, imageName),
@@ -889,8 +874,7 @@ parameter.Resize.ResizeWidth > 0)
                                 {
                                     flag34 = false;
                                 }
-                                bool flag35 = flag34;
-                                if (flag35)
+                                if (flag34)
                                 {
                                     this.resizeImageSave(Path.Combine(folder, imageName),
 new Size(parameter.Resize.ResizeWidth, parameter.Resize.ResizeHeight),
@@ -929,8 +913,7 @@ GISWPLogFileHelper().LoadParameter();
                                         {
                                             flag38 = true;
                                         }
-                                        bool flag39 = flag38;
-                                        if (!flag39)
+                                        if (!flag38)
                                         {
                                             string fileName = Path.GetFileName(folder +
 @"\" + imageName);
@@ -938,13 +921,12 @@ GISWPLogFileHelper().LoadParameter();
 x_.WPSite == AppConfig.SiteParameter.WPSite && x_.FileName == fileName) == null;
                                             if (!flag40)
                                             {
-                                                List<Message> itemList3 = itemList;
                                                 Message item3 = new Message();
                                                 item3.Url = sourceUrl;
                                                 item3.IsError = true;
                                                 item3.OrjinalUrl = imageUrl;
                                                 item3.Description = fileName + " '" + AppConfig.SiteParameter.WPSite + "' sitesine daha önce gönderildiği için tekrar gönderim yapılmayacak.";
-                                                itemList3.Add(item3);
+                                                itemList.Add(item3);
                                                 downloadedCount++;
                                                 this.Invoke((MethodInvoker)delegate
                                                 {
@@ -985,13 +967,12 @@ this.WPMediaUploadFunction(folder + @"\" + imageName, parameter);
                                 }
                                 if (!alreadySent)
                                 {
-                                    List<Message> itemList4 = itemList;
                                     Message item4 = new Message();
                                     item4.Url = sourceUrl;
                                     item4.IsError = false;
                                     item4.OrjinalUrl = imageUrl;
                                     item4.Description = "";
-                                    itemList4.Add(item4);
+                                    itemList.Add(item4);
                                     downloadedCount++;
                                     imageNumber++;
                                 }
@@ -1035,13 +1016,12 @@ this._ImageDownloader);
                                 {
                                     errorDescription = Resources.frmReady_OnLoad_TRY_CATCH_IMAGE_QUALITY;
                                 }
-                                List<Message> itemList5 = itemList;
                                 Message item5 = new Message();
                                 item5.Url = sourceUrl;
                                 item5.IsError = true;
                                 item5.OrjinalUrl = imageUrl;
                                 item5.Description = errorDescription;
-                                itemList5.Add(item5);
+                                itemList.Add(item5);
                             }
                         }
                         // Duplicate skips already stepped the bar, so only the other outcomes step
@@ -1060,19 +1040,18 @@ this._ImageDownloader);
                         // Errors outside the per-image try, including a failed download, delete
                         // any partial file and report the exception text.
                         this.Delete(downloadedPath, this._ImageDownloader);
-                        List<Message> itemList6 = itemList;
                         Message item6 = new Message();
                         item6.Description = ex3.Message;
                         item6.IsError = true;
                         item6.Url = sourceUrl;
                         item6.OrjinalUrl = imageUrl;
-                        itemList6.Add(item6);
+                        itemList.Add(item6);
                     }
                     finally
                     {
-                        if (webDownload3 != null)
+                        if (webDownload != null)
                         {
-                            ((IDisposable)webDownload3).Dispose();
+                            webDownload.Dispose();
                         }
                     }
                 }
@@ -1092,8 +1071,7 @@ this._ImageDownloader);
             {
                 flag52 = false;
             }
-            bool flag54 = flag52;
-            if (flag54)
+            if (flag52)
             {
                 wordPressWrapper = new WordPressWrapper(AppConfig.SiteParameter.WPSite + "/xmlrpc.php", AppConfig.SiteParameter.WPUsername, AppConfig.SiteParameter.WPPassword);
                 string body = Tools.ReplaceString(AppConfig.TitleText);
@@ -1586,8 +1564,7 @@ System.Drawing.Drawing2D.InterpolationMode.High;
             {
                 flag6 = true;
             }
-            bool flag7 = flag6;
-            if (flag7)
+            if (flag6)
             {
                 // AdvImage.Width and Height are amounts to trim, not target sizes. With a 1000x800
                 // source and Width 100, Height 0, the crop keeps 900x800 anchored to the top.
@@ -1638,8 +1615,7 @@ Params_.AdvImage.Filter + "MatrixFilter";
                 }
                 flag2 = true;
             }
-            bool flag12 = flag2;
-            if (flag12)
+            if (flag2)
             {
                 // The file is replaced only when a setting changed the image, so with none it keeps
                 // the download. The image is saved at full quality here, so any recompression is
@@ -1912,8 +1888,7 @@ encoderParameters);
             {
                 flag = false;
             }
-            bool flag2 = flag;
-            if (flag2)
+            if (flag)
             {
                 // The default target is a sibling folder named after the box, for example
                 // "C:\img\400x300", so the resized copy sits beside the original.
@@ -2010,8 +1985,7 @@ image.RawFormat);
                 {
                     flag3 = false;
                 }
-                bool flag4 = flag3;
-                if (flag4)
+                if (flag3)
                 {
                     bool flag5 = this._ImageDownloader != null;
                     if (flag5)
@@ -2071,8 +2045,7 @@ MemoryStream(array));
         {
             flag = false;
         }
-        bool flag2 = flag;
-        if (flag2)
+        if (flag)
         {
             this.components.Dispose();
         }

@@ -224,12 +224,10 @@ public class frmWaitForm : DevExpress.XtraEditors.XtraForm
     private string ImageNamePrepare(string name, string Params_, bool isRandomString,
         bool isMatic, int sayac, string AutoFileName, bool IsUpperCase)
     {
-        bool flag3 = isRandomString;
-        if (flag3)
+        if (isRandomString)
         {
             name = this.Digits(name, Params_);
-            bool flag4 = isMatic;
-            if (flag4)
+            if (isMatic)
             {
                 if (Params_.Contains(@"\"))
                 {
@@ -242,8 +240,7 @@ public class frmWaitForm : DevExpress.XtraEditors.XtraForm
             }
             return CultureInfo.CurrentCulture.TextInfo.ToTitleCase(name);
         }
-        bool flag2 = isMatic;
-        if (flag2)
+        if (isMatic)
         {
             if (Params_.Contains(@"\"))
             {
@@ -254,8 +251,7 @@ public class frmWaitForm : DevExpress.XtraEditors.XtraForm
                 AutoFileName = AutoFileName + "-" + sayac;
             }
         }
-        bool flag5 = IsUpperCase;
-        if (flag5)
+        if (IsUpperCase)
         {
             AutoFileName = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(AutoFileName);
         }
@@ -516,8 +512,7 @@ FileMode.Truncate, FileAccess.ReadWrite);
         post.Title = Tools.ReplaceString(AppConfig.ReplaceValue);
         post.Body = content;
         post.Tags = Tools.ReplaceString(AppConfig.Tags).Split(';');
-        int result = ((MetaWeblogWrapper)wordPressWrapper).NewPost(post, AppConfig.IsEnabled);
-        return result;
+        return ((MetaWeblogWrapper)wordPressWrapper).NewPost(post, AppConfig.IsEnabled);
     }
 
     /// <summary>
@@ -552,8 +547,7 @@ FileMode.Truncate, FileAccess.ReadWrite);
         mediaObject.Bits = File.ReadAllBytes(ImagePath_);
         mediaObject.Type = "image/jpeg";
         mediaObject.Name = Path.GetFileNameWithoutExtension(ImagePath_) + "-thumb" + Path.GetExtension(ImagePath_);
-        string result = ((MetaWeblogWrapper)wordPressWrapper).NewMediaObject(mediaObject).ID;
-        return result;
+        return ((MetaWeblogWrapper)wordPressWrapper).NewMediaObject(mediaObject).ID;
     }
 
     /// <summary>
@@ -1157,15 +1151,13 @@ MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
     /// </summary>
     public static Font StringToFont(string font)
     {
-        string[] array = font.Split(new char[] { ':' });
-        bool flag = array.Length != 3;
-        if (flag)
+        string[] parts = font.Split(new char[] { ':' });
+        if (parts.Length != 3)
         {
             throw new ArgumentException(Resources.frmReady_Font_parsing_error, "font");
         }
-        Font font2 = new Font(array[0], float.Parse(array[1]),
-(FontStyle)int.Parse(array[2]));
-        return font2;
+        return new Font(parts[0], float.Parse(parts[1]),
+(FontStyle)int.Parse(parts[2]));
     }
 
     /// <summary>
@@ -1450,12 +1442,12 @@ maxX, out float minY, out float maxY)
         // 50x100.
         matrix.TransformPoints(array);
         float minX;
-        float num;
+        float maxX;
         float minY;
-        float num2;
-        GetBounds(array, out minX, out num, out minY, out num2);
-        int width = (int)Math.Round((double)(num - minX));
-        int height = (int)Math.Round((double)(num2 - minY));
+        float maxY;
+        GetBounds(array, out minX, out maxX, out minY, out maxY);
+        int width = (int)Math.Round((double)(maxX - minX));
+        int height = (int)Math.Round((double)(maxY - minY));
         Bitmap bitmap = new Bitmap(width, height);
         System.Drawing.Drawing2D.Matrix matrix2 = new System.Drawing.Drawing2D.Matrix();
         // The drawing rotation is taken about the centre of the new canvas, so the image stays
@@ -1486,8 +1478,7 @@ System.Drawing.Drawing2D.InterpolationMode.High;
                 ((IDisposable)graphics).Dispose();
             }
         }
-        Bitmap result = bitmap;
-        return result;
+        return bitmap;
     }
 
     /// <summary>
@@ -1784,8 +1775,7 @@ Params_.AdvImage.Filter + "MatrixFilter";
     /// </summary>
     public static ImageCodecInfo GetImageEncoder(ImageFormat format)
     {
-        ImageCodecInfo result = ImageCodecInfo.GetImageEncoders().ToList().Find((ImageCodecInfo codec) => codec.FormatID == format.Guid);
-        return result;
+        return ImageCodecInfo.GetImageEncoders().ToList().Find((ImageCodecInfo codec) => codec.FormatID == format.Guid);
     }
 
     /// <summary>

@@ -1201,29 +1201,29 @@ new WatermarkHelper().GetWatermarkFromID("001");
                     Image image = pictureBox.Image = Image.FromFile(Path_);
                     try
                     {
-                        int num = 0;
+                        int alpha = 0;
                         // The named levels map to alpha out of 255: Opak 255, Çok Yüksek 191
                         // (about 75%), Yüksek 127 (about 50%), Orta 64 (25%), Düşük 25 (10%). An
                         // unknown name falls back to 127.
                         switch (gISWaterMark.Opacity)
                         {
                             case "Opak":
-                                num = 255;
+                                alpha = 255;
                                 break;
                             case "Çok Yüksek":
-                                num = 191;
+                                alpha = 191;
                                 break;
                             case "Yüksek":
-                                num = 127;
+                                alpha = 127;
                                 break;
                             case "Orta":
-                                num = 64;
+                                alpha = 64;
                                 break;
                             case "Düşük":
-                                num = 25;
+                                alpha = 25;
                                 break;
                             default:
-                                num = 127;
+                                alpha = 127;
                                 break;
                         }
                         Graphics graphics = Graphics.FromImage(pictureBox.Image);
@@ -1232,15 +1232,15 @@ new WatermarkHelper().GetWatermarkFromID("001");
                             // Color.FromName returns a colour with all components zero for an
                             // unknown name, and the alpha chosen above still replaces its own.
                             Brush brush = new
-SolidBrush(System.Drawing.Color.FromArgb(num,
+SolidBrush(System.Drawing.Color.FromArgb(alpha,
 System.Drawing.Color.FromName(gISWaterMark.Color)));
                             try
                             {
                                 Font font = StringToFont(gISWaterMark.FontString);
                                 SizeF sizeF = graphics.MeasureString(gISWaterMark.WaterMarkText,
 font);
-                                int num3 = 0;
-                                int num4 = 0;
+                                int x = 0;
+                                int y = 0;
                                 bool fontAutoSize = gISWaterMark.FontAutoSize;
                                 if (fontAutoSize)
                                 {
@@ -1298,29 +1298,29 @@ graphics.MeasureString(gISWaterMark.WaterMarkText, font);
                                 bool flag8 = gISWaterMark.Position == 1;
                                 if (flag8)
                                 {
-                                    num3 = (int)(pictureBox.Image.Width - sizeF.Width) / 2;
-                                    num4 = (int)(pictureBox.Top + sizeF.Height) / 5;
+                                    x = (int)(pictureBox.Image.Width - sizeF.Width) / 2;
+                                    y = (int)(pictureBox.Top + sizeF.Height) / 5;
                                 }
                                 else
                                 {
                                     bool flag9 = gISWaterMark.Position == 2;
                                     if (flag9)
                                     {
-                                        num3 = (int)(pictureBox.Image.Width - sizeF.Width) / 2;
-                                        num4 = (int)(pictureBox.Image.Height - sizeF.Height);
+                                        x = (int)(pictureBox.Image.Width - sizeF.Width) / 2;
+                                        y = (int)(pictureBox.Image.Height - sizeF.Height);
                                     }
                                     else
                                     {
                                         bool flag10 = gISWaterMark.Position == 3;
                                         if (flag10)
                                         {
-                                            num3 = (int)(pictureBox.Image.Width - sizeF.Width) / 2;
-                                            num4 = (int)(pictureBox.Image.Height - sizeF.Height) / 2;
+                                            x = (int)(pictureBox.Image.Width - sizeF.Width) / 2;
+                                            y = (int)(pictureBox.Image.Height - sizeF.Height) / 2;
                                         }
                                     }
                                 }
                                 graphics.DrawString(gISWaterMark.WaterMarkText, font,
-brush, new Point(num3, num4));
+brush, new Point(x, y));
                                 font.Dispose();
                                 MemoryStream memoryStream = new MemoryStream();
                                 // The drawn image is buffered in memory. The file is replaced only
@@ -1483,20 +1483,20 @@ System.Drawing.Drawing2D.InterpolationMode.High;
 
     /// <summary>
     /// Applies the configured ImageProcessor adjustments. The file is read into memory first, and
-    /// is replaced only when at least one adjustment that sets flag2 was applied.
+    /// is replaced only when at least one adjustment that marks the image changed was applied.
     /// </summary>
     public void AdvImage(string FilePath_, GISParameter Params_)
     {
-        int num = 0;
-        int num2 = 0;
+        int width = 0;
+        int height = 0;
         byte[] array = null;
         Image image = new Bitmap(FilePath_);
         Bitmap bitmap;
         MemoryStream memoryStream;
         try
         {
-            num = image.Width;
-            num2 = image.Height;
+            width = image.Width;
+            height = image.Height;
             bitmap = new Bitmap(image);
             try
             {
@@ -1520,7 +1520,7 @@ System.Drawing.Drawing2D.InterpolationMode.High;
                 ((IDisposable)image).Dispose();
             }
         }
-        bool flag2 = false;
+        bool changed = false;
         ImageFactory imageFactory = new ImageFactory(true);
         try
         {
@@ -1529,23 +1529,23 @@ System.Drawing.Drawing2D.InterpolationMode.High;
             if (flag3)
             {
                 imageFactory.Contrast(Params_.AdvImage.Contrast);
-                flag2 = true;
+                changed = true;
             }
             bool flag4 = Params_.AdvImage.Brightness != 0;
             if (flag4)
             {
                 imageFactory.Brightness(Params_.AdvImage.Brightness);
-                flag2 = true;
+                changed = true;
             }
             bool flag5 = Params_.AdvImage.Color != 0;
             if (flag5)
             {
                 imageFactory.Tint(System.Drawing.Color.FromArgb(Params_.AdvImage.Color));
-                flag2 = true;
+                changed = true;
             }
             // Constrain limits the image to its own size plus 50 pixels on each axis. For example,
             // 1000x800 is capped at 1050x850.
-            imageFactory.Constrain(new Size(num + 50, num2 + 50));
+            imageFactory.Constrain(new Size(width + 50, height + 50));
             bool flag6;
             if (Params_.AdvImage.Height <= 0)
             {
@@ -1559,21 +1559,21 @@ System.Drawing.Drawing2D.InterpolationMode.High;
             {
                 // AdvImage.Width and Height are amounts to trim, not target sizes. With a 1000x800
                 // source and Width 100, Height 0, the crop keeps 900x800 anchored to the top.
-                imageFactory.Resize(new ImageProcessor.Imaging.ResizeLayer(new Size(num - Params_.AdvImage.Width, num2 - Params_.AdvImage.Height),
+                imageFactory.Resize(new ImageProcessor.Imaging.ResizeLayer(new Size(width - Params_.AdvImage.Width, height - Params_.AdvImage.Height),
 ImageProcessor.Imaging.ResizeMode.Crop, ImageProcessor.Imaging.AnchorPosition.Top, true, null, null, null));
-                flag2 = true;
+                changed = true;
             }
             bool flag8 = Params_.AdvImage.BackGroundColor != 0;
             if (flag8)
             {
                 imageFactory.BackgroundColor(System.Drawing.Color.FromArgb(Params_.AdvImage.BackGroundColor));
-                flag2 = true;
+                changed = true;
             }
             bool flag9 = Params_.AdvImage.Rotate != 0;
             if (flag9)
             {
                 imageFactory.Rotate((float)(Params_.AdvImage.Rotate));
-                flag2 = true;
+                changed = true;
             }
             bool flag10 = !String.IsNullOrEmpty(Params_.AdvImage.Filter);
             if (flag10)
@@ -1604,9 +1604,9 @@ Params_.AdvImage.Filter + "MatrixFilter";
                         break;
                     }
                 }
-                flag2 = true;
+                changed = true;
             }
-            if (flag2)
+            if (changed)
             {
                 // The file is replaced only when a setting changed the image, so with none it keeps
                 // the download. The image is saved at full quality here, so any recompression is

@@ -148,23 +148,20 @@ namespace weldaVia
         /// </summary>
         private void BarButtonItem1_ItemClick(object sender, ItemClickEventArgs e)
         {
-            var strings = this.TextEdit_WPSite.Text;
-            var strings1 = this.TextEdit_WPUsername.Text;
-            var strings2 = this.TextEdit_WPPassword.Text;
-            if (!string.IsNullOrEmpty(strings) && !string.IsNullOrEmpty(strings1) && !string.IsNullOrEmpty(strings2))
+            if (!string.IsNullOrEmpty(this.TextEdit_WPSite.Text) && !string.IsNullOrEmpty(this.TextEdit_WPUsername.Text) && !string.IsNullOrEmpty(this.TextEdit_WPPassword.Text))
             {
                 // This is true only when the grid is bound to a non-empty
                 // List<GISWPSiteParameter>. With no list or an empty list, the duplicate check is
                 // skipped.
                 if ((this.GridControl_.DataSource == null || !(this.GridControl_.DataSource is List<GISWPSiteParameter>) ? false : (this.GridControl_.DataSource as List<GISWPSiteParameter>).Count > 0))
                 {
-                    foreach (var gISWPSiteParameter in this.GridControl_.DataSource as List<GISWPSiteParameter>)
+                    foreach (var existingSite in this.GridControl_.DataSource as List<GISWPSiteParameter>)
                     {
-                        if (gISWPSiteParameter.WPSite != this.TextEdit_WPSite.Text)
+                        if (existingSite.WPSite != this.TextEdit_WPSite.Text)
                         {
                             continue;
                         }
-                        var num = (int)XtraMessageBox.Show(string.Concat("Bu Site Sistemde Tanımlı! : ", this.TextEdit_WPSite.Text, @"
+                        XtraMessageBox.Show(string.Concat("Bu Site Sistemde Tanımlı! : ", this.TextEdit_WPSite.Text, @"
 Lütfen Kontrol Ediniz."), "Dikkat!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                         return;
                     }
@@ -177,7 +174,7 @@ Lütfen Kontrol Ediniz."), "Dikkat!", MessageBoxButtons.OK, MessageBoxIcon.Excla
                     // AllowHtmlText is a static XtraMessageBox setting. Once set, it stays on for
                     // every later message box in the process.
                     XtraMessageBox.AllowHtmlText = true;
-                    var strings3 = (int)XtraMessageBox.Show("Onaylama,Kontrol etmesi sağlanamadı! <br> Ana dosyanız üretilmemiştir! <br> Doğrulama yapmadan kaydedemezsiniz...", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                    XtraMessageBox.Show("Onaylama,Kontrol etmesi sağlanamadı! <br> Ana dosyanız üretilmemiştir! <br> Doğrulama yapmadan kaydedemezsiniz...", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                     return;
                 }
                 // GetAuthors is called only to prove that the XML-RPC endpoint accepts these
@@ -188,12 +185,11 @@ Lütfen Kontrol Ediniz."), "Dikkat!", MessageBoxButtons.OK, MessageBoxIcon.Excla
                 }
                 catch (Exception exception)
                 {
-                    Exception exception1 = exception;
-                    var num1 = (int)XtraMessageBox.Show(exception1.Message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                    XtraMessageBox.Show(exception.Message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                     return;
                 }
-                var gISWPSiteteHelper = new GISWPSiteteHelper();
-                var gISWPSiteParameter1 = new GISWPSiteParameter()
+                var siteHelper = new GISWPSiteteHelper();
+                var site = new GISWPSiteParameter()
                 {
                     WPIsImageNotReSending = this.CheckEdit_WPIsImageNotReSending.Checked,
                     WPSite = this.TextEdit_WPSite.Text,
@@ -202,8 +198,8 @@ Lütfen Kontrol Ediniz."), "Dikkat!", MessageBoxButtons.OK, MessageBoxIcon.Excla
                 };
                 // The early return above means IsApproved is true here. The marker file name is
                 // therefore always stored.
-                gISWPSiteParameter1.ServerDateFileName = (!this.IsApproved ? "" : this.TextEdit_ServerImageDate.Text);
-                gISWPSiteteHelper.Save(gISWPSiteParameter1);
+                site.ServerDateFileName = (!this.IsApproved ? "" : this.TextEdit_ServerImageDate.Text);
+                siteHelper.Save(site);
                 // Reloading from storage, rather than appending to the list, keeps the grid in
                 // step with whatever Save actually persisted.
                 this.GridControl_.DataSource = (new GISWPSiteteHelper()).LoadParameter();
@@ -222,7 +218,7 @@ Lütfen Kontrol Ediniz."), "Dikkat!", MessageBoxButtons.OK, MessageBoxIcon.Excla
             }
             else
             {
-                var num2 = (int)XtraMessageBox.Show("Lütfen Gerekli Alanları Doldurunuz.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                XtraMessageBox.Show("Lütfen Gerekli Alanları Doldurunuz.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
             }
         }
 
@@ -240,18 +236,18 @@ Lütfen Kontrol Ediniz."), "Dikkat!", MessageBoxButtons.OK, MessageBoxIcon.Excla
         /// </summary>
         private void Command1_Click(object sender, ButtonPressedEventArgs e)
         {
-            var gridViewSelectedRow = frmWPManagement.GetGridViewSelectedRow(this.GridControl_);
-            if (!string.IsNullOrEmpty(gridViewSelectedRow))
+            var selectedID = frmWPManagement.GetGridViewSelectedRow(this.GridControl_);
+            if (!string.IsNullOrEmpty(selectedID))
             {
                 // The focused row is read again here only to show the site name in the
                 // confirmation text.
-                var wPSite = (this.GridView_.GetFocusedRow() as GISWPSiteParameter).WPSite;
+                var siteName = (this.GridView_.GetFocusedRow() as GISWPSiteParameter).WPSite;
                 XtraMessageBox.AllowHtmlText = true;
-                if (XtraMessageBox.Show(string.Concat("<color=red>", wPSite, "</color> Bu firmayı silmek üzerisiniz,eminmisiniz?"), "Dikkat!", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) == DialogResult.OK)
+                if (XtraMessageBox.Show(string.Concat("<color=red>", siteName, "</color> Bu firmayı silmek üzerisiniz,eminmisiniz?"), "Dikkat!", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) == DialogResult.OK)
                 {
-                    var gISWPSiteteHelper = new GISWPSiteteHelper();
-                    gISWPSiteteHelper.Delete(gridViewSelectedRow);
-                    this.GridControl_.DataSource = gISWPSiteteHelper.LoadParameter();
+                    var siteHelper = new GISWPSiteteHelper();
+                    siteHelper.Delete(selectedID);
+                    this.GridControl_.DataSource = siteHelper.LoadParameter();
                 }
             }
         }
@@ -264,12 +260,12 @@ Lütfen Kontrol Ediniz."), "Dikkat!", MessageBoxButtons.OK, MessageBoxIcon.Excla
         {
             var mainView = Grid_.MainView as GridView;
             object dataSource = Grid_.DataSource;
-            string str1 = null;
+            string selectedID = null;
             if (dataSource != null && mainView.GetFocusedRow() != null)
             {
-                str1 = (mainView.GetFocusedRow() as GISWPSiteParameter).ID;
+                selectedID = (mainView.GetFocusedRow() as GISWPSiteParameter).ID;
             }
-            return str1;
+            return selectedID;
         }
 
         protected override void OnLoad(EventArgs e)
@@ -283,16 +279,16 @@ Lütfen Kontrol Ediniz."), "Dikkat!", MessageBoxButtons.OK, MessageBoxIcon.Excla
         /// </summary>
         private void BarButtonItem2_ItemClick(object sender, ItemClickEventArgs e)
         {
-            var frmWPLogFile = new frmWPLogFiles();
+            var logForm = new frmWPLogFiles();
             try
             {
-                var strings = (int)frmWPLogFile.ShowDialog(this);
+                logForm.ShowDialog(this);
             }
             finally
             {
-                if (frmWPLogFile != null)
+                if (logForm != null)
                 {
-                    frmWPLogFile.Dispose();
+                    logForm.Dispose();
                 }
             }
         }
@@ -302,16 +298,14 @@ Lütfen Kontrol Ediniz."), "Dikkat!", MessageBoxButtons.OK, MessageBoxIcon.Excla
         /// place in the site's uploads folder. A fresh GUID name is generated on every click, so an
         /// earlier name shown in the field is replaced.
         /// </summary>
-        private void SimpleButton1_Click(object sender, EventArgs e)
+        private void CreateDateFile_Click(object sender, EventArgs e)
         {
             var saveFileDialog = new SaveFileDialog();
             try
             {
-                var textEdit = this.TextEdit_ServerImageDate;
-                var guid = Guid.NewGuid();
                 // For example, the name is the 36-character GUID text followed by ".text", which
                 // is the same value later appended to "/wp-content/uploads/".
-                textEdit.Text = guid.ToString() + ".text";
+                this.TextEdit_ServerImageDate.Text = Guid.NewGuid().ToString() + ".text";
                 saveFileDialog.FileName = this.TextEdit_ServerImageDate.Text;
                 saveFileDialog.Filter = "text files (*.text) | *.text";
                 if (saveFileDialog.ShowDialog() == DialogResult.OK)
@@ -330,7 +324,7 @@ Lütfen Kontrol Ediniz."), "Dikkat!", MessageBoxButtons.OK, MessageBoxIcon.Excla
                     // dialog is cancelled, they stay hidden.
                     this.LayoutControlItem8.Visibility = LayoutVisibility.Always;
                     this.LayoutControlItem_ButtonSetApprove.Visibility = LayoutVisibility.Always;
-                    var strings = (int)XtraMessageBox.Show("Bu Aşamadan sonra Doğrulama yapmanız gerekmektedir.", "Dikkat!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+                    XtraMessageBox.Show("Bu Aşamadan sonra Doğrulama yapmanız gerekmektedir.", "Dikkat!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                 }
             }
             finally
@@ -348,10 +342,7 @@ Lütfen Kontrol Ediniz."), "Dikkat!", MessageBoxButtons.OK, MessageBoxIcon.Excla
         /// </summary>
         private void SimpleButton1_Click_1(object sender, EventArgs e)
         {
-            var strings = this.TextEdit_WPSite.Text;
-            var strings1 = this.TextEdit_WPUsername.Text;
-            var strings2 = this.TextEdit_WPPassword.Text;
-            if (!string.IsNullOrEmpty(strings) && !string.IsNullOrEmpty(strings1) && !string.IsNullOrEmpty(strings2))
+            if (!string.IsNullOrEmpty(this.TextEdit_WPSite.Text) && !string.IsNullOrEmpty(this.TextEdit_WPUsername.Text) && !string.IsNullOrEmpty(this.TextEdit_WPPassword.Text))
             {
                 try
                 {
@@ -359,31 +350,29 @@ Lütfen Kontrol Ediniz."), "Dikkat!", MessageBoxButtons.OK, MessageBoxIcon.Excla
                     {
                         new WordPressWrapper(string.Concat(this.TextEdit_WPSite.Text, "/xmlrpc.php"), this.TextEdit_WPUsername.Text, this.TextEdit_WPPassword.Text).GetAuthors();
                     }
-                    catch (Exception exception1)
+                    catch (Exception exception)
                     {
-                        Exception exception = exception1;
-                        var num = (int)XtraMessageBox.Show(exception.Message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                        XtraMessageBox.Show(exception.Message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                         return;
                     }
                     // The address is built as site + "/wp-content/uploads/" + marker file name, so
                     // the site text must not end with a slash to avoid a double slash.
-                    var strings3 = frmWPManagement.UrlExists(string.Concat(this.TextEdit_WPSite.Text, "/wp-content/uploads/", this.TextEdit_ServerImageDate.Text));
-                    var num1 = (int)XtraMessageBox.Show("Onaylama işlemi başarıyla gerçekleşti,Varolan Ürün Ana Dosyasının Tarihi Aşağıdaki alanda belirtilmiştir!", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+                    var serverDate = frmWPManagement.ReadServerDate(string.Concat(this.TextEdit_WPSite.Text, "/wp-content/uploads/", this.TextEdit_ServerImageDate.Text));
+                    XtraMessageBox.Show("Onaylama işlemi başarıyla gerçekleşti,Varolan Ürün Ana Dosyasının Tarihi Aşağıdaki alanda belirtilmiştir!", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                     // TextEdit1 shows the date parsed from the server file's content.
-                    this.TextEdit1.Text = strings3;
+                    this.TextEdit1.Text = serverDate;
                     this.LayoutControlItem_TextEditSetApprove.Visibility = LayoutVisibility.Always;
                     this.IsApproved = true;
                 }
 
-                catch (Exception exception2)
+                catch (Exception exception)
                 {
-                    Exception exception = exception2;
-                    var num2 = (int)XtraMessageBox.Show(string.Concat("Hata: ", exception.Message), "Hata", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                    XtraMessageBox.Show(string.Concat("Hata: ", exception.Message), "Hata", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                 }
             }
             else
             {
-                var strings4 = (int)XtraMessageBox.Show("Lütfen Gerekli Alanları Doldurunuz.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                XtraMessageBox.Show("Lütfen Gerekli Alanları Doldurunuz.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
             }
         }
 
@@ -394,10 +383,10 @@ Lütfen Kontrol Ediniz."), "Dikkat!", MessageBoxButtons.OK, MessageBoxIcon.Excla
         /// "Mon, 01 Jan 2024 10:00:00". A body that is not a date throws FormatException to the
         /// caller. The result is formatted with the current culture.
         /// </summary>
-        public static string UrlExists(string Url_)
+        public static string ReadServerDate(string Url_)
         {
             DateTime dateTime;
-            string dateTime1;
+            string dateText;
             try
             {
                 var webRequest = WebRequest.Create(Url_);
@@ -405,19 +394,17 @@ Lütfen Kontrol Ediniz."), "Dikkat!", MessageBoxButtons.OK, MessageBoxIcon.Excla
                 using (WebResponse response = webRequest.GetResponse())
                 using (var reader = new StreamReader(response.GetResponseStream(), Encoding.GetEncoding("Windows-1254")))
                     dateTime = Convert.ToDateTime(reader.ReadToEnd().Replace("GMT", "").Trim());
-                dateTime1 = dateTime.ToString();
+                dateText = dateTime.ToString();
             }
-            catch (UriFormatException urlFormatException)
+            catch (UriFormatException uriFormatException)
             {
-                UriFormatException uriFormatException = urlFormatException;
                 throw uriFormatException;
             }
             catch (System.Net.WebException webException)
             {
-                System.Net.WebException webException1 = webException;
-                throw webException1;
+                throw webException;
             }
-            return dateTime1;
+            return dateText;
         }
 
         /// <summary>
@@ -432,11 +419,11 @@ Lütfen Kontrol Ediniz."), "Dikkat!", MessageBoxButtons.OK, MessageBoxIcon.Excla
             {
                 return;
             }
-            var gridViewSelectedRow = frmWPManagement.GetGridViewSelectedRow(this.GridControl_);
-            var gISWPSiteteHelper = new GISWPSiteteHelper();
-            gISWPSiteteHelper.Update(new GISWPSiteParameter()
+            var selectedID = frmWPManagement.GetGridViewSelectedRow(this.GridControl_);
+            var siteHelper = new GISWPSiteteHelper();
+            siteHelper.Update(new GISWPSiteParameter()
             {
-                ID = gridViewSelectedRow,
+                ID = selectedID,
                 WPIsImageNotReSending = Convert.ToBoolean(e.Value)
             });
         }
@@ -646,7 +633,7 @@ Lütfen Kontrol Ediniz."), "Dikkat!", MessageBoxButtons.OK, MessageBoxIcon.Excla
             this.Command1.StyleController = this.LayoutControl_;
             this.Command1.TabIndex = 11;
             this.Command1.Text = "";
-            this.Command1.Click += new EventHandler(this.SimpleButton1_Click);
+            this.Command1.Click += new EventHandler(this.CreateDateFile_Click);
             // LabelControl2
             this.LabelControl2.AllowHtmlString = true;
             this.LabelControl2.Appearance.Font = new Font("", 7.5f);

@@ -49,12 +49,12 @@ namespace weldaVia
         /// </summary>
         private void RepositoryItemButtonEdit1_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
-            var gISWPLogFileParameter = this.GridView_.GetFocusedRow() as GISWPLogFileParameter;
-            if (gISWPLogFileParameter != null)
+            var entry = this.GridView_.GetFocusedRow() as GISWPLogFileParameter;
+            if (entry != null)
             {
-                var gISWPLogFileHelper = new GISWPLogFileHelper();
-                gISWPLogFileHelper.Delete(gISWPLogFileParameter.ID);
-                this.GridControl_.DataSource = gISWPLogFileHelper.LoadParameter();
+                var logHelper = new GISWPLogFileHelper();
+                logHelper.Delete(entry.ID);
+                this.GridControl_.DataSource = logHelper.LoadParameter();
             }
         }
 

@@ -34,33 +34,32 @@ public class GISWPLogFileHelper
 			stringBuilder.AppendLine(ResourceStrings.StringTable.WB3QzrFWRy(31176));
 			File.WriteAllText(path, EncDec.Encrypt(stringBuilder.ToString(), "ENCRYPTION_KEY_PLACEHOLDER"));
 		}
-		XName name = "Data";
 		// Each entry gets a fresh GUID, so saving the same file twice makes two separate log
 		// entries.
-		XElement expression = new XElement(name, new object[]
+		XElement entry = new XElement("Data", new object[]
 		{
 			new XAttribute("UniqueID", Guid.NewGuid().ToString()),
 			new XElement("FileName", Prm_.FileName),
 			new XElement("WPSite", Prm_.WPSite),
 			new XElement("LogDate", Prm_.LogDate)
 		});
-		string value = EncDec.Decrypt(File.ReadAllText(path), "ENCRYPTION_KEY_PLACEHOLDER");
-		TextReader textReader = new StringReader(value);
+		string xml = EncDec.Decrypt(File.ReadAllText(path), "ENCRYPTION_KEY_PLACEHOLDER");
+		TextReader textReader = new StringReader(xml);
 		XDocument xDocument = XDocument.Load(textReader);
-		xDocument.Root.Add(expression);
+		xDocument.Root.Add(entry);
 		// File.CreateText truncates the file before the new text is written, so a failure in
 		// Encrypt leaves the file empty.
 		TextWriter textWriter = File.CreateText(path);
 		try
 		{
-			string text = EncDec.Encrypt(xDocument.ToString(), "ENCRYPTION_KEY_PLACEHOLDER");
-			textWriter.WriteLine(text);
+			string encrypted = EncDec.Encrypt(xDocument.ToString(), "ENCRYPTION_KEY_PLACEHOLDER");
+			textWriter.WriteLine(encrypted);
 		}
 		finally
 		{
 			if (textWriter != null)
 			{
-				((IDisposable)textWriter).Dispose();
+				textWriter.Dispose();
 			}
 		}
 	}
@@ -71,31 +70,29 @@ public class GISWPLogFileHelper
 	/// </summary>
 	public List<GISWPLogFileParameter> LoadParameter()
 	{
-		string registrySystemPath = FolderManagement.GetRegistrySystemPath();
-		registrySystemPath += "\\GISWPLogFile.tmf";
-		bool flag = File.Exists(registrySystemPath);
-		if (flag)
+		string path = FolderManagement.GetRegistrySystemPath();
+		path += "\\GISWPLogFile.tmf";
+		if (File.Exists(path))
 		{
-			string text = File.ReadAllText(registrySystemPath);
+			string fileText = File.ReadAllText(path);
 			// A file holding only whitespace would fail to decrypt and parse, so it is treated as
 			// having no entries.
-			bool flag2 = !string.IsNullOrEmpty(text.Trim());
-			if (flag2)
+			if (!string.IsNullOrEmpty(fileText.Trim()))
 			{
-				string text2 = EncDec.Decrypt(text, "ENCRYPTION_KEY_PLACEHOLDER");
-				TextReader textReader = new StringReader(text2);
+				string xml = EncDec.Decrypt(fileText, "ENCRYPTION_KEY_PLACEHOLDER");
+				TextReader textReader = new StringReader(xml);
 				XDocument xdocument = XDocument.Load(textReader);
-				IEnumerable<XElement> enumerable = from f in xdocument.Descendants("Data")
+				IEnumerable<XElement> entries = from f in xdocument.Descendants("Data")
 				select f;
 				List<GISWPLogFileParameter> list = new List<GISWPLogFileParameter>();
-				foreach (XElement current in enumerable)
+				foreach (XElement entry in entries)
 				{
 					list.Add(new GISWPLogFileParameter
 					{
-						ID = current.Attribute("UniqueID").Value,
-						FileName = current.Element("FileName").Value,
-						WPSite = current.Element("WPSite").Value,
-						LogDate = Convert.ToDateTime(current.Element("LogDate").Value)
+						ID = entry.Attribute("UniqueID").Value,
+						FileName = entry.Element("FileName").Value,
+						WPSite = entry.Element("WPSite").Value,
+						LogDate = Convert.ToDateTime(entry.Element("LogDate").Value)
 					});
 				}
 				return list;
@@ -113,27 +110,27 @@ public class GISWPLogFileHelper
 		bool result;
 		try
 		{
-			string str = FolderManagement.GetRegistrySystemPath() + "\\GISWPLogFile.tmf";
-			string value = EncDec.Decrypt(File.ReadAllText(str), "ENCRYPTION_KEY_PLACEHOLDER");
-			TextReader textReader = new StringReader(value);
+			string path = FolderManagement.GetRegistrySystemPath() + "\\GISWPLogFile.tmf";
+			string xml = EncDec.Decrypt(File.ReadAllText(path), "ENCRYPTION_KEY_PLACEHOLDER");
+			TextReader textReader = new StringReader(xml);
 			XDocument xDocument = XDocument.Load(textReader);
 			// First throws when no entry matches, which the catch turns into false; only the first
 			// match is removed.
-			XElement xElement = (from f in xDocument.Descendants("Data")
+			XElement entry = (from f in xDocument.Descendants("Data")
 			where f.Attribute("UniqueID").Value == ID_
-			select f).First<XElement>();
-			xElement.Remove();
-			TextWriter textWriter = File.CreateText(str);
+			select f).First();
+			entry.Remove();
+			TextWriter textWriter = File.CreateText(path);
 			try
 			{
-				string text = EncDec.Encrypt(xDocument.ToString(), "ENCRYPTION_KEY_PLACEHOLDER");
-				textWriter.WriteLine(text);
+				string encrypted = EncDec.Encrypt(xDocument.ToString(), "ENCRYPTION_KEY_PLACEHOLDER");
+				textWriter.WriteLine(encrypted);
 			}
 			finally
 			{
 				if (textWriter != null)
 				{
-					((IDisposable)textWriter).Dispose();
+					textWriter.Dispose();
 				}
 			}
 			result = true;

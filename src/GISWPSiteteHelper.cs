@@ -32,10 +32,9 @@ public class GISWPSiteteHelper
 			stringBuilder.AppendLine(ResourceStrings.StringTable.WB3QzrFWRy(31176));
 			File.WriteAllText(path, EncDec.Encrypt(stringBuilder.ToString(), "ENCRYPTION_KEY_PLACEHOLDER"));
 		}
-		XName name = "Data";
 		// Entries get a new GUID each time, so saving the same site twice adds a duplicate rather
 		// than replacing it.
-		XElement expression = new XElement(name, new object[]
+		XElement entry = new XElement("Data", new object[]
 		{
 			new XAttribute("UniqueID", Guid.NewGuid().ToString()),
 			new XElement("WPSite", Prm_.WPSite),
@@ -44,23 +43,23 @@ public class GISWPSiteteHelper
 			new XElement("WPIsImageNotReSending", Prm_.WPIsImageNotReSending),
 			new XElement("ServerDateFileName", Prm_.ServerDateFileName)
 		});
-		string value = EncDec.Decrypt(File.ReadAllText(path), "ENCRYPTION_KEY_PLACEHOLDER");
-		TextReader textReader = new StringReader(value);
+		string xml = EncDec.Decrypt(File.ReadAllText(path), "ENCRYPTION_KEY_PLACEHOLDER");
+		TextReader textReader = new StringReader(xml);
 		XDocument xDocument = XDocument.Load(textReader);
-		xDocument.Root.Add(expression);
+		xDocument.Root.Add(entry);
 		// The file is truncated here, so an exception during Encrypt or WriteLine leaves it empty
 		// and loses every site.
 		TextWriter textWriter = File.CreateText(path);
 		try
 		{
-			string text = EncDec.Encrypt(xDocument.ToString(), "ENCRYPTION_KEY_PLACEHOLDER");
-			textWriter.WriteLine(text);
+			string encrypted = EncDec.Encrypt(xDocument.ToString(), "ENCRYPTION_KEY_PLACEHOLDER");
+			textWriter.WriteLine(encrypted);
 		}
 		finally
 		{
 			if (textWriter != null)
 			{
-				((IDisposable)textWriter).Dispose();
+				textWriter.Dispose();
 			}
 		}
 	}
@@ -71,28 +70,27 @@ public class GISWPSiteteHelper
 	/// </summary>
 	public List<GISWPSiteParameter> LoadParameter()
 	{
-		string registrySystemPath = FolderManagement.GetRegistrySystemPath();
-		registrySystemPath += "\\SiteteDataFile.tmf";
-		bool flag = File.Exists(registrySystemPath);
+		string path = FolderManagement.GetRegistrySystemPath();
+		path += "\\SiteteDataFile.tmf";
 		List<GISWPSiteParameter> result;
-		if (flag)
+		if (File.Exists(path))
 		{
-			string value = EncDec.Decrypt(File.ReadAllText(registrySystemPath), "ENCRYPTION_KEY_PLACEHOLDER");
-			TextReader textReader = new StringReader(value);
+			string xml = EncDec.Decrypt(File.ReadAllText(path), "ENCRYPTION_KEY_PLACEHOLDER");
+			TextReader textReader = new StringReader(xml);
 			XDocument xdocument = XDocument.Load(textReader);
-			IEnumerable<XElement> enumerable = from f in xdocument.Descendants("Data")
+			IEnumerable<XElement> entries = from f in xdocument.Descendants("Data")
 			select f;
 			List<GISWPSiteParameter> list = new List<GISWPSiteParameter>();
-			foreach (XElement current in enumerable)
+			foreach (XElement entry in entries)
 			{
 				list.Add(new GISWPSiteParameter
 				{
-					ID = current.Attribute("UniqueID").Value,
-					WPSite = current.Element("WPSite").Value,
-					WPUsername = current.Element("WPUsername").Value,
-					WPPassword = current.Element("WPPassword").Value,
-					WPIsImageNotReSending = Convert.ToBoolean(current.Element("WPIsImageNotReSending").Value),
-					ServerDateFileName = current.Element("ServerDateFileName").Value
+					ID = entry.Attribute("UniqueID").Value,
+					WPSite = entry.Element("WPSite").Value,
+					WPUsername = entry.Element("WPUsername").Value,
+					WPPassword = entry.Element("WPPassword").Value,
+					WPIsImageNotReSending = Convert.ToBoolean(entry.Element("WPIsImageNotReSending").Value),
+					ServerDateFileName = entry.Element("ServerDateFileName").Value
 				});
 			}
 			result = list;
@@ -113,25 +111,25 @@ public class GISWPSiteteHelper
 		bool result;
 		try
 		{
-			string str = FolderManagement.GetRegistrySystemPath() + "\\SiteteDataFile.tmf";
-			string value = EncDec.Decrypt(File.ReadAllText(str), "ENCRYPTION_KEY_PLACEHOLDER");
-			TextReader textReader = new StringReader(value);
+			string path = FolderManagement.GetRegistrySystemPath() + "\\SiteteDataFile.tmf";
+			string xml = EncDec.Decrypt(File.ReadAllText(path), "ENCRYPTION_KEY_PLACEHOLDER");
+			TextReader textReader = new StringReader(xml);
 			XDocument xDocument = XDocument.Load(textReader);
-			XElement xElement = (from f in xDocument.Descendants("Data")
+			XElement entry = (from f in xDocument.Descendants("Data")
 			where f.Attribute("UniqueID").Value == ID_
-			select f).First<XElement>();
-			xElement.Remove();
-			TextWriter textWriter = File.CreateText(str);
+			select f).First();
+			entry.Remove();
+			TextWriter textWriter = File.CreateText(path);
 			try
 			{
-				string text = EncDec.Encrypt(xDocument.ToString(), "ENCRYPTION_KEY_PLACEHOLDER");
-				textWriter.WriteLine(text);
+				string encrypted = EncDec.Encrypt(xDocument.ToString(), "ENCRYPTION_KEY_PLACEHOLDER");
+				textWriter.WriteLine(encrypted);
 			}
 			finally
 			{
 				if (textWriter != null)
 				{
-					((IDisposable)textWriter).Dispose();
+					textWriter.Dispose();
 				}
 			}
 			result = true;
@@ -150,31 +148,28 @@ public class GISWPSiteteHelper
 	public void Update(GISWPSiteParameter Prm_)
 	{
 		string registrySystemPath = FolderManagement.GetRegistrySystemPath();
-		string text = registrySystemPath + "\\SiteteDataFile.tmf";
-		bool flag = File.Exists(text);
-		if (flag)
+		string path = registrySystemPath + "\\SiteteDataFile.tmf";
+		if (File.Exists(path))
 		{
-			string value = EncDec.Decrypt(File.ReadAllText(text), "ENCRYPTION_KEY_PLACEHOLDER");
-			TextReader textReader = new StringReader(value);
+			string xml = EncDec.Decrypt(File.ReadAllText(path), "ENCRYPTION_KEY_PLACEHOLDER");
+			TextReader textReader = new StringReader(xml);
 			XDocument xDocument = XDocument.Load(textReader);
-			XElement xElement = (from f in xDocument.Descendants("Data")
+			XElement entry = (from f in xDocument.Descendants("Data")
 			where f.Attribute("UniqueID").Value == Prm_.ID
-			select f).First<XElement>();
+			select f).First();
 			// SetElementValue creates the element if an older entry lacks it.
-			xElement.SetElementValue("WPIsImageNotReSending", Prm_.WPIsImageNotReSending);
-			string registrySystemPath2 = FolderManagement.GetRegistrySystemPath();
-			string path = registrySystemPath2 + "\\SiteteDataFile.tmf";
-			TextWriter textWriter = File.CreateText(path);
+			entry.SetElementValue("WPIsImageNotReSending", Prm_.WPIsImageNotReSending);
+			TextWriter textWriter = File.CreateText(FolderManagement.GetRegistrySystemPath() + "\\SiteteDataFile.tmf");
 			try
 			{
-				string text2 = EncDec.Encrypt(xDocument.ToString(), "ENCRYPTION_KEY_PLACEHOLDER");
-				textWriter.WriteLine(text2);
+				string encrypted = EncDec.Encrypt(xDocument.ToString(), "ENCRYPTION_KEY_PLACEHOLDER");
+				textWriter.WriteLine(encrypted);
 			}
 			finally
 			{
 				if (textWriter != null)
 				{
-					((IDisposable)textWriter).Dispose();
+					textWriter.Dispose();
 				}
 			}
 		}

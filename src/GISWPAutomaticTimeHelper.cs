@@ -72,8 +72,7 @@ public class GISWPAutomaticTimeHelper
         string P = FolderManagement.GetRegistrySystemPath();
         P = P + "/lorsaRix.config";
 
-        bool vs = File.Exists(P);
-        if (vs == true)
+        if (File.Exists(P))
         {
             string _XmlStr = weldaVia.EncDec.Decrypt(File.ReadAllText(P), "kjhlhjqweqqrq");
 
@@ -87,14 +86,14 @@ public class GISWPAutomaticTimeHelper
 
             List<GISWPAutomaticTimeParameter> _param = new List<GISWPAutomaticTimeParameter>();
 
-            foreach (XElement orj in _ParameterSettings)
+            foreach (XElement entry in _ParameterSettings)
             {
                 _param.Add(new GISWPAutomaticTimeParameter
                 {
-                    ID = orj.Attribute("ID").Value,
-                    Time = Convert.ToInt32(orj.Element("Time").Value),
-                    WPSiteID = orj.Element("WPSiteID").Value,
-                    WPSite = orj.Element("WPSite").Value
+                    ID = entry.Attribute("ID").Value,
+                    Time = Convert.ToInt32(entry.Element("Time").Value),
+                    WPSiteID = entry.Element("WPSiteID").Value,
+                    WPSite = entry.Element("WPSite").Value
                 });
             }
 
@@ -111,16 +110,15 @@ public class GISWPAutomaticTimeHelper
         string P = FolderManagement.GetRegistrySystemPath();
         P = P + "/lorsaRix.config";
 
-        bool vs = File.Exists(P);
-        if (vs == true)
+        if (File.Exists(P))
         {
-            string x = weldaVia.EncDec.Decrypt(File.ReadAllText(P), "kjhlhjqweqqrq");
+            string xml = weldaVia.EncDec.Decrypt(File.ReadAllText(P), "kjhlhjqweqqrq");
 
-            TextReader tr = new StringReader(x);
-            XDocument y = XDocument.Load(tr);
+            TextReader tr = new StringReader(xml);
+            XDocument doc = XDocument.Load(tr);
             // Entries without an ID attribute throw here, because Attribute returns null and Value
             // is read on it.
-            var _ParameterSettings = y.Descendants("GISWPAutomaticTimeParameter").Where(f => f.Attribute("ID").Value == ID_);
+            var _ParameterSettings = doc.Descendants("GISWPAutomaticTimeParameter").Where(f => f.Attribute("ID").Value == ID_);
 
             // Count enumerates the query once and First enumerates it again; the query is never
             // null, so only the count matters.
@@ -154,15 +152,14 @@ public class GISWPAutomaticTimeHelper
         string P = FolderManagement.GetRegistrySystemPath();
         P = P + "/lorsaRix.config";
 
-        bool vs = File.Exists(P);
-        if (vs == true)
+        if (File.Exists(P))
         {
-            string x = weldaVia.EncDec.Decrypt(File.ReadAllText(P), "kjhlhjqweqqrq");
+            string xml = weldaVia.EncDec.Decrypt(File.ReadAllText(P), "kjhlhjqweqqrq");
 
-            TextReader tr = new StringReader(x);
-            XDocument y = XDocument.Load(tr);
+            TextReader tr = new StringReader(xml);
+            XDocument doc = XDocument.Load(tr);
             // When several entries share a site id, only the first in document order is returned.
-            var _ParameterSettings = y.Descendants("GISWPAutomaticTimeParameter").Where(f => f.Element("WPSiteID").Value == WPSiteID_);
+            var _ParameterSettings = doc.Descendants("GISWPAutomaticTimeParameter").Where(f => f.Element("WPSiteID").Value == WPSiteID_);
 
             if (_ParameterSettings != null && _ParameterSettings.Count() > 0)
             {
@@ -194,8 +191,7 @@ public class GISWPAutomaticTimeHelper
         string P = FolderManagement.GetRegistrySystemPath();
         P = P + "/lorsaRix.config";
 
-        bool vs = File.Exists(P);
-        if (vs == true)
+        if (File.Exists(P))
         {
             string _XmlStr = weldaVia.EncDec.Decrypt(File.ReadAllText(P), "kjhlhjqweqqrq");
 
@@ -204,19 +200,16 @@ public class GISWPAutomaticTimeHelper
 
             // First throws when no entry has this ID, so Update needs an existing entry; a missing
             // file, in contrast, returns silently without change.
-            var g = doc.Descendants("GISWPAutomaticTimeParameter").Where(f => f.Attribute("ID").Value == Prm_.ID).First();
+            var entry = doc.Descendants("GISWPAutomaticTimeParameter").Where(f => f.Attribute("ID").Value == Prm_.ID).First();
             // SetElementValue adds the child if it is absent and removes it if the value is null,
             // so a null WPSite drops that element and later reads of it throw.
-            g.SetElementValue("Time", Prm_.Time);
-            g.SetElementValue("WPSiteID", Prm_.WPSiteID);
-            g.SetElementValue("WPSite", Prm_.WPSite);
-
-            string P_ = FolderManagement.GetRegistrySystemPath();
-            string File_ = P_ + "/lorsaRix.config";
+            entry.SetElementValue("Time", Prm_.Time);
+            entry.SetElementValue("WPSiteID", Prm_.WPSiteID);
+            entry.SetElementValue("WPSite", Prm_.WPSite);
 
             // CreateText truncates the file before the encrypted text is written, so a failure
             // during the write leaves the file empty or partial.
-            using (TextWriter tw = File.CreateText(File_))
+            using (TextWriter tw = File.CreateText(FolderManagement.GetRegistrySystemPath() + "/lorsaRix.config"))
             {
                 string _encXml = weldaVia.EncDec.Encrypt(doc.ToString(), "kjhlhjqweqqrq");
                 tw.WriteLine(_encXml);
@@ -226,35 +219,35 @@ public class GISWPAutomaticTimeHelper
 
     public bool Delete(string ID_)
     {
-        bool vl = false;
+        bool deleted = false;
 
         // Any failure, including a missing file, unreadable content or an unknown ID, is caught
         // and reported as false rather than thrown.
         try
         {
             string P = FolderManagement.GetRegistrySystemPath();
-            string x = weldaVia.EncDec.Decrypt(File.ReadAllText(P + "/lorsaRix.config"), "kjhlhjqweqqrq");
+            string xml = weldaVia.EncDec.Decrypt(File.ReadAllText(P + "/lorsaRix.config"), "kjhlhjqweqqrq");
 
-            TextReader tr = new StringReader(x);
-            XDocument y = XDocument.Load(tr);
-            var _ParameterSettings = y.Descendants("GISWPAutomaticTimeParameter").Where(f => f.Attribute("ID").Value == ID_).First();
+            TextReader tr = new StringReader(xml);
+            XDocument doc = XDocument.Load(tr);
+            var _ParameterSettings = doc.Descendants("GISWPAutomaticTimeParameter").Where(f => f.Attribute("ID").Value == ID_).First();
 
             _ParameterSettings.Remove();
 
             using (TextWriter twi = File.CreateText(P + "/lorsaRix.config"))
             {
-                string _encXml = weldaVia.EncDec.Encrypt(y.ToString(), "kjhlhjqweqqrq");
+                string _encXml = weldaVia.EncDec.Encrypt(doc.ToString(), "kjhlhjqweqqrq");
                 twi.WriteLine(_encXml);
             }
 
-            vl = true;
+            deleted = true;
         }
         catch
         {
-            vl = false;
+            deleted = false;
         }
 
-        return vl;
+        return deleted;
 
     }
 

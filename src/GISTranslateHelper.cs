@@ -45,22 +45,22 @@ public class GISTranslateHelper
             // root to append to.
             if (!File.Exists(_TranslateFile))
             {
-                StringBuilder BuilderVsErr = new StringBuilder();
-                BuilderVsErr.AppendLine(ResourceStrings.StringTable.WB3QzrFWRy(30882));
-                BuilderVsErr.AppendLine(ResourceStrings.StringTable.WB3QzrFWRy(31152));
-                BuilderVsErr.AppendLine(ResourceStrings.StringTable.WB3QzrFWRy(31176));
+                StringBuilder seedBuilder = new StringBuilder();
+                seedBuilder.AppendLine(ResourceStrings.StringTable.WB3QzrFWRy(30882));
+                seedBuilder.AppendLine(ResourceStrings.StringTable.WB3QzrFWRy(31152));
+                seedBuilder.AppendLine(ResourceStrings.StringTable.WB3QzrFWRy(31176));
 
-                System.IO.File.WriteAllText(_TranslateFile, EncDec.Encrypt(BuilderVsErr.ToString(), ResourceStrings.StringTable.WB3QzrFWRy(30962)));
+                System.IO.File.WriteAllText(_TranslateFile, EncDec.Encrypt(seedBuilder.ToString(), ResourceStrings.StringTable.WB3QzrFWRy(30962)));
             }
 
 
 
 
 
-            XName tagi = ResourceStrings.StringTable.WB3QzrFWRy(31608);
+            XName entryName = ResourceStrings.StringTable.WB3QzrFWRy(31608);
 
             XElement sub = new XElement(
-                                               tagi,
+                                               entryName,
                                                new XAttribute(ResourceStrings.StringTable.WB3QzrFWRy(31202), Guid.NewGuid().ToString()),
                                                new XElement(ResourceStrings.StringTable.WB3QzrFWRy(31002), Prm_.Text1),
                                                new XElement(ResourceStrings.StringTable.WB3QzrFWRy(31014), Prm_.Text2)
@@ -83,9 +83,9 @@ public class GISTranslateHelper
             // lost.
             using (TextWriter twti = File.CreateText(_TranslateFile))
             {
-                string unenc1 = EncDec.Encrypt(doc.ToString(), ResourceStrings.StringTable.WB3QzrFWRy(30962));
+                string encrypted = EncDec.Encrypt(doc.ToString(), ResourceStrings.StringTable.WB3QzrFWRy(30962));
 
-                twti.WriteLine(unenc1);
+                twti.WriteLine(encrypted);
             }
         }
     }
@@ -109,11 +109,11 @@ public class GISTranslateHelper
 
             var doc = XDocument.Load(rd);
 
-            var xparaBilgileri = doc.Descendants(ResourceStrings.StringTable.WB3QzrFWRy(31608)).Select(f => (XElement)f);
+            var entries = doc.Descendants(ResourceStrings.StringTable.WB3QzrFWRy(31608)).Select(f => f);
 
             List<GISTranslateParameter> Liste_ = new List<GISTranslateParameter>();
 
-            foreach (XElement f in xparaBilgileri)
+            foreach (XElement f in entries)
             {
                 // An entry missing its ID attribute or either child element throws here and aborts
                 // the whole load.
@@ -153,13 +153,13 @@ public class GISTranslateHelper
 
             // First throws when no entry matches, which the catch turns into false; only the first
             // match is removed.
-            var xparaBilgileri = doc.Descendants(ResourceStrings.StringTable.WB3QzrFWRy(31608)).Where(f => f.Attribute(ResourceStrings.StringTable.WB3QzrFWRy(31202)).Value == ID_).First();
-            xparaBilgileri.Remove();
+            var entry = doc.Descendants(ResourceStrings.StringTable.WB3QzrFWRy(31608)).Where(f => f.Attribute(ResourceStrings.StringTable.WB3QzrFWRy(31202)).Value == ID_).First();
+            entry.Remove();
 
             using (TextWriter twti = File.CreateText(_FilePath))
             {
-                string unenc1 = EncDec.Encrypt(doc.ToString(), ResourceStrings.StringTable.WB3QzrFWRy(30962));
-                twti.WriteLine(unenc1);
+                string encrypted = EncDec.Encrypt(doc.ToString(), ResourceStrings.StringTable.WB3QzrFWRy(30962));
+                twti.WriteLine(encrypted);
             }
             #endregion
 
@@ -186,12 +186,12 @@ public class GISTranslateHelper
     /// </summary>
     public string Find(string Text1_, List<GISTranslateParameter> List_)
     {
-        foreach (var vsl in List_)
+        foreach (var pair in List_)
         {
             // A null Text1 in the list or a null argument throws here.
-            if (vsl.Text1.ToLower() == Text1_.ToLower())
+            if (pair.Text1.ToLower() == Text1_.ToLower())
             {
-                return vsl.Text2;
+                return pair.Text2;
             }
         }
         return Text1_;

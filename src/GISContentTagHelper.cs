@@ -59,7 +59,7 @@ public class GISContentTagHelper
 
                     // Each entry is a NewRecord element. ID is an attribute and the other fields
                     // are child elements. LoadParameter and the lookups read exactly these names.
-                    XElement a = new XElement(
+                    XElement record = new XElement(
                        "NewRecord",
                        new XAttribute("ID", Prm_.ID),
                        new XElement("AutoDescription", Prm_.AutoDescription),
@@ -71,14 +71,14 @@ public class GISContentTagHelper
 
                     // The whole file is decrypted, changed in memory and written back in full.
                     // Nothing guards against two writers at once, so the last full write wins.
-                    var testpath = EncDec.Decrypt(File.ReadAllText(fullPathName), "peynirekmeksucuk");
+                    var xml = EncDec.Decrypt(File.ReadAllText(fullPathName), "peynirekmeksucuk");
 
-                    StringReader theReader = new StringReader(testpath);
+                    StringReader theReader = new StringReader(xml);
                     // Then we load that into a System.Xml.Linq.XDocument.
                     XDocument theDoc = XDocument.Load(theReader);
                     // The new record is appended after the existing ones. An ID that is already
                     // stored was sent to Update above, so no ID is added twice.
-                    theDoc.Root.Add(a);
+                    theDoc.Root.Add(record);
 
                     // File.CreateText truncates the file, so a failure during encryption or
                     // writing can leave it empty or partial.
@@ -101,10 +101,10 @@ public class GISContentTagHelper
             if (File.Exists(fullPathName))
             {
 
-                var testpath = EncDec.Decrypt(File.ReadAllText(fullPathName), "peynirekmeksucuk");
+                var xml = EncDec.Decrypt(File.ReadAllText(fullPathName), "peynirekmeksucuk");
 
 
-                StringReader theReader = new StringReader(testpath);
+                StringReader theReader = new StringReader(xml);
                 // Then we load that into a System.Xml.Linq.XDocument.
                 XDocument theDoc = XDocument.Load(theReader);
 
@@ -117,16 +117,16 @@ public class GISContentTagHelper
                          };
 
                 GISContentTag = new List<GISContentTagParameter>();
-                foreach (var globalInArticle in gg)
+                foreach (var match in gg)
                 {
                     GISContentTag.Add(new GISContentTagParameter()
                     {
-                        ID = globalInArticle.g.Attribute("ID").Value,
-                        AutoDescription = globalInArticle.g.Element("AutoDescription").Value,
-                        Tag = globalInArticle.g.Element("Tag").Value,
-                        WPSiteID = globalInArticle.g.Element("WPSiteID").Value,
-                        WPSite = globalInArticle.g.Element("WPSite").Value,
-                        Title = globalInArticle.g.Element("Title") == null ? "" : globalInArticle.g.Element("Title").Value
+                        ID = match.g.Attribute("ID").Value,
+                        AutoDescription = match.g.Element("AutoDescription").Value,
+                        Tag = match.g.Element("Tag").Value,
+                        WPSiteID = match.g.Element("WPSiteID").Value,
+                        WPSite = match.g.Element("WPSite").Value,
+                        Title = match.g.Element("Title") == null ? "" : match.g.Element("Title").Value
 
                     });
 
@@ -144,10 +144,10 @@ public class GISContentTagHelper
             if (File.Exists(fullPathName))
             {
 
-                var testpath = EncDec.Decrypt(File.ReadAllText(fullPathName), "peynirekmeksucuk");
+                var xml = EncDec.Decrypt(File.ReadAllText(fullPathName), "peynirekmeksucuk");
 
 
-                StringReader theReader = new StringReader(testpath);
+                StringReader theReader = new StringReader(xml);
                 // Then we load that into a System.Xml.Linq.XDocument.
                 XDocument theDoc = XDocument.Load(theReader);
 
@@ -196,10 +196,10 @@ public class GISContentTagHelper
             if (File.Exists(fullPathName))
             {
 
-                var testpath = EncDec.Decrypt(File.ReadAllText(fullPathName), "peynirekmeksucuk");
+                var xml = EncDec.Decrypt(File.ReadAllText(fullPathName), "peynirekmeksucuk");
 
 
-                StringReader theReader = new StringReader(testpath);
+                StringReader theReader = new StringReader(xml);
                 // Then we load that into a System.Xml.Linq.XDocument.
                 XDocument theDoc = XDocument.Load(theReader);
 
@@ -243,10 +243,10 @@ public class GISContentTagHelper
             // If the file does not exist, Update silently does nothing.
             if (File.Exists(fullPathName))
             {
-            var testpath = EncDec.Decrypt(File.ReadAllText(fullPathName), "peynirekmeksucuk");
+            var xml = EncDec.Decrypt(File.ReadAllText(fullPathName), "peynirekmeksucuk");
 
 
-            StringReader theReader = new StringReader(testpath);
+            StringReader theReader = new StringReader(xml);
             // Then we load that into a System.Xml.Linq.XDocument.
             XDocument theDoc = XDocument.Load(theReader);
 
@@ -254,17 +254,17 @@ public class GISContentTagHelper
 
             // First() throws InvalidOperationException when no record has this ID. Update has no
             // catch, so the exception reaches the caller.
-            var davaNotu = (from g in theDoc.Descendants("NewRecord")
+            var record = (from g in theDoc.Descendants("NewRecord")
                             where g.Attribute("ID").Value == Prm_.ID
                             select g).First();
 
-            davaNotu.SetElementValue("AutoDescription", Prm_.AutoDescription);
-            davaNotu.SetElementValue("Tag", Prm_.Tag);
-            davaNotu.SetElementValue("WPSiteID", Prm_.WPSiteID);
-            davaNotu.SetElementValue("WPSite", Prm_.WPSite);
+            record.SetElementValue("AutoDescription", Prm_.AutoDescription);
+            record.SetElementValue("Tag", Prm_.Tag);
+            record.SetElementValue("WPSiteID", Prm_.WPSiteID);
+            record.SetElementValue("WPSite", Prm_.WPSite);
             // SetElementValue adds the element if it is missing, which gives older records a
             // Title. A null value removes the element instead.
-            davaNotu.SetElementValue("Title", Prm_.Title);
+            record.SetElementValue("Title", Prm_.Title);
 
             string folder_ = FolderManagement.GetRegistrySystemPath();
             string fullPathName_ = folder_ + @"\" + @"GISContentTag.xml";
@@ -289,21 +289,21 @@ public class GISContentTagHelper
 
         string folder = FolderManagement.GetRegistrySystemPath();
         string fullPathName = folder + @"\" + @"GISContentTag.xml";
-        var testpath = EncDec.Decrypt(File.ReadAllText(fullPathName), "peynirekmeksucuk");
+        var xml = EncDec.Decrypt(File.ReadAllText(fullPathName), "peynirekmeksucuk");
 
 
-        StringReader theReader = new StringReader(testpath);
+        StringReader theReader = new StringReader(xml);
         // Then we load that into a System.Xml.Linq.XDocument.
         XDocument theDoc = XDocument.Load(theReader);
 
 
 
-        var davaNotu = (from g in theDoc.Descendants("NewRecord")
+        var record = (from g in theDoc.Descendants("NewRecord")
                         where g.Attribute("ID").Value == ID_
                         select g).First();
 
         // Only the first record with this ID is removed. Any duplicates stay in the file.
-        davaNotu.Remove();
+        record.Remove();
 
         // Save the manipulated XML.
         using (var tw = File.CreateText(fullPathName))

@@ -243,8 +243,8 @@ namespace weldaVia
 
         public XtraForm PreviewForm
         {
-            get { return owner; }
-            set { owner = value; }
+            get { return previewForm; }
+            set { previewForm = value; }
         }
 
         void OnPreviewMouseEnter(object sender, EventArgs e)

@@ -162,7 +162,7 @@ namespace weldaVia
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string stateText;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private XtraForm owner;
+        private XtraForm previewForm;
 
         public MainForm()
         {
@@ -283,30 +283,30 @@ namespace weldaVia
             // Returns one entry per search term in input order, and an empty list when the memo is
             // blank or only whitespace. CurrentParameters is read whenever a non-empty term is
             // found, so it must be set before this runs.
-            ArrayList arrayList = new ArrayList();
+            ArrayList terms = new ArrayList();
             if (searchMemo.Text.Contains(ResourceStrings.StringTable.GetString(220)))
             {
                 // The split is always on '|', whichever marker the check above looked for. When
                 // this branch runs, "cat | dog | cat" gives "cat" and "dog": each piece is
                 // trimmed, empty pieces are dropped and repeats are skipped, with a case-sensitive
                 // comparison.
-                string[] array = searchMemo.Text.Split('|');
+                string[] pieces = searchMemo.Text.Split('|');
                 int n = 0;
-                while (n < array.Length)
+                while (n < pieces.Length)
                 {
-                    string text = array[n];
-                    text = text.Trim();
-                    if (!string.IsNullOrEmpty(text))
+                    string term = pieces[n];
+                    term = term.Trim();
+                    if (!string.IsNullOrEmpty(term))
                     {
                         // Translation runs before the duplicate check, so two different terms with
                         // the same translation give one entry.
                         if (CurrentParameters.IsMatic && CurrentParameters.IsTranslated && CurrentParameters.TransList != null && CurrentParameters.TransList.Count > 0)
                         {
-                            text = new GISTranslateHelper().Find(text, CurrentParameters.TransList);
+                            term = new GISTranslateHelper().Find(term, CurrentParameters.TransList);
                         }
-                        if (!arrayList.Contains(text))
+                        if (!terms.Contains(term))
                         {
-                            arrayList.Add(text);
+                            terms.Add(term);
                         }
                     }
                     n++;
@@ -314,16 +314,16 @@ namespace weldaVia
             }
             else if (!string.IsNullOrEmpty(searchMemo.Text.Trim()))
             {
-                string text2 = searchMemo.Text.Trim();
+                string term = searchMemo.Text.Trim();
                 // The single-term path translates under the same three conditions as the split
                 // path: IsMatic, IsTranslated, and a non-empty TransList.
                 if (CurrentParameters.IsMatic && CurrentParameters.IsTranslated && CurrentParameters.TransList != null && CurrentParameters.TransList.Count > 0)
                 {
-                    text2 = new GISTranslateHelper().Find(text2, CurrentParameters.TransList);
+                    term = new GISTranslateHelper().Find(term, CurrentParameters.TransList);
                 }
-                arrayList.Add(text2);
+                terms.Add(term);
             }
-            return arrayList;
+            return terms;
         }
 
         public int SizeWidth
@@ -369,23 +369,23 @@ namespace weldaVia
         /// </summary>
         private string BuildQueryString()
         {
-            ArrayList arrayList = new ArrayList();
-            string text = string.Empty;
+            ArrayList filters = new ArrayList();
+            string query = string.Empty;
             if (!string.IsNullOrEmpty(ImageResizeQueryString))
             {
-                arrayList.Add(ImageResizeQueryString);
+                filters.Add(ImageResizeQueryString);
             }
             if (!string.IsNullOrEmpty(ColorQueryString))
             {
-                arrayList.Add(ColorQueryString);
+                filters.Add(ColorQueryString);
             }
             if (!string.IsNullOrEmpty(TypeQueryString))
             {
-                arrayList.Add(TypeQueryString);
+                filters.Add(TypeQueryString);
             }
             if (!string.IsNullOrEmpty(TimeQueryString))
             {
-                arrayList.Add(TimeQueryString);
+                filters.Add(TimeQueryString);
             }
             // Width and height are added only as a pair, and both must be positive. If either is
             // zero or negative, no size filter is added at all.
@@ -394,20 +394,20 @@ namespace weldaVia
                 // These three entries stay together and in this order. For width 800 and height
                 // 600, they are this fixed entry, then its prefix with 800, then its prefix with
                 // 600.
-                arrayList.Add(ResourceStrings.StringTable.GetString(61688));
-                arrayList.Add(ResourceStrings.StringTable.GetString(61704) + SizeWidth);
-                arrayList.Add(ResourceStrings.StringTable.GetString(61718) + SizeHeight);
+                filters.Add(ResourceStrings.StringTable.GetString(61688));
+                filters.Add(ResourceStrings.StringTable.GetString(61704) + SizeWidth);
+                filters.Add(ResourceStrings.StringTable.GetString(61718) + SizeHeight);
             }
-            if (arrayList.Count > 0)
+            if (filters.Count > 0)
             {
-                foreach (string text2 in arrayList)
+                foreach (string filter in filters)
                 {
                     // The separator is placed only between entries, never before the first one.
                     // Filters A, B and C give "A", the separator, "B", the separator, "C".
-                    text += ((text.Length > 0) ? (ResourceStrings.StringTable.GetString(1816) + text2) : text2);
+                    query += ((query.Length > 0) ? (ResourceStrings.StringTable.GetString(1816) + filter) : filter);
                 }
             }
-            return text;
+            return query;
         }
     }
 }

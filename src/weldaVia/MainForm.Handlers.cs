@@ -40,7 +40,7 @@ namespace weldaVia
         {
             using (frmAbout frm = new frmAbout())
             {
-                var res = frm.ShowDialog(this);
+                frm.ShowDialog(this);
             }
         }
 
@@ -54,8 +54,7 @@ namespace weldaVia
         /// </summary>
         private void HandleFormClosing(object sender, FormClosingEventArgs e)
         {
-            var r = XtraMessageBox.Show(Content.will_Close_The_Application, Content.close, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1) == DialogResult.OK;
-            if (r)
+            if (XtraMessageBox.Show(Content.will_Close_The_Application, Content.close, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1) == DialogResult.OK)
             {
                 e.Cancel = false;
                 GC.SuppressFinalize(this);
@@ -76,13 +75,13 @@ namespace weldaVia
         {
             using (frmParameters frm = new frmParameters())
             {
-                int result = (int) frm.ShowDialog(this);
+                frm.ShowDialog(this);
             }
         }
 
         private void HandleCountryItemClick(object sender, ItemClickEventArgs e)
         {
-            if (object.ReferenceEquals(e.Item.Tag, null) ? true : string.IsNullOrEmpty(Convert.ToString(e.Item.Tag)))
+            if (e.Item.Tag == null || string.IsNullOrEmpty(Convert.ToString(e.Item.Tag)))
             {
                 return;
             }
@@ -151,7 +150,7 @@ namespace weldaVia
                 // is sent back to the search box.
                 if (GetTextItems().Count == 0)
                 {
-                    var result = (int)XtraMessageBox.Show(Content.error_searchtext, Content.information, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+                    XtraMessageBox.Show(Content.error_searchtext, Content.information, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                     searchMemo.Focus();
                     return;
                 }
@@ -165,7 +164,7 @@ namespace weldaVia
                 Enabled = true;
                 wfWait.Desc = string.Empty;
                 SplashScreenManager.CloseForm(false);
-                var result = (int)XtraMessageBox.Show(ex.Message, Content.information, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+                XtraMessageBox.Show(ex.Message, Content.information, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
             }
         }
 
@@ -180,9 +179,9 @@ namespace weldaVia
                 // The search text is stored in AppConfig before anything else, so it is set even
                 // when no rows exist.
                 AppConfig.ReplaceValueThree = searchMemo.Text;
-                if ((!(ImagesDataTable != null)) || (!(ImagesDataTable.Rows.Count > 0)))
+                if (ImagesDataTable == null || ImagesDataTable.Rows.Count <= 0)
                 {
-                    var result = (int)XtraMessageBox.Show( Content.error_select_anyrow ,Content.information, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+                    XtraMessageBox.Show( Content.error_select_anyrow ,Content.information, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                 }
                 else
                 {
@@ -206,14 +205,14 @@ namespace weldaVia
                     {
                         frm.ImagesDataTable = ImagesDataTable;
                         frm.SearchTextList = GetTextItems();
-                        var result = (int)frm.ShowDialog();
+                        frm.ShowDialog();
                     }
 
                 }
             }
             catch (Exception ex)
             {
-                var result = (int)XtraMessageBox.Show(ex.Message);
+                XtraMessageBox.Show(ex.Message);
             }
         }
 
@@ -224,12 +223,11 @@ namespace weldaVia
         private string FilterCharacters(string value, string whiteList)
         {
             string result = "";
-            string temp = value;
-            if (temp.Length > 0)
+            if (value.Length > 0)
             {
-                for (int i11 = 0; (i11 < temp.Length); i11++)
+                for (int i = 0; (i < value.Length); i++)
                 {
-                    string character = temp.Substring(i11, 1);
+                    string character = value.Substring(i, 1);
                     if (whiteList.IndexOf(character) > -1)
                     {
                         result = result + character;
@@ -244,20 +242,20 @@ namespace weldaVia
         }
 
         /// <summary>
-        /// When t is false, value is ignored and customField is built up instead; when t is true,
-        /// value is filtered by name, though upp then replaces that result with customField plus a
-        /// separator and sayi.
+        /// When characterReplace is false, value is ignored and customField is built up instead;
+        /// when it is true, value is filtered by whiteList, though isMatic then replaces that
+        /// result with customField plus a separator and sayi.
         /// </summary>
-        private string FormatKeyword(string value, string name, bool t, bool upp, int sayi, string customField, bool toTitle)
+        private string FormatKeyword(string value, string whiteList, bool characterReplace, bool isMatic, int sayi, string customField, bool toTitle)
         {
-            if (!t)
+            if (!characterReplace)
             {
-                if (upp)
+                if (isMatic)
                 {
                     // The separator from entry 262 is used only when character replacement is on,
-                    // its string is set, and name contains that separator; otherwise entry 42 is
-                    // used.
-                    if (CurrentParameters.CharacterReplace && !string.IsNullOrEmpty(CurrentParameters.CharacterString) && name.Contains(StringTable.GetString(262)))
+                    // its string is set, and whiteList contains that separator; otherwise entry 42
+                    // is used.
+                    if (CurrentParameters.CharacterReplace && !string.IsNullOrEmpty(CurrentParameters.CharacterString) && whiteList.Contains(StringTable.GetString(262)))
                     {
                         customField = customField + StringTable.GetString(262) + sayi;
                     }
@@ -275,10 +273,10 @@ namespace weldaVia
                 return customField;
             }
 
-            string filtered = FilterCharacters(value, name);
-            if (upp)
+            string filtered = FilterCharacters(value, whiteList);
+            if (isMatic)
             {
-                if (CurrentParameters.CharacterReplace && !string.IsNullOrEmpty(CurrentParameters.CharacterString) && name.Contains(StringTable.GetString(262)))
+                if (CurrentParameters.CharacterReplace && !string.IsNullOrEmpty(CurrentParameters.CharacterString) && whiteList.Contains(StringTable.GetString(262)))
                 {
                     filtered = customField + StringTable.GetString(262) + sayi;
                 }
@@ -288,8 +286,8 @@ namespace weldaVia
                 }
             }
 
-            // With t true the result is always title-cased, while with t false this depends on
-            // toTitle.
+            // With characterReplace true the result is always title-cased, while with it false this
+            // depends on toTitle.
             return System.Globalization.CultureInfo.CurrentCulture.TextInfo.ToTitleCase(filtered);
         }
 
@@ -307,7 +305,7 @@ namespace weldaVia
         private void HandleResizeItemClick(object sender, ItemClickEventArgs e)
         {
             // Menu items without a Tag carry no query value and are skipped.
-            if (object.ReferenceEquals(e.Item.Tag, null) ? true : string.IsNullOrEmpty(Convert.ToString(e.Item.Tag)))
+            if (e.Item.Tag == null || string.IsNullOrEmpty(Convert.ToString(e.Item.Tag)))
             {
                 return;
             }
@@ -320,7 +318,7 @@ namespace weldaVia
 
         private void HandleColorItemClick(object sender, ItemClickEventArgs e)
         {
-            if (object.ReferenceEquals(e.Item.Tag, null) ? true : string.IsNullOrEmpty(Convert.ToString(e.Item.Tag)))
+            if (e.Item.Tag == null || string.IsNullOrEmpty(Convert.ToString(e.Item.Tag)))
             {
                 return;
             }
@@ -329,7 +327,7 @@ namespace weldaVia
 
         private void HandleTypeItemClick(object sender, ItemClickEventArgs e)
         {
-            if (object.ReferenceEquals(e.Item.Tag, null) ? true : string.IsNullOrEmpty(Convert.ToString(e.Item.Tag)))
+            if (e.Item.Tag == null || string.IsNullOrEmpty(Convert.ToString(e.Item.Tag)))
             {
                 return;
             }
@@ -338,7 +336,7 @@ namespace weldaVia
 
         private void HandleTimeItemClick(object sender, ItemClickEventArgs e)
         {
-            if (object.ReferenceEquals(e.Item.Tag, null) ? true : string.IsNullOrEmpty(Convert.ToString(e.Item.Tag)))
+            if (e.Item.Tag == null || string.IsNullOrEmpty(Convert.ToString(e.Item.Tag)))
             {
                 return;
             }

@@ -12,31 +12,30 @@ namespace weldaVia
 {
     public partial class MainForm : DevExpress.XtraEditors.XtraForm
     {
-        string ExtractSourceUrl(HtmlAgilityPack.HtmlDocument doc, string galleryImageXpath)
+        string ExtractSourceUrl(HtmlAgilityPack.HtmlDocument doc, string attributeName)
         {
             string itemText = "";
             // contains(@attr,'') is true for any string, so this matches every img that has the
-            // attribute named by galleryImageXpath, whatever its value.
-            var nodes = doc.DocumentNode.SelectNodes("//img[contains(@" + galleryImageXpath + ",'')]");
+            // attribute named by attributeName, whatever its value.
+            var nodes = doc.DocumentNode.SelectNodes("//img[contains(@" + attributeName + ",'')]");
             if (nodes == null)
             {
-                nodes = doc.DocumentNode.SelectNodes("//img[contains(@" + galleryImageXpath + ",'')]");
+                nodes = doc.DocumentNode.SelectNodes("//img[contains(@" + attributeName + ",'')]");
 
 
             }
-            var item = nodes;
-            if (item != null)
+            if (nodes != null)
             {
                 // Only the first match is used, and its alt text becomes the candidate; a missing
                 // alt gives null, which the check below handles like an empty one.
-                itemText = item[0].GetAttributeValue("alt", null);
+                itemText = nodes[0].GetAttributeValue("alt", null);
             }
 
             // A generic "OG Image" alt carries no query, so the text is then looked for in the
             // JSON "description" of the first script that has the same attribute.
             if (string.IsNullOrEmpty(itemText) || itemText == "OG Image")
             {
-                var nodesInterior = doc.DocumentNode.SelectNodes("//script[contains(@" + galleryImageXpath + ",'')]");
+                var nodesInterior = doc.DocumentNode.SelectNodes("//script[contains(@" + attributeName + ",'')]");
                 if (nodesInterior != null)
                 {
                     try
@@ -57,7 +56,7 @@ namespace weldaVia
                 }
                 if (nodesInterior == null)
                 {
-                    var nodesInteriorError = doc.DocumentNode.SelectNodes("//script[contains(@" + galleryImageXpath + ",'')]");
+                    var nodesInteriorError = doc.DocumentNode.SelectNodes("//script[contains(@" + attributeName + ",'')]");
                     if (nodesInteriorError != null)
                     {
                         try
@@ -88,14 +87,14 @@ namespace weldaVia
                 var pars = itemText.Split('&');
                 if (pars.Length > 0)
                 {
-                    foreach (var item2 in pars)
+                    foreach (var pair in pars)
                     {
                         // "//" is removed before splitting so a key written after a URL prefix can
                         // still match; a pair without "=" has one element and is skipped.
-                        string[] elementsItem2 = item2.Replace("//", "").Split('=');
-                        if ((elementsItem2[0] == "text" || elementsItem2[0].Contains("text")) && elementsItem2.Length > 1)
+                        string[] keyValue = pair.Replace("//", "").Split('=');
+                        if ((keyValue[0] == "text" || keyValue[0].Contains("text")) && keyValue.Length > 1)
                         {
-                            return HttpUtility.UrlDecode(elementsItem2[1]);
+                            return HttpUtility.UrlDecode(keyValue[1]);
                         }
                     }
                 }
@@ -118,11 +117,7 @@ namespace weldaVia
             }
             else
             {
-                Control v = null;
-
-                v = CreateImageGroup(dr);
-
-                return v;
+                return CreateImageGroup(dr);
             }
 
         }
@@ -345,11 +340,11 @@ namespace weldaVia
         }
 
         /// <summary>
-        /// Keeps one "|key:*value*" section per filter in the note. querySautText is the text shown
-        /// there; typeName is the value used in the query, where "None" clears it and an empty
+        /// Keeps one "|key:*value*" section per filter in the note. displayText is the text shown
+        /// there; queryValue is the value used in the query, where "None" clears it and an empty
         /// string leaves the previous value.
         /// </summary>
-        void ApplyQueryToNote(QueryType qt, string querySautText, string typeName)
+        void ApplyQueryToNote(QueryType qt, string displayText, string queryValue)
         {
             switch (qt)
             {
@@ -375,7 +370,7 @@ namespace weldaVia
                                 // giving "|color:*Blue*". The replacement affects every
                                 // occurrence of the old value anywhere in the note, not only in
                                 // this section.
-                                _Note.Text = _Note.Text.Replace(item.Split(':')[1], "*" + querySautText + "*").Trim();
+                                _Note.Text = _Note.Text.Replace(item.Split(':')[1], "*" + displayText + "*").Trim();
                             }
                         }
                     }
@@ -383,17 +378,17 @@ namespace weldaVia
                     {
                         // When the key is not yet in the note, a new section is appended with the
                         // value wrapped in asterisks.
-                        _Note.Text = Convert.ToString(_Note.Text + "|color:" + "*" + querySautText + "*").Trim();
+                        _Note.Text = Convert.ToString(_Note.Text + "|color:" + "*" + displayText + "*").Trim();
                     }
-                    if (typeName == "None")
+                    if (queryValue == "None")
                     {
                         ColorQueryString = "";
                     }
                     else
                     {
-                        if (!string.IsNullOrEmpty(typeName))
+                        if (!string.IsNullOrEmpty(queryValue))
                         {
-                            ColorQueryString = typeName;
+                            ColorQueryString = queryValue;
                         }
                     }
 
@@ -408,23 +403,23 @@ namespace weldaVia
                         {
                             if (item.Contains("resize:"))
                             {
-                                _Note.Text = _Note.Text.Replace(item.Split(':')[1], "*" + querySautText + "*").Trim();
+                                _Note.Text = _Note.Text.Replace(item.Split(':')[1], "*" + displayText + "*").Trim();
                             }
                         }
                     }
                     else
                     {
-                        _Note.Text = Convert.ToString(_Note.Text + "|resize:" + "*" + querySautText + "*").Trim();
+                        _Note.Text = Convert.ToString(_Note.Text + "|resize:" + "*" + displayText + "*").Trim();
                     }
-                    if (typeName == "None")
+                    if (queryValue == "None")
                     {
                         ImageResizeQueryString = "";
                     }
                     else
                     {
-                        if (!string.IsNullOrEmpty(typeName))
+                        if (!string.IsNullOrEmpty(queryValue))
                         {
-                            ImageResizeQueryString = typeName;
+                            ImageResizeQueryString = queryValue;
                         }
                     }
                     break;
@@ -437,23 +432,23 @@ namespace weldaVia
                         {
                             if (item.Contains("type:"))
                             {
-                                _Note.Text = _Note.Text.Replace(item.Split(':')[1], "*" + querySautText + "*").Trim();
+                                _Note.Text = _Note.Text.Replace(item.Split(':')[1], "*" + displayText + "*").Trim();
                             }
                         }
                     }
                     else
                     {
-                        _Note.Text = Convert.ToString(_Note.Text + "|type:" + "*" + querySautText + "*").Trim();
+                        _Note.Text = Convert.ToString(_Note.Text + "|type:" + "*" + displayText + "*").Trim();
                     }
-                    if (typeName == "None")
+                    if (queryValue == "None")
                     {
                         TypeQueryString = "";
                     }
                     else
                     {
-                        if (!string.IsNullOrEmpty(typeName))
+                        if (!string.IsNullOrEmpty(queryValue))
                         {
-                            TypeQueryString = typeName;
+                            TypeQueryString = queryValue;
                         }
                     }
                     break;
@@ -465,23 +460,23 @@ namespace weldaVia
                         {
                             if (item.Contains("time:"))
                             {
-                                _Note.Text = _Note.Text.Replace(item.Split(':')[1], "*" + querySautText + "*").Trim();
+                                _Note.Text = _Note.Text.Replace(item.Split(':')[1], "*" + displayText + "*").Trim();
                             }
                         }
                     }
                     else
                     {
-                        _Note.Text = Convert.ToString(_Note.Text + "|time:" + "*" + querySautText + "*").Trim();
+                        _Note.Text = Convert.ToString(_Note.Text + "|time:" + "*" + displayText + "*").Trim();
                     }
-                    if (typeName == "None")
+                    if (queryValue == "None")
                     {
                         TimeQueryString = "";
                     }
                     else
                     {
-                        if (!string.IsNullOrEmpty(typeName))
+                        if (!string.IsNullOrEmpty(queryValue))
                         {
-                            TimeQueryString = typeName;
+                            TimeQueryString = queryValue;
                         }
                     }
                     break;
@@ -493,23 +488,23 @@ namespace weldaVia
                         {
                             if (item.Contains("country:"))
                             {
-                                _Note.Text = _Note.Text.Replace(item.Split(':')[1], "*" + querySautText + "*").Trim();
+                                _Note.Text = _Note.Text.Replace(item.Split(':')[1], "*" + displayText + "*").Trim();
                             }
                         }
                     }
                     else
                     {
-                        _Note.Text = Convert.ToString(_Note.Text + "|country:" + "*" + querySautText + "*").Trim();
+                        _Note.Text = Convert.ToString(_Note.Text + "|country:" + "*" + displayText + "*").Trim();
                     }
-                    if (typeName == "None")
+                    if (queryValue == "None")
                     {
                         CountryQueryString = "";
                     }
                     else
                     {
-                        if (!string.IsNullOrEmpty(typeName))
+                        if (!string.IsNullOrEmpty(queryValue))
                         {
-                            CountryQueryString = typeName;
+                            CountryQueryString = queryValue;
                         }
                     }
                     break;

@@ -101,7 +101,7 @@ namespace weldaVia
 				// The adult-content segment is added only when IsPornografikContent is set, and
 				// the query string is added only when BuildQueryString returns text.
 				// BuildQueryString is called twice, once for the test and once for the value.
-				var Google = string.Concat(BuildCountryUrl(HttpUtility.UrlEncode(item)),
+				var searchUrl = string.Concat(BuildCountryUrl(HttpUtility.UrlEncode(item)),
 				                           CurrentParameters.IsPornografikContent ? ResourceStrings.StringTable.WB3QzrFWRy(63818) : "",
 				                           ResourceStrings.StringTable.WB3QzrFWRy(63846),
 				                           string.IsNullOrEmpty(BuildQueryString()) ? "" : ResourceStrings.StringTable.WB3QzrFWRy(63890) + BuildQueryString());
@@ -110,7 +110,7 @@ namespace weldaVia
 				wb.ScrollBarsEnabled = false;
 				wb.ScriptErrorsSuppressed = true;
 				
-				wb.Navigate(Google);
+				wb.Navigate(searchUrl);
 				
 				// Navigate returns at once, so the message pump runs here until the control has
 				// created a document and then a body. Reading Body before that would fail.
@@ -122,10 +122,10 @@ namespace weldaVia
 				}
 				
 				WaitTillLoad(wb);
-				var OuterHtml = wb.Document.Body.InnerHtml;
+				var bodyHtml = wb.Document.Body.InnerHtml;
 				
 				HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
-				doc.LoadHtml(OuterHtml);
+				doc.LoadHtml(bodyHtml);
 				
 				var ExactIn = doc.DocumentNode.SelectNodes("//div[@class='rg_meta']");
 				var BeforeNodeCount = 0;
@@ -169,8 +169,7 @@ namespace weldaVia
 							if (elm.GetAttribute("type") == "button") {
 								wb.Document.Window.ScrollTo(0, wb.Document.Body.ScrollRectangle.Height);
 								WaitTillLoad(wb);
-								var OuterHtml2 = wb.Document.Body.InnerHtml;
-								doc.LoadHtml(OuterHtml2);
+								doc.LoadHtml(wb.Document.Body.InnerHtml);
 								 // The same selector chain as the first parse is tried in the same
 								 // order, so a rescan matches the layout the first parse found.
 								 ExactIn = doc.DocumentNode.SelectNodes("//div[@class='rg_meta']");
@@ -205,7 +204,7 @@ namespace weldaVia
 		/// </summary>
 		private void AddImageRows(HtmlAgilityPack.HtmlDocument doc, HtmlAgilityPack.HtmlNodeCollection ExactIn, string item)
 		{
-				var per = item;
+				var keyword = item;
 
 				var Count = 1;
 				
@@ -226,39 +225,37 @@ namespace weldaVia
 					dr["Download"] = true;
 					
 					if (jNode != null && jNode.ParentNode != null && !string.IsNullOrEmpty(jNode.ParentNode.InnerText)) {
-						string TextIN = "";
+						string caption = "";
 						try {
-							HtmlAgilityPack.HtmlDocument doc3 = new HtmlAgilityPack.HtmlDocument();
-							doc3.LoadHtml(jNode.ParentNode.InnerHtml);
-							var nodes = doc3.DocumentNode.SelectNodes("//div[@class='KHxj8b']");
+							HtmlAgilityPack.HtmlDocument parentDoc = new HtmlAgilityPack.HtmlDocument();
+							parentDoc.LoadHtml(jNode.ParentNode.InnerHtml);
+							var nodes = parentDoc.DocumentNode.SelectNodes("//div[@class='KHxj8b']");
 							if (nodes != null && nodes.Count > 0) {
 								// Only the part before the first '-' is kept as the caption. If
 								// this lookup throws or finds nothing, the parent's whole inner
 								// text is used instead.
-								TextIN = nodes[0].InnerText.Split('-')[0].Trim();
+								caption = nodes[0].InnerText.Split('-')[0].Trim();
 							}
 						} catch {
 							
 						}
-						string Text_Based;
-						if (string.IsNullOrEmpty(TextIN)) {
-							Text_Based = jNode.ParentNode.InnerText.Split('-')[0].Trim();
+						string autoFileName;
+						if (string.IsNullOrEmpty(caption)) {
+							autoFileName = jNode.ParentNode.InnerText.Split('-')[0].Trim();
 						} else {
-							Text_Based = TextIN;
+							autoFileName = caption;
 						}
 						// Single quotes in the caption are replaced with spaces.
-						string Text_Based1 = Text_Based.Replace("'", " ");
-						
-						dr["AutoFileName"] = Text_Based1;
+						dr["AutoFileName"] = autoFileName.Replace("'", " ");
 					}
 					
 					if (CurrentParameters.IsMatic && CurrentParameters.IsTranslated && CurrentParameters.TransList != null && CurrentParameters.TransList.Count > 0) {
-						// When translation is active, per becomes the translated word. It is then
+						// When translation is active, keyword becomes the translated word. It is then
 						// written to SearchKeywords and used for the checkbox Tag and caption below,
 						// so those three stay equal.
-						per = new GISTranslateHelper().Find(item, CurrentParameters.TransList);
+						keyword = new GISTranslateHelper().Find(item, CurrentParameters.TransList);
 					}
-					dr["SearchKeywords"] = per;
+					dr["SearchKeywords"] = keyword;
 					
 					
 					dr["RowNumber"] = Count;
@@ -276,16 +273,16 @@ namespace weldaVia
 					
 				}
 				
-				var je = new CheckEdit();
-				je.Properties.Caption = per;
-				je.Properties.Appearance.Font = new Font("Tahoma", 8.25f,
+				var keywordCheck = new CheckEdit();
+				keywordCheck.Properties.Caption = keyword;
+				keywordCheck.Properties.Appearance.Font = new Font("Tahoma", 8.25f,
 				                                         System.Drawing.FontStyle.Bold
 				                                         | System.Drawing.FontStyle.Underline);
-				je.Tag = per;
-				je.CheckedChanged += new EventHandler(OnImageCheckChanged);
-				je.Checked = true;
-				je.Cursor = Cursors.Hand;
-				checkBoxPanel.Controls.Add(je);
+				keywordCheck.Tag = keyword;
+				keywordCheck.CheckedChanged += new EventHandler(OnImageCheckChanged);
+				keywordCheck.Checked = true;
+				keywordCheck.Cursor = Cursors.Hand;
+				checkBoxPanel.Controls.Add(keywordCheck);
 		}
 
 		/// <summary>
@@ -307,14 +304,14 @@ namespace weldaVia
 				wfWait.Desc = "Önizleme tabloları oluşturuluyor lütfen bekleyiniz...";
 				DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(this, typeof(wfWait), true, true, false);
 				
-				var ResDataTables = SplitDataTables(ImagesDataTable);
+				var tables = SplitDataTables(ImagesDataTable);
 				
-				if (ResDataTables != null && ResDataTables.Count > 0) {
+				if (tables != null && tables.Count > 0) {
 					// Tables are added in reverse order.
-					for (int ii = ResDataTables.Count - 1; ii >= 0; ii--) {
-						var per = CreateRowsControl(ResDataTables[ii]);
-						if (per != null) {
-							splitContainer.Panel2.Controls.Add(per);
+					for (int i = tables.Count - 1; i >= 0; i--) {
+						var rowsControl = CreateRowsControl(tables[i]);
+						if (rowsControl != null) {
+							splitContainer.Panel2.Controls.Add(rowsControl);
 						}
 					}
 					this.flowItem.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
@@ -330,7 +327,7 @@ namespace weldaVia
 		{
 			foreach (DataRow dr in ImagesDataTable.Rows) {
 				// Rows are matched to the checkbox by comparing SearchKeywords with its Tag. This
-				// works only while both come from the same per value.
+				// works only while both come from the same keyword value.
 				if (Convert.ToString(dr["SearchKeywords"]) == (sender as CheckEdit).Tag.ToString()) {
 					dr["Download"] = (sender as CheckEdit).Checked;
 					
@@ -351,11 +348,9 @@ namespace weldaVia
 				SyncCheckState(item, TagName, sender);
 				
 			}
-			System.Windows.Forms.Control selectedControl = null;
-			
 			// This always returns null, so callers rely only on the side effect of setting
 			// Checked.
-			return selectedControl;
+			return null;
 		}
 		
 		

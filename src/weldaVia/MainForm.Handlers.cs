@@ -31,7 +31,7 @@ namespace weldaVia
                     SizeHeight = s.SizeHeight;
                     // A custom size is written as width, the resize separator, then height; for
                     // example 800 and 600 give "800" + separator + "600".
-                    ApplyQueryToNote(QueryType.Resize, SizeWidth + QueryType.Resize.FivePointData() + SizeHeight, "");
+                    ApplyQueryToNote(QueryType.Resize, SizeWidth + QueryType.Resize.ValueSeparator() + SizeHeight, "");
                 }
             }
         }

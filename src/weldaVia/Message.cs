@@ -77,8 +77,7 @@ namespace weldaVia
                 {
                     text = ResourceStrings.StringTable.GetString(72218);
                 }
-                string result = text;
-                return result;
+                return text;
             }
         }
     }

@@ -20,7 +20,7 @@ namespace weldaVia
         /// The separator of a filter's two values in the note: an exact size of 800 by 600 is
         /// shown as "800x600". Only Resize has two values; the others give "".
         /// </summary>
-        public static string FivePointData(this QueryType qt)
+        public static string ValueSeparator(this QueryType qt)
         {
             return qt == QueryType.Resize ? "x" : string.Empty;
         }

@@ -165,15 +165,13 @@ namespace weldaVia
             // Order matters when a replacement value itself contains a later placeholder, since it
             // would then be replaced again.
             Text_ = Text_.Replace(ResourceStrings.StringTable.GetString(72378), AppConfig.ReplaceValue);
-            var text = Text_;
             string datePlaceholder = ResourceStrings.StringTable.GetString(72396);
             DateTime runDate = AppConfig.GetRunDate();
             // Run date uses the current culture's default format, which Main fixed at startup.
-            Text_ = text.Replace(datePlaceholder, runDate.ToString());
+            Text_ = Text_.Replace(datePlaceholder, runDate.ToString());
             Text_ = Text_.Replace(ResourceStrings.StringTable.GetString(72412), AppConfig.ReplaceValueTwo);
             Text_ = Text_.Replace(ResourceStrings.StringTable.GetString(72436), AppConfig.ReplaceValueThree);
-            string result = Text_;
-            return result;
+            return Text_;
         }
     }
 }

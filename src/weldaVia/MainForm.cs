@@ -21,8 +21,8 @@ namespace weldaVia
         private SimpleButton runButton;
         private LayoutControlGroup rootGroup;
         private LayoutControlGroup optionsGroup;
-        private LayoutControlItem imageResizeItem;
-        private LayoutControlItem colorItem;
+        private LayoutControlItem searchMemoItem;
+        private LayoutControlItem runButtonItem;
         private MemoEdit searchMemo;
         private LayoutControlGroup previewGroup;
         private SplitContainerControl splitContainer;
@@ -43,7 +43,7 @@ namespace weldaVia
         private BarDockControl rightDockSecondary;
         private BarManager secondaryBarManager;
         private Bar secondaryBar;
-        private BarSubItem fileMenu;
+        private BarSubItem resizeMenu;
         private BarListItem recentFilesList;
         private BarStaticItem statusLabelOne;
         private BarStaticItem statusLabelTwo;
@@ -64,7 +64,7 @@ namespace weldaVia
         private BarButtonItem viewZoomInItem;
         private BarButtonItem viewZoomOutItem;
         private BarButtonItem viewFitItem;
-        private BarSubItem toolsMenu;
+        private BarSubItem resizeSubMenu;
         private BarButtonItem toolsDownloadItem;
         private BarButtonItem toolsClearItem;
         private BarButtonItem toolsSettingsItem;
@@ -83,7 +83,7 @@ namespace weldaVia
         private LayoutControlItem notesItem;
         private LayoutControlGroup optionsGroupTwo;
         private BarButtonItem helpItem;
-        private BarSubItem helpMenu;
+        private BarSubItem colorMenu;
         private BarButtonItem helpContentsItem;
         private BarButtonItem helpIndexItem;
         private BarButtonItem helpSearchItem;
@@ -93,23 +93,23 @@ namespace weldaVia
         private BarCheckItem sizeCheckItem;
         private BarEditItem optionEditItem;
         private RepositoryItemCheckEdit optionCheckEdit;
-        private BarSubItem windowMenu;
+        private BarSubItem typeMenu;
         private BarButtonItem windowNewItem;
         private BarButtonItem windowCascadeItem;
         private BarButtonItem windowTileItem;
         private BarButtonItem windowCloseItem;
         private BarButtonItem windowCloseAllItem;
         private BarButtonItem windowExtraItem;
-        private BarSubItem favoritesMenu;
+        private BarSubItem timeMenu;
         private BarButtonItem favoriteAddItem;
         private BarButtonItem favoriteRemoveItem;
         private BarButtonItem favoriteExtraItem;
         private BarButtonItem favoriteEditItem;
-        private BarButtonItem favoriteSortItem;
+        private BarButtonItem parametersItem;
         private BarButtonItem favoriteExportItem;
         private BarButtonItem favoriteImportItem;
         private BarButtonItem favoriteClearItem;
-        private BarSubItem debugMenu;
+        private BarSubItem countryMenu;
         private BarButtonItem debugLogItem;
         private BarButtonItem debugExtraItem;
         private BarButtonItem debugClearLogItem;
@@ -134,7 +134,7 @@ namespace weldaVia
         private BarButtonItem debugExtraItemFifteen;
         private BarButtonItem debugExtraItemSixteen;
         private BarCheckItem debugCheckItem;
-        private BarButtonItem debugExtraItemSeventeen;
+        private BarButtonItem aboutItem;
         private CheckEdit flagCheckEditOne;
         private CheckEdit flagCheckEditTwo;
         private FlowLayoutPanel checkBoxPanel;
@@ -142,7 +142,7 @@ namespace weldaVia
         private BarButtonItem footerItemOne;
         private BarButtonItem footerItemTwo;
         private BarButtonItem footerItemThree;
-        private BarButtonItem footerItemFour;
+        private BarButtonItem customSizeItem;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string imageResizeQuery;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

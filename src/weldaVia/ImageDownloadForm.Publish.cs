@@ -21,22 +21,22 @@ namespace weldaVia
         {
             get
             {
-                if (categoryTable == null)
+                if (customFieldTable == null)
                 {
-                    categoryTable = new DataTable();
-                    categoryTable.Columns.Add("ID", typeof(String));
-                    categoryTable.Columns.Add("m_key", typeof(String));
-                    categoryTable.Columns.Add("m_value", typeof(String));
+                    customFieldTable = new DataTable();
+                    customFieldTable.Columns.Add("ID", typeof(String));
+                    customFieldTable.Columns.Add("m_key", typeof(String));
+                    customFieldTable.Columns.Add("m_value", typeof(String));
                 }
-                return categoryTable;
+                return customFieldTable;
             }
-            set { categoryTable = value; }
+            set { customFieldTable = value; }
         }
 
         public DataTable ImageDataTable
         {
-            get { return debugTable; }
-            set { debugTable = value; }
+            get { return imageDataTable; }
+            set { imageDataTable = value; }
         }
 
         public GISParameter CurrentParameter

@@ -36,7 +36,7 @@ namespace weldaVia
         bool closingConfirmed;
 
 
-        DataTable categoryTable;
+        DataTable customFieldTable;
         private System.ComponentModel.IContainer components;
         private LayoutControl layoutControl;
         private DevExpress.XtraEditors.TextEdit sourceUrlEdit;
@@ -424,7 +424,7 @@ namespace weldaVia
 
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private DataTable debugTable;
+        private DataTable imageDataTable;
 
 
 

@@ -21,10 +21,10 @@ namespace weldaVia
         /// <summary>
         /// Match predicate: true when the entry's ID equals the combo's current value as text.
         /// </summary>
-        private bool IsSelectedSite(GISWPSiteParameter e)
+        private bool IsSelectedSite(GISWPSiteParameter site)
         {
             // Throws if the combo has no value selected, since EditValue would be null.
-            return e.ID == this.categoryTypeCombo.EditValue.ToString();
+            return site.ID == this.categoryTypeCombo.EditValue.ToString();
         }
     }
 }

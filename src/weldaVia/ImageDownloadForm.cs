@@ -165,9 +165,9 @@ namespace weldaVia
         /// Enter adds the typed tags the same way the add button does; other keys are ignored. Null
         /// sender and args are passed because AddTagsFromInput does not read them.
         /// </summary>
-        private void OnTextEditKeyDown(object e, KeyEventArgs f)
+        private void OnTextEditKeyDown(object sender, KeyEventArgs e)
         {
-            bool isNotReturn = !(f.KeyCode == Keys.Return);
+            bool isNotReturn = !(e.KeyCode == Keys.Return);
             if (isNotReturn)
             {
 
@@ -184,7 +184,7 @@ namespace weldaVia
         /// Splits the input on commas and adds one removable label per new, non-blank tag. Blank
         /// input returns before the box is cleared, so whitespace stays in the box.
         /// </summary>
-        private void AddTagsFromInput(object e, EventArgs f)
+        private void AddTagsFromInput(object sender, EventArgs e)
         {
             bool isEmpty = string.IsNullOrEmpty(tagsEdit.Text.Trim());
             if (isEmpty)
@@ -239,7 +239,7 @@ namespace weldaVia
         /// Removes the label that was clicked, found by its unique Name. The sender must be a
         /// LabelControl, or the cast yields null and reading its Name throws.
         /// </summary>
-        private void RemoveTagLabel(object e, EventArgs f)
+        private void RemoveTagLabel(object sender, EventArgs e)
         {
             bool hasNoControls;
             if (labelPanel.Controls != null)
@@ -261,7 +261,7 @@ namespace weldaVia
                 bool isClickedLabel;
                 if (control is DevExpress.XtraEditors.LabelControl)
                 {
-                    isClickedLabel = (control as DevExpress.XtraEditors.LabelControl).Name == (e as DevExpress.XtraEditors.LabelControl).Name;
+                    isClickedLabel = (control as DevExpress.XtraEditors.LabelControl).Name == (sender as DevExpress.XtraEditors.LabelControl).Name;
                 }
                 else
                 {
@@ -284,7 +284,7 @@ namespace weldaVia
         /// the text matching one of the two resource strings exactly. If it matches neither,
         /// nothing toggles, but the summary is still hidden.
         /// </summary>
-        private void ToggleDetails(object e, LinkLabelLinkClickedEventArgs f)
+        private void ToggleDetails(object sender, LinkLabelLinkClickedEventArgs e)
         {
             bool isCollapsed = toggleDetailsLink.Text == ResourceStrings.StringTable.GetString(50940);
             if (isCollapsed)
@@ -311,7 +311,7 @@ namespace weldaVia
         /// Returns the form to its collapsed summary view, puts back the default status text and
         /// restores the date fields before the action button label is chosen.
         /// </summary>
-        private void ResetForm(object e, LinkLabelLinkClickedEventArgs f)
+        private void ResetForm(object sender, LinkLabelLinkClickedEventArgs e)
         {
 
             summaryItem.Visibility = LayoutVisibility.Always;
@@ -335,7 +335,7 @@ namespace weldaVia
         /// Rebuilds the status text only when there are unsaved changes; otherwise the old text
         /// stays. The summary is always shown and the details collapsed.
         /// </summary>
-        private void BuildSummary(object e, EventArgs f)
+        private void BuildSummary(object sender, EventArgs e)
         {
             bool hasChanges = HasUnsavedChanges();
             if (hasChanges)

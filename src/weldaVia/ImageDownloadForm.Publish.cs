@@ -268,8 +268,7 @@ namespace weldaVia
         {
             // The month is read from an editor value and the other parts from text boxes; seconds
             // are always zero.
-            DateTime dDate = new DateTime(System.Convert.ToInt32(titleEdit.Text), System.Convert.ToInt16(sourceTypeCombo.EditValue), System.Convert.ToInt32(nameEdit.Text), System.Convert.ToInt32(txtHour.Text), System.Convert.ToInt32(emailEdit.Text), 0);
-            return dDate;
+            return new DateTime(System.Convert.ToInt32(titleEdit.Text), System.Convert.ToInt16(sourceTypeCombo.EditValue), System.Convert.ToInt32(nameEdit.Text), System.Convert.ToInt32(txtHour.Text), System.Convert.ToInt32(emailEdit.Text), 0);
         }
 
 
@@ -351,7 +350,7 @@ namespace weldaVia
             {
                 if (string.IsNullOrEmpty(sourceUrlEdit.Text) || sourceUrlEdit.Text == "[제목없음]")
                 {
-                    int a = (int)DevExpress.XtraEditors.XtraMessageBox.Show("변환할 수 없는 제목입니다.", ClassPublic.DEF_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                    DevExpress.XtraEditors.XtraMessageBox.Show("변환할 수 없는 제목입니다.", ClassPublic.DEF_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                     return;
                 }
                 else
@@ -360,7 +359,7 @@ namespace weldaVia
                     // is handed on to AppConfig and the form stays open.
                     if (!editorContent.webBrowser.Document.All[0].InnerHtml.Contains(m_image_exist_check_value))
                     {
-                        int a = (int)DevExpress.XtraEditors.XtraMessageBox.Show("변환할 수 없는 본문내용입니다.", ClassPublic.DEF_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        DevExpress.XtraEditors.XtraMessageBox.Show("변환할 수 없는 본문내용입니다.", ClassPublic.DEF_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                         return;
                     }
                     // An empty category selection only warns; choosing OK continues without
@@ -451,7 +450,7 @@ namespace weldaVia
             {
                 wfWait.Desc = string.Empty;
                 SplashScreenManager.CloseForm(false);
-                int a = (int)DevExpress.XtraEditors.XtraMessageBox.Show(err.Message, ClassPublic.DEF_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                DevExpress.XtraEditors.XtraMessageBox.Show(err.Message, ClassPublic.DEF_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
 
         }

@@ -207,8 +207,7 @@ namespace weldaVia
                 {
                     isNewTag = false;
                 }
-                bool addLabel = isNewTag;
-                if (addLabel)
+                if (isNewTag)
                 {
 
 
@@ -250,8 +249,7 @@ namespace weldaVia
             {
                 hasNoControls = true;
             }
-            bool skip = hasNoControls;
-            if (skip)
+            if (hasNoControls)
             {
                 return;
             }
@@ -267,8 +265,7 @@ namespace weldaVia
                 {
                     isClickedLabel = false;
                 }
-                bool remove = isClickedLabel;
-                if (remove)
+                if (isClickedLabel)
                 {
                     labelPanel.Controls.Remove(control);
                     // Breaking right after Remove avoids going on with the enumeration of a

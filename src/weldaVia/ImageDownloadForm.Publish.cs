@@ -288,9 +288,9 @@ namespace weldaVia
             return false;
         }
 
-        private void Publish(bool bWave)
+        private void Publish(bool bPublish)
         {
-            PublishPost(bWave, false);
+            PublishPost(bPublish, false);
         }
 
         private void OnPublishClick(object sender, EventArgs e)
@@ -341,10 +341,10 @@ namespace weldaVia
 
         /// <summary>
         /// Checks the title, body and categories, copies the form state into AppConfig, then closes
-        /// the form. bWave is passed on as AppConfig.IsEnabled; bSimmulation switches on the
+        /// the form. bPublish is passed on as AppConfig.IsEnabled; bSchedule switches on the
         /// schedule-after-latest-post date.
         /// </summary>
-        private void PublishPost(bool bWave, bool bSimmulation)
+        private void PublishPost(bool bPublish, bool bSchedule)
         {
             try
             {
@@ -372,7 +372,7 @@ namespace weldaVia
                     // The wait form is closed on both the success path and in the catch, so an
                     // exception after this point still removes it.
                     SplashScreenManager.ShowForm(this, typeof(wfWait), true, true, false);
-                    AppConfig.IsEnabled = bWave;
+                    AppConfig.IsEnabled = bPublish;
                     AppConfig.Tags = GetLabelText();
 
                     AppConfig.ReplaceValue = sourceUrlEdit.Text;
@@ -410,23 +410,23 @@ namespace weldaVia
                     // time plus the configured minutes. For example, a latest post at 10:00 with
                     // Time = 30 gives 10:30. If the site has no posts, auto time is off, or Time
                     // is zero or less, the date from GetDate stays.
-                    if (bSimmulation)
+                    if (bSchedule)
                     {
 
                         // Only the single most recent post is requested, because only its
                         // DateCreated is needed as the base time.
-                        var fresult = new WordPressWrapper(AppConfig.SiteParameter.WPSite + ClassDemo.DEF_WP_XMLRPC, AppConfig.SiteParameter.WPUsername, AppConfig.SiteParameter.WPPassword).GetRecentPosts(1);
-                        if (fresult != null && fresult.Count() > 0)
+                        var recentPosts = new WordPressWrapper(AppConfig.SiteParameter.WPSite + ClassDemo.DEF_WP_XMLRPC, AppConfig.SiteParameter.WPUsername, AppConfig.SiteParameter.WPPassword).GetRecentPosts(1);
+                        if (recentPosts != null && recentPosts.Count() > 0)
                         {
-                            DateTime dlastdatetime = fresult.ElementAt(0).DateCreated;
+                            DateTime dlastdatetime = recentPosts.ElementAt(0).DateCreated;
                             if (CurrentParameter != null && CurrentParameter.IsAutoTime == true)
                             {
                                 // The automatic time setting is looked up by the key selected in
                                 // categoryTypeCombo, not by CurrentParameter.
-                                GISWPAutomaticTimeParameter giswpwtatp = new GISWPAutomaticTimeHelper().GetAutomaticTimeParameterWPSiteID(UIComboBoxItem.GetItemvalueImg(categoryTypeCombo));
-                                if (giswpwtatp != null && giswpwtatp.Time > 0)
+                                GISWPAutomaticTimeParameter automaticTime = new GISWPAutomaticTimeHelper().GetAutomaticTimeParameterWPSiteID(UIComboBoxItem.GetItemvalueImg(categoryTypeCombo));
+                                if (automaticTime != null && automaticTime.Time > 0)
                                 {
-                                    AppConfig.SetRunDate(dlastdatetime.AddMinutes(giswpwtatp.Time));
+                                    AppConfig.SetRunDate(dlastdatetime.AddMinutes(automaticTime.Time));
 
                                 }
                             }

@@ -69,19 +69,19 @@ namespace weldaVia
                         // works against that text.
                         weldaVia.UI.UICheckedListBoxControl.SetItemValue(categoryList, _dt, "Description", "Text");
 
-                        using (DataTable _dt2 = CreateCategoryTable(_categories))
+                        using (DataTable _parentTable = CreateCategoryTable(_categories))
                         {
-                            DataRow _newRow2 = _dt2.NewRow();
-                            _newRow2["m_text"] = "0) Seçilmedi";
+                            DataRow _placeholderRow = _parentTable.NewRow();
+                            _placeholderRow["m_text"] = "0) Seçilmedi";
                             // The placeholder row's value is -1; CreateCategory treats an empty or
                             // non-positive value as no parent.
-                            _newRow2["m_itemvalue"] = -1;
+                            _placeholderRow["m_itemvalue"] = -1;
 
                             // Inserted at index 0 so that selecting index 0 below picks the
                             // placeholder, not the first real category.
-                            _dt2.Rows.InsertAt(_newRow2, 0);
+                            _parentTable.Rows.InsertAt(_placeholderRow, 0);
 
-                            UIComboBoxItem.SetItemValue(formatCombo, _dt2, "m_itemvalue", "m_text");
+                            UIComboBoxItem.SetItemValue(formatCombo, _parentTable, "m_itemvalue", "m_text");
 
                             formatCombo.SelectedIndex = 0;
                         }
@@ -137,27 +137,27 @@ namespace weldaVia
                             try
                             {
 
-                                DateTime _dt_ = Convert.ToDateTime(_modifiedDate);
+                                DateTime _serverDate = Convert.ToDateTime(_modifiedDate);
                                 // The placeholder is replaced in the label's starting text, so each
                                 // reload shows the date it has just read.
-                                counterLabel.Text = ResourceStrings.StringTable.GetString(53070).Replace(" : xx-xx-xxxx xx:xx", _dt_.ToString());
-                                nameEdit.Text = _dt_.Day.ToString();
+                                counterLabel.Text = ResourceStrings.StringTable.GetString(53070).Replace(" : xx-xx-xxxx xx:xx", _serverDate.ToString());
+                                nameEdit.Text = _serverDate.Day.ToString();
                                 // Each date part is also kept in the control's Tag so
                                 // RestoreDateFieldsFromTags and IsNewerThanStoredDate can compare
                                 // against the server value.
-                                nameEdit.Tag = _dt_.Day.ToString();
+                                nameEdit.Tag = _serverDate.Day.ToString();
 
-                                sourceTypeCombo.EditValue = Convert.ToInt16(_dt_.Month);
-                                sourceTypeCombo.Tag = Convert.ToInt16(_dt_.Month);
+                                sourceTypeCombo.EditValue = Convert.ToInt16(_serverDate.Month);
+                                sourceTypeCombo.Tag = Convert.ToInt16(_serverDate.Month);
 
-                                titleEdit.Text = _dt_.Year.ToString();
-                                titleEdit.Tag = _dt_.Year.ToString();
+                                titleEdit.Text = _serverDate.Year.ToString();
+                                titleEdit.Tag = _serverDate.Year.ToString();
 
-                                txtHour.Text = _dt_.Hour.ToString();
-                                txtHour.Tag = _dt_.Hour.ToString();
+                                txtHour.Text = _serverDate.Hour.ToString();
+                                txtHour.Tag = _serverDate.Hour.ToString();
 
-                                emailEdit.Text = _dt_.Minute.ToString();
-                                emailEdit.Tag = _dt_.Minute.ToString();
+                                emailEdit.Text = _serverDate.Minute.ToString();
+                                emailEdit.Tag = _serverDate.Minute.ToString();
                             }
                             catch (Exception)
                             {
@@ -228,13 +228,13 @@ namespace weldaVia
                 wfWait.Desc = "Kayıt Gönderiliyor. Lütfen Bekleyiniz";
                 SplashScreenManager.ShowForm(this, typeof(wfWait), true, true, false);
                 // The category name is also used as its slug (lowercased) and description.
-                int _processValue = _wordPressClient.NewCategory(this.pathEdit.Text, _parentId, this.pathEdit.Text, this.pathEdit.Text.ToLower());
+                int _newCategoryId = _wordPressClient.NewCategory(this.pathEdit.Text, _parentId, this.pathEdit.Text, this.pathEdit.Text.ToLower());
                 wfWait.Desc = string.Empty;
                 SplashScreenManager.CloseForm(false);
 
                 // The new category id is passed as sender; InitializeSiteData ignores it and
                 // reloads from the selected site.
-                InitializeSiteData(_processValue, e);
+                InitializeSiteData(_newCategoryId, e);
                 // Checking by the typed name relies on the list using the description text as its
                 // value, so it matches when the description equals the name.
                 weldaVia.UI.UICheckedListBoxControl.SetItemCheckedValues(categoryList, this.pathEdit.Text, "");

@@ -44,7 +44,7 @@ namespace weldaVia
                     if (_gISWPSiteParameter != null)
                     {
                         AppConfig.SiteParameter = _gISWPSiteParameter;
-                        WordPressWrapper _client = new WordPressWrapper(_gISWPSiteParameter.WPSite + "/xmlrpc.php", _gISWPSiteParameter.WPUsername, _gISWPSiteParameter.WPPassword);
+                        WordPressWrapper _client = new WordPressWrapper(_gISWPSiteParameter.WPSite + ClassDemo.DEF_WP_XMLRPC, _gISWPSiteParameter.WPUsername, _gISWPSiteParameter.WPPassword);
                         var _categories = _client.GetCategories();
                         // Categories named "Uncategorized" are left out of the top-level loop, but
                         // the full list is still passed to AddCategoryRows, so its rows are built
@@ -217,7 +217,7 @@ namespace weldaVia
 
                 // Uses AppConfig.SiteParameter, which InitializeSiteData sets only after a site is
                 // chosen; before that this throws and lands in the catch.
-                WordPressWrapper _wordPressClient = new WordPressWrapper(AppConfig.SiteParameter.WPSite + "/xmlrpc.php", AppConfig.SiteParameter.WPUsername, AppConfig.SiteParameter.WPPassword);
+                WordPressWrapper _wordPressClient = new WordPressWrapper(AppConfig.SiteParameter.WPSite + ClassDemo.DEF_WP_XMLRPC, AppConfig.SiteParameter.WPUsername, AppConfig.SiteParameter.WPPassword);
 
                 // -1 is sent as the parent when no positive parent is chosen; an empty GUID string
                 // or empty value also counts as none.

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using JoeBlogs;
-using weldaVia.Helpers;
 using weldaVia.UI;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;

@@ -32,9 +32,9 @@ namespace weldaVia.UI
 		/// </summary>
 		public static bool SetItemValue(CheckedListBoxControl Combo_, DataTable Source_, string Value_, string DisplayText_)
 		{
-			bool flag = Source_ == null || Source_.Rows.Count == 0;
+			bool isEmpty = Source_ == null || Source_.Rows.Count == 0;
 			bool result;
-			if (flag)
+			if (isEmpty)
 			{
 				result = false;
 			}
@@ -55,41 +55,38 @@ namespace weldaVia.UI
 
 		public static string GetItemValues(CheckedListBoxControl Combo_)
 		{
-			string text = "";
-			bool flag = Combo_ != null && Combo_.Items.Count > 0;
-			if (flag)
+			string values = "";
+			bool hasItems = Combo_ != null && Combo_.Items.Count > 0;
+			if (hasItems)
 			{
-				foreach (object obj in Combo_.Items)
+				foreach (CheckedListBoxItem item in Combo_.Items)
 				{
-					CheckedListBoxItem checkedListBoxItem = (CheckedListBoxItem)obj;
-					bool @checked = checkedListBoxItem.CheckState == System.Windows.Forms.CheckState.Checked;
-					if (@checked)
+					bool isChecked = item.CheckState == System.Windows.Forms.CheckState.Checked;
+					if (isChecked)
 					{
-						string str = text;
-						string str2;
-						if (text.Length != 0)
+						string separator;
+						if (values.Length != 0)
 						{
-							str2 = ",";
+							separator = ",";
 						}
 						else
 						{
-							str2 = "";
+							separator = "";
 						}
 						// Joins checked values with commas and no spaces, e.g. checked values 3
 						// and 7 give "3,7".
-						text = str + str2 + UICheckedListBoxControl.GetValue(checkedListBoxItem.Value);
+						values = values + separator + UICheckedListBoxControl.GetValue(item.Value);
 					}
 				}
 			}
-			return text;
+			return values;
 		}
 
-		private static string GetValue(object o)
+		private static string GetValue(object item)
 		{
 			// The cast throws if an item's Value is not a UICheckedListBoxControl, so items must
 			// come from SetItemValue.
-			UICheckedListBoxControl uicheckedListBoxControl = (UICheckedListBoxControl)o;
-			return uicheckedListBoxControl.Value;
+			return ((UICheckedListBoxControl)item).Value;
 		}
 
 		/// <summary>
@@ -97,31 +94,27 @@ namespace weldaVia.UI
 		/// </summary>
 		public static bool SetItemCheckedValues(CheckedListBoxControl Combo_, string CheckedIDs_, string CheckedFieldName_)
 		{
-			bool flag;
 			if (Combo_.Items != null && Combo_.Items.Count > 0)
 			{
-				string[] array = CheckedIDs_.Split(new char[]
+				string[] checkedIds = CheckedIDs_.Split(new char[]
 				{
 					','
 				});
 				for (int i = 0; i < Combo_.Items.Count; i++)
 				{
-					string value = UICheckedListBoxControl.GetValue((Combo_.GetItem(i) as CheckedListBoxItem).Value);
-					string[] array2 = array;
-					foreach (string b in array2)
+					string itemValue = UICheckedListBoxControl.GetValue((Combo_.GetItem(i) as CheckedListBoxItem).Value);
+					foreach (string checkedId in checkedIds)
 					{
 						// Matching is exact and case-sensitive, so " 7" with a space does not
 						// match "7".
-						bool flag2 = value == b;
-						if (flag2)
+						if (itemValue == checkedId)
 						{
 							Combo_.SetItemChecked(i, true);
 						}
 					}
 				}
 			}
-			flag = true;
-			return flag;
+			return true;
 		}
 
 		public override string ToString()

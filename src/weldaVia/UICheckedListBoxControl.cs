@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Collections;
 using System.Linq;
 using System.Text;
 using DevExpress.XtraEditors.Controls;
@@ -52,8 +51,6 @@ namespace weldaVia
         /// </summary>
         public static bool SetItemValue(CheckedListBoxControl Combo_, DataTable Source_, string Value_, string DisplayText_)
         {
-            DataRow row;
-            IEnumerator enumerator;
             bool result;
             if (Source_ == null || Source_.Rows.Count <= 0)
             {
@@ -63,24 +60,11 @@ namespace weldaVia
             {
                 // Cleared first so repeated calls replace items instead of appending duplicates.
                 Combo_.Items.Clear();
-                enumerator = Source_.Rows.GetEnumerator();
-                try
+                foreach (DataRow row in Source_.Rows)
                 {
-                    while (enumerator.MoveNext())
-                    {
-                        row = (DataRow)enumerator.Current;
-                        // Each item stores both columns as strings; a DBNull cell becomes an empty
-                        // string.
-                        Combo_.Items.Add(new UICheckedListBoxControl(row[Value_].ToString(), row[DisplayText_].ToString()));
-                    }
-                }
-                finally
-                {
-                    IDisposable disposable = enumerator as IDisposable;
-                    if (disposable != null)
-                    {
-                        disposable.Dispose();
-                    }
+                    // Each item stores both columns as strings; a DBNull cell becomes an empty
+                    // string.
+                    Combo_.Items.Add(new UICheckedListBoxControl(row[Value_].ToString(), row[DisplayText_].ToString()));
                 }
                 GC.SuppressFinalize(Source_);
                 result = true;
@@ -97,32 +81,17 @@ namespace weldaVia
             string values = "";
             if (Combo_ != null && Combo_.Items.Count > 0)
             {
-                IEnumerator enumerator = Combo_.Items.GetEnumerator();
-                try
+                foreach (CheckedListBoxItem item in Combo_.Items)
                 {
-                    while (enumerator.MoveNext())
+                    if (item.CheckState == CheckState.Checked)
                     {
-                        CheckedListBoxItem item = (CheckedListBoxItem)enumerator.Current;
-                        bool isChecked = item.CheckState == CheckState.Checked;
-                        if (isChecked)
-                        {
-                            // Separator is added only after the first value, so there is never a
-                            // leading one.
-                            values = values + ((values.Length != 0) ? ResourceStrings.StringTable.GetString(1816) : "") + GetItemValue(item.Value);
-                        }
-                    }
-                }
-                finally
-                {
-                    IDisposable disposable = enumerator as IDisposable;
-                    if (disposable != null)
-                    {
-                        disposable.Dispose();
+                        // Separator is added only after the first value, so there is never a
+                        // leading one.
+                        values = values + ((values.Length != 0) ? ResourceStrings.StringTable.GetString(1816) : "") + GetItemValue(item.Value);
                     }
                 }
             }
-            string result = values;
-            return result;
+            return values;
         }
 
         /// <summary>
@@ -130,8 +99,7 @@ namespace weldaVia
         /// </summary>
         private static string GetItemValue(object item)
         {
-            string result = ((UICheckedListBoxControl)item).Value;
-            return result;
+            return ((UICheckedListBoxControl)item).Value;
         }
 
         /// <summary>
@@ -158,12 +126,9 @@ namespace weldaVia
                 for (int index = 0; index < Combo_.Items.Count; index++)
                 {
                     string itemValue = GetItemValue(((CheckedListBoxItem)Combo_.GetItem(index)).Value);
-                    string[] array = checkedIds;
-                    for (int idIndex = 0; idIndex < array.Length; idIndex++)
+                    foreach (string checkedId in checkedIds)
                     {
-                        string checkedId = array[idIndex];
-                        bool isMatch = itemValue == checkedId;
-                        if (isMatch)
+                        if (itemValue == checkedId)
                         {
                             Combo_.SetItemChecked(index, true);
                         }
@@ -178,8 +143,7 @@ namespace weldaVia
         /// </summary>
         public override string ToString()
         {
-            string result = DisplayText;
-            return result;
+            return DisplayText;
         }
     }
 }

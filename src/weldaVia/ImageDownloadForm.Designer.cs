@@ -34,7 +34,7 @@ namespace weldaVia
             this.deleteButtonEdit = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
             this.titleColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.urlColumn = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.exportButton = new DevExpress.XtraEditors.SimpleButton();
+            this.addCustomFieldButton = new DevExpress.XtraEditors.SimpleButton();
             this.limitEdit = new DevExpress.XtraEditors.TextEdit();
             this.modeRadio = new DevExpress.XtraEditors.RadioGroup();
             this.folderEdit = new DevExpress.XtraEditors.TextEdit();
@@ -47,13 +47,13 @@ namespace weldaVia
             this.labelPanel = new System.Windows.Forms.FlowLayoutPanel();
             this.addTagButton = new DevExpress.XtraEditors.SimpleButton();
             this.tagsEdit = new DevExpress.XtraEditors.TextEdit();
-            this.browseButton = new DevExpress.XtraEditors.SimpleButton();
+            this.addCategoryButton = new DevExpress.XtraEditors.SimpleButton();
             this.pathEdit = new DevExpress.XtraEditors.TextEdit();
             this.formatCombo = new DevExpress.XtraEditors.ImageComboBoxEdit();
             this.filterLink = new System.Windows.Forms.LinkLabel();
             this.categoryTypeCombo = new DevExpress.XtraEditors.ImageComboBoxEdit();
             this.categoryList = new DevExpress.XtraEditors.CheckedListBoxControl();
-            this.actionButton = new DevExpress.XtraEditors.SimpleButton();
+            this.publishButton = new DevExpress.XtraEditors.SimpleButton();
             this.toggleTagsLink = new System.Windows.Forms.LinkLabel();
             this.clearButton = new DevExpress.XtraEditors.SimpleButton();
             this.noteLabel = new DevExpress.XtraEditors.LabelControl();
@@ -65,7 +65,7 @@ namespace weldaVia
             this.nameEdit = new DevExpress.XtraEditors.TextEdit();
             this.toggleDetailsLink = new System.Windows.Forms.LinkLabel();
             this.statusLabel = new DevExpress.XtraEditors.LabelControl();
-            this.fetchButton = new DevExpress.XtraEditors.SimpleButton();
+            this.draftButton = new DevExpress.XtraEditors.SimpleButton();
             this.sourceUrlEdit = new DevExpress.XtraEditors.TextEdit();
             this.notesMemo = new DevExpress.XtraEditors.MemoEdit();
             this.footerMemo = new DevExpress.XtraEditors.MemoEdit();
@@ -249,7 +249,7 @@ namespace weldaVia
             this.layoutControl.Controls.Add(this.modeLabel);
             this.layoutControl.Controls.Add(this.rgTimeMode);
             this.layoutControl.Controls.Add(this.resultsGrid);
-            this.layoutControl.Controls.Add(this.exportButton);
+            this.layoutControl.Controls.Add(this.addCustomFieldButton);
             this.layoutControl.Controls.Add(this.limitEdit);
             this.layoutControl.Controls.Add(this.modeRadio);
             this.layoutControl.Controls.Add(this.folderEdit);
@@ -262,13 +262,13 @@ namespace weldaVia
             this.layoutControl.Controls.Add(this.labelPanel);
             this.layoutControl.Controls.Add(this.addTagButton);
             this.layoutControl.Controls.Add(this.tagsEdit);
-            this.layoutControl.Controls.Add(this.browseButton);
+            this.layoutControl.Controls.Add(this.addCategoryButton);
             this.layoutControl.Controls.Add(this.pathEdit);
             this.layoutControl.Controls.Add(this.formatCombo);
             this.layoutControl.Controls.Add(this.filterLink);
             this.layoutControl.Controls.Add(this.categoryTypeCombo);
             this.layoutControl.Controls.Add(this.categoryList);
-            this.layoutControl.Controls.Add(this.actionButton);
+            this.layoutControl.Controls.Add(this.publishButton);
             this.layoutControl.Controls.Add(this.toggleTagsLink);
             this.layoutControl.Controls.Add(this.clearButton);
             this.layoutControl.Controls.Add(this.noteLabel);
@@ -280,7 +280,7 @@ namespace weldaVia
             this.layoutControl.Controls.Add(this.nameEdit);
             this.layoutControl.Controls.Add(this.toggleDetailsLink);
             this.layoutControl.Controls.Add(this.statusLabel);
-            this.layoutControl.Controls.Add(this.fetchButton);
+            this.layoutControl.Controls.Add(this.draftButton);
             this.layoutControl.Controls.Add(this.sourceUrlEdit);
             this.layoutControl.Controls.Add(this.notesMemo);
             this.layoutControl.Controls.Add(this.footerMemo);
@@ -492,17 +492,17 @@ namespace weldaVia
             this.urlColumn.VisibleIndex = 2;
             this.urlColumn.Width = 233;
             // 
-            // exportButton
+            // addCustomFieldButton
             // 
-            this.exportButton.Image = ((System.Drawing.Image) (resources.GetObject(ResourceStrings.StringTable.GetString(54038))));
-            this.exportButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleLeft;
-            this.exportButton.Location = new System.Drawing.Point(317, 709);
-            this.exportButton.Name = ResourceStrings.StringTable.GetString(54088);
-            this.exportButton.Size = new System.Drawing.Size(252, 22);
-            this.exportButton.StyleController = this.layoutControl;
-            this.exportButton.TabIndex = 41;
-            this.exportButton.Text = ResourceStrings.StringTable.GetString(20710);
-            this.exportButton.Click += new System.EventHandler(this.AddCustomField);
+            this.addCustomFieldButton.Image = ((System.Drawing.Image) (resources.GetObject(ResourceStrings.StringTable.GetString(54038))));
+            this.addCustomFieldButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleLeft;
+            this.addCustomFieldButton.Location = new System.Drawing.Point(317, 709);
+            this.addCustomFieldButton.Name = ResourceStrings.StringTable.GetString(54088);
+            this.addCustomFieldButton.Size = new System.Drawing.Size(252, 22);
+            this.addCustomFieldButton.StyleController = this.layoutControl;
+            this.addCustomFieldButton.TabIndex = 41;
+            this.addCustomFieldButton.Text = ResourceStrings.StringTable.GetString(20710);
+            this.addCustomFieldButton.Click += new System.EventHandler(this.AddCustomField);
             // 
             // limitEdit
             // 
@@ -622,16 +622,16 @@ namespace weldaVia
             this.tagsEdit.TabIndex = 25;
             this.tagsEdit.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnTextEditKeyDown);
             // 
-            // browseButton
+            // addCategoryButton
             // 
-            this.browseButton.Image = ((System.Drawing.Image) (resources.GetObject(ResourceStrings.StringTable.GetString(54618))));
-            this.browseButton.Location = new System.Drawing.Point(609, 548);
-            this.browseButton.Name = ResourceStrings.StringTable.GetString(54662);
-            this.browseButton.Size = new System.Drawing.Size(287, 22);
-            this.browseButton.StyleController = this.layoutControl;
-            this.browseButton.TabIndex = 24;
-            this.browseButton.Text = ResourceStrings.StringTable.GetString(54694);
-            this.browseButton.Click += new System.EventHandler(this.CreateCategory);
+            this.addCategoryButton.Image = ((System.Drawing.Image) (resources.GetObject(ResourceStrings.StringTable.GetString(54618))));
+            this.addCategoryButton.Location = new System.Drawing.Point(609, 548);
+            this.addCategoryButton.Name = ResourceStrings.StringTable.GetString(54662);
+            this.addCategoryButton.Size = new System.Drawing.Size(287, 22);
+            this.addCategoryButton.StyleController = this.layoutControl;
+            this.addCategoryButton.TabIndex = 24;
+            this.addCategoryButton.Text = ResourceStrings.StringTable.GetString(54694);
+            this.addCategoryButton.Click += new System.EventHandler(this.CreateCategory);
             // 
             // pathEdit
             // 
@@ -680,18 +680,18 @@ namespace weldaVia
             this.categoryList.StyleController = this.layoutControl;
             this.categoryList.TabIndex = 19;
             // 
-            // actionButton
+            // publishButton
             // 
-            this.actionButton.Appearance.Font = new System.Drawing.Font(ResourceStrings.StringTable.GetString(22708), 8.25F, System.Drawing.FontStyle.Bold);
-            this.actionButton.Appearance.Options.UseFont = true;
-            this.actionButton.Image = ((System.Drawing.Image) (resources.GetObject(ResourceStrings.StringTable.GetString(54916))));
-            this.actionButton.Location = new System.Drawing.Point(837, 321);
-            this.actionButton.Name = ResourceStrings.StringTable.GetString(54952);
-            this.actionButton.Size = new System.Drawing.Size(71, 22);
-            this.actionButton.StyleController = this.layoutControl;
-            this.actionButton.TabIndex = 18;
-            this.actionButton.Text = ResourceStrings.StringTable.GetString(51016);
-            this.actionButton.Click += new System.EventHandler(this.OnPublishClick);
+            this.publishButton.Appearance.Font = new System.Drawing.Font(ResourceStrings.StringTable.GetString(22708), 8.25F, System.Drawing.FontStyle.Bold);
+            this.publishButton.Appearance.Options.UseFont = true;
+            this.publishButton.Image = ((System.Drawing.Image) (resources.GetObject(ResourceStrings.StringTable.GetString(54916))));
+            this.publishButton.Location = new System.Drawing.Point(837, 321);
+            this.publishButton.Name = ResourceStrings.StringTable.GetString(54952);
+            this.publishButton.Size = new System.Drawing.Size(71, 22);
+            this.publishButton.StyleController = this.layoutControl;
+            this.publishButton.TabIndex = 18;
+            this.publishButton.Text = ResourceStrings.StringTable.GetString(51016);
+            this.publishButton.Click += new System.EventHandler(this.OnPublishClick);
             // 
             // toggleTagsLink
             // 
@@ -823,16 +823,16 @@ namespace weldaVia
             this.statusLabel.TabIndex = 7;
             this.statusLabel.Text = ResourceStrings.StringTable.GetString(50952);
             // 
-            // fetchButton
+            // draftButton
             // 
-            this.fetchButton.Image = ((System.Drawing.Image) (resources.GetObject(ResourceStrings.StringTable.GetString(55370))));
-            this.fetchButton.Location = new System.Drawing.Point(597, 199);
-            this.fetchButton.Name = ResourceStrings.StringTable.GetString(55402);
-            this.fetchButton.Size = new System.Drawing.Size(311, 22);
-            this.fetchButton.StyleController = this.layoutControl;
-            this.fetchButton.TabIndex = 6;
-            this.fetchButton.Text = ResourceStrings.StringTable.GetString(55422);
-            this.fetchButton.Click += new System.EventHandler(this.OnDraftClick);
+            this.draftButton.Image = ((System.Drawing.Image) (resources.GetObject(ResourceStrings.StringTable.GetString(55370))));
+            this.draftButton.Location = new System.Drawing.Point(597, 199);
+            this.draftButton.Name = ResourceStrings.StringTable.GetString(55402);
+            this.draftButton.Size = new System.Drawing.Size(311, 22);
+            this.draftButton.StyleController = this.layoutControl;
+            this.draftButton.TabIndex = 6;
+            this.draftButton.Text = ResourceStrings.StringTable.GetString(55422);
+            this.draftButton.Click += new System.EventHandler(this.OnDraftClick);
             // 
             // sourceUrlEdit
             // 
@@ -939,7 +939,7 @@ namespace weldaVia
             // 
             // fetchItem
             // 
-            this.fetchItem.Control = this.fetchButton;
+            this.fetchItem.Control = this.draftButton;
             this.fetchItem.CustomizationFormText = ResourceStrings.StringTable.GetString(22974);
             this.fetchItem.Location = new System.Drawing.Point(0, 17);
             this.fetchItem.Name = ResourceStrings.StringTable.GetString(22974);
@@ -1110,7 +1110,7 @@ namespace weldaVia
             // 
             // actionItem
             // 
-            this.actionItem.Control = this.actionButton;
+            this.actionItem.Control = this.publishButton;
             this.actionItem.CustomizationFormText = ResourceStrings.StringTable.GetString(47524);
             this.actionItem.Location = new System.Drawing.Point(240, 139);
             this.actionItem.Name = ResourceStrings.StringTable.GetString(47524);
@@ -1237,7 +1237,7 @@ namespace weldaVia
             // 
             // browseItem
             // 
-            this.browseItem.Control = this.browseButton;
+            this.browseItem.Control = this.addCategoryButton;
             this.browseItem.CustomizationFormText = ResourceStrings.StringTable.GetString(47822);
             this.browseItem.Location = new System.Drawing.Point(0, 48);
             this.browseItem.Name = ResourceStrings.StringTable.GetString(47822);
@@ -1578,7 +1578,7 @@ namespace weldaVia
             // 
             // notesItem
             // 
-            this.notesItem.Control = this.exportButton;
+            this.notesItem.Control = this.addCustomFieldButton;
             this.notesItem.CustomizationFormText = ResourceStrings.StringTable.GetString(47936);
             this.notesItem.Location = new System.Drawing.Point(293, 62);
             this.notesItem.Name = ResourceStrings.StringTable.GetString(47936);

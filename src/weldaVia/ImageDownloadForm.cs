@@ -43,7 +43,7 @@ namespace weldaVia
         private LayoutControlGroup rootGroup;
         private LayoutControlItem sourceUrlItem;
         private LayoutControlGroup detailsGroup;
-        private SimpleButton fetchButton;
+        private SimpleButton draftButton;
         private LayoutControlGroup resultGroup;
         private LayoutControlItem fetchItem;
         private LabelControl statusLabel;
@@ -69,7 +69,7 @@ namespace weldaVia
         private SimpleButton clearButton;
         private LayoutControlItem clearItem;
         private LayoutControlItem addTagsItem;
-        private SimpleButton actionButton;
+        private SimpleButton publishButton;
         private LayoutControlItem actionItem;
         private EmptySpaceItem spacerItem;
         private DevExpress.XtraEditors.CheckedListBoxControl categoryList;
@@ -80,7 +80,7 @@ namespace weldaVia
         private LayoutControlItem filterItem;
         private LinkLabel filterLink;
         private LayoutControlItem filterLinkItem;
-        private SimpleButton browseButton;
+        private SimpleButton addCategoryButton;
         private DevExpress.XtraEditors.TextEdit pathEdit;
         private DevExpress.XtraEditors.ImageComboBoxEdit formatCombo;
         private LayoutControlGroup formatGroup;
@@ -117,7 +117,7 @@ namespace weldaVia
         private LayoutControlGroup limitGroup;
         private LayoutControlItem limitItem;
         private LayoutControlItem exportItem;
-        private SimpleButton exportButton;
+        private SimpleButton addCustomFieldButton;
         private DevExpress.XtraEditors.MemoEdit notesMemo;
         private LayoutControlItem notesItem;
         private DevExpress.XtraGrid.GridControl resultsGrid;
@@ -306,7 +306,7 @@ namespace weldaVia
 
         /// <summary>
         /// Returns the form to its collapsed summary view, puts back the default status text and
-        /// restores the date fields before the action button label is chosen.
+        /// restores the date fields before the publish button label is chosen.
         /// </summary>
         private void ResetForm(object sender, LinkLabelLinkClickedEventArgs e)
         {
@@ -320,11 +320,11 @@ namespace weldaVia
             bool isNewer = IsNewerThanStoredDate();
             if (isNewer)
             {
-                actionButton.Text = ResourceStrings.StringTable.GetString(50996);
+                publishButton.Text = ResourceStrings.StringTable.GetString(50996);
             }
             else
             {
-                actionButton.Text = ResourceStrings.StringTable.GetString(51016);
+                publishButton.Text = ResourceStrings.StringTable.GetString(51016);
             }
 
         }
@@ -349,11 +349,11 @@ namespace weldaVia
             bool isNewer = IsNewerThanStoredDate();
             if (isNewer)
             {
-                actionButton.Text = ResourceStrings.StringTable.GetString(50996);
+                publishButton.Text = ResourceStrings.StringTable.GetString(50996);
             }
             else
             {
-                actionButton.Text = ResourceStrings.StringTable.GetString(51016);
+                publishButton.Text = ResourceStrings.StringTable.GetString(51016);
             }
         }
 

@@ -21,22 +21,22 @@ namespace weldaVia
         {
             get
             {
-                if (categoryTable == null)
+                if (customFieldTable == null)
                 {
-                    categoryTable = new DataTable();
-                    categoryTable.Columns.Add("ID", typeof(String));
-                    categoryTable.Columns.Add("m_key", typeof(String));
-                    categoryTable.Columns.Add("m_value", typeof(String));
+                    customFieldTable = new DataTable();
+                    customFieldTable.Columns.Add("ID", typeof(String));
+                    customFieldTable.Columns.Add("m_key", typeof(String));
+                    customFieldTable.Columns.Add("m_value", typeof(String));
                 }
-                return categoryTable;
+                return customFieldTable;
             }
-            set { categoryTable = value; }
+            set { customFieldTable = value; }
         }
 
         public DataTable ImageDataTable
         {
-            get { return debugTable; }
-            set { debugTable = value; }
+            get { return imageDataTable; }
+            set { imageDataTable = value; }
         }
 
         public GISParameter CurrentParameter
@@ -268,8 +268,7 @@ namespace weldaVia
         {
             // The month is read from an editor value and the other parts from text boxes; seconds
             // are always zero.
-            DateTime dDate = new DateTime(System.Convert.ToInt32(titleEdit.Text), System.Convert.ToInt16(sourceTypeCombo.EditValue), System.Convert.ToInt32(nameEdit.Text), System.Convert.ToInt32(txtHour.Text), System.Convert.ToInt32(emailEdit.Text), 0);
-            return dDate;
+            return new DateTime(System.Convert.ToInt32(titleEdit.Text), System.Convert.ToInt16(sourceTypeCombo.EditValue), System.Convert.ToInt32(nameEdit.Text), System.Convert.ToInt32(txtHour.Text), System.Convert.ToInt32(emailEdit.Text), 0);
         }
 
 
@@ -289,9 +288,9 @@ namespace weldaVia
             return false;
         }
 
-        private void Publish(bool bWave)
+        private void Publish(bool bPublish)
         {
-            PublishPost(bWave, false);
+            PublishPost(bPublish, false);
         }
 
         private void OnPublishClick(object sender, EventArgs e)
@@ -342,16 +341,16 @@ namespace weldaVia
 
         /// <summary>
         /// Checks the title, body and categories, copies the form state into AppConfig, then closes
-        /// the form. bWave is passed on as AppConfig.IsEnabled; bSimmulation switches on the
+        /// the form. bPublish is passed on as AppConfig.IsEnabled; bSchedule switches on the
         /// schedule-after-latest-post date.
         /// </summary>
-        private void PublishPost(bool bWave, bool bSimmulation)
+        private void PublishPost(bool bPublish, bool bSchedule)
         {
             try
             {
                 if (string.IsNullOrEmpty(sourceUrlEdit.Text) || sourceUrlEdit.Text == "[제목없음]")
                 {
-                    int a = (int)DevExpress.XtraEditors.XtraMessageBox.Show("변환할 수 없는 제목입니다.", ClassPublic.DEF_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                    DevExpress.XtraEditors.XtraMessageBox.Show("변환할 수 없는 제목입니다.", ClassPublic.DEF_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                     return;
                 }
                 else
@@ -360,7 +359,7 @@ namespace weldaVia
                     // is handed on to AppConfig and the form stays open.
                     if (!editorContent.webBrowser.Document.All[0].InnerHtml.Contains(m_image_exist_check_value))
                     {
-                        int a = (int)DevExpress.XtraEditors.XtraMessageBox.Show("변환할 수 없는 본문내용입니다.", ClassPublic.DEF_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        DevExpress.XtraEditors.XtraMessageBox.Show("변환할 수 없는 본문내용입니다.", ClassPublic.DEF_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                         return;
                     }
                     // An empty category selection only warns; choosing OK continues without
@@ -373,7 +372,7 @@ namespace weldaVia
                     // The wait form is closed on both the success path and in the catch, so an
                     // exception after this point still removes it.
                     SplashScreenManager.ShowForm(this, typeof(wfWait), true, true, false);
-                    AppConfig.IsEnabled = bWave;
+                    AppConfig.IsEnabled = bPublish;
                     AppConfig.Tags = GetLabelText();
 
                     AppConfig.ReplaceValue = sourceUrlEdit.Text;
@@ -411,23 +410,23 @@ namespace weldaVia
                     // time plus the configured minutes. For example, a latest post at 10:00 with
                     // Time = 30 gives 10:30. If the site has no posts, auto time is off, or Time
                     // is zero or less, the date from GetDate stays.
-                    if (bSimmulation)
+                    if (bSchedule)
                     {
 
                         // Only the single most recent post is requested, because only its
                         // DateCreated is needed as the base time.
-                        var fresult = new WordPressWrapper(AppConfig.SiteParameter.WPSite + ClassDemo.DEF_WP_XMLRPC, AppConfig.SiteParameter.WPUsername, AppConfig.SiteParameter.WPPassword).GetRecentPosts(1);
-                        if (fresult != null && fresult.Count() > 0)
+                        var recentPosts = new WordPressWrapper(AppConfig.SiteParameter.WPSite + ClassDemo.DEF_WP_XMLRPC, AppConfig.SiteParameter.WPUsername, AppConfig.SiteParameter.WPPassword).GetRecentPosts(1);
+                        if (recentPosts != null && recentPosts.Count() > 0)
                         {
-                            DateTime dlastdatetime = fresult.ElementAt(0).DateCreated;
+                            DateTime dlastdatetime = recentPosts.ElementAt(0).DateCreated;
                             if (CurrentParameter != null && CurrentParameter.IsAutoTime == true)
                             {
                                 // The automatic time setting is looked up by the key selected in
                                 // categoryTypeCombo, not by CurrentParameter.
-                                GISWPAutomaticTimeParameter giswpwtatp = new GISWPAutomaticTimeHelper().GetAutomaticTimeParameterWPSiteID(UIComboBoxItem.GetItemvalueImg(categoryTypeCombo));
-                                if (giswpwtatp != null && giswpwtatp.Time > 0)
+                                GISWPAutomaticTimeParameter automaticTime = new GISWPAutomaticTimeHelper().GetAutomaticTimeParameterWPSiteID(UIComboBoxItem.GetItemvalueImg(categoryTypeCombo));
+                                if (automaticTime != null && automaticTime.Time > 0)
                                 {
-                                    AppConfig.SetRunDate(dlastdatetime.AddMinutes(giswpwtatp.Time));
+                                    AppConfig.SetRunDate(dlastdatetime.AddMinutes(automaticTime.Time));
 
                                 }
                             }
@@ -451,7 +450,7 @@ namespace weldaVia
             {
                 wfWait.Desc = string.Empty;
                 SplashScreenManager.CloseForm(false);
-                int a = (int)DevExpress.XtraEditors.XtraMessageBox.Show(err.Message, ClassPublic.DEF_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                DevExpress.XtraEditors.XtraMessageBox.Show(err.Message, ClassPublic.DEF_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
 
         }

@@ -36,14 +36,14 @@ namespace weldaVia
         bool closingConfirmed;
 
 
-        DataTable categoryTable;
+        DataTable customFieldTable;
         private System.ComponentModel.IContainer components;
         private LayoutControl layoutControl;
         private DevExpress.XtraEditors.TextEdit sourceUrlEdit;
         private LayoutControlGroup rootGroup;
         private LayoutControlItem sourceUrlItem;
         private LayoutControlGroup detailsGroup;
-        private SimpleButton fetchButton;
+        private SimpleButton draftButton;
         private LayoutControlGroup resultGroup;
         private LayoutControlItem fetchItem;
         private LabelControl statusLabel;
@@ -69,7 +69,7 @@ namespace weldaVia
         private SimpleButton clearButton;
         private LayoutControlItem clearItem;
         private LayoutControlItem addTagsItem;
-        private SimpleButton actionButton;
+        private SimpleButton publishButton;
         private LayoutControlItem actionItem;
         private EmptySpaceItem spacerItem;
         private DevExpress.XtraEditors.CheckedListBoxControl categoryList;
@@ -80,7 +80,7 @@ namespace weldaVia
         private LayoutControlItem filterItem;
         private LinkLabel filterLink;
         private LayoutControlItem filterLinkItem;
-        private SimpleButton browseButton;
+        private SimpleButton addCategoryButton;
         private DevExpress.XtraEditors.TextEdit pathEdit;
         private DevExpress.XtraEditors.ImageComboBoxEdit formatCombo;
         private LayoutControlGroup formatGroup;
@@ -117,7 +117,7 @@ namespace weldaVia
         private LayoutControlGroup limitGroup;
         private LayoutControlItem limitItem;
         private LayoutControlItem exportItem;
-        private SimpleButton exportButton;
+        private SimpleButton addCustomFieldButton;
         private DevExpress.XtraEditors.MemoEdit notesMemo;
         private LayoutControlItem notesItem;
         private DevExpress.XtraGrid.GridControl resultsGrid;
@@ -165,9 +165,9 @@ namespace weldaVia
         /// Enter adds the typed tags the same way the add button does; other keys are ignored. Null
         /// sender and args are passed because AddTagsFromInput does not read them.
         /// </summary>
-        private void OnTextEditKeyDown(object e, KeyEventArgs f)
+        private void OnTextEditKeyDown(object sender, KeyEventArgs e)
         {
-            bool isNotReturn = !(f.KeyCode == Keys.Return);
+            bool isNotReturn = !(e.KeyCode == Keys.Return);
             if (isNotReturn)
             {
 
@@ -184,7 +184,7 @@ namespace weldaVia
         /// Splits the input on commas and adds one removable label per new, non-blank tag. Blank
         /// input returns before the box is cleared, so whitespace stays in the box.
         /// </summary>
-        private void AddTagsFromInput(object e, EventArgs f)
+        private void AddTagsFromInput(object sender, EventArgs e)
         {
             bool isEmpty = string.IsNullOrEmpty(tagsEdit.Text.Trim());
             if (isEmpty)
@@ -207,8 +207,7 @@ namespace weldaVia
                 {
                     isNewTag = false;
                 }
-                bool addLabel = isNewTag;
-                if (addLabel)
+                if (isNewTag)
                 {
 
 
@@ -239,7 +238,7 @@ namespace weldaVia
         /// Removes the label that was clicked, found by its unique Name. The sender must be a
         /// LabelControl, or the cast yields null and reading its Name throws.
         /// </summary>
-        private void RemoveTagLabel(object e, EventArgs f)
+        private void RemoveTagLabel(object sender, EventArgs e)
         {
             bool hasNoControls;
             if (labelPanel.Controls != null)
@@ -250,8 +249,7 @@ namespace weldaVia
             {
                 hasNoControls = true;
             }
-            bool skip = hasNoControls;
-            if (skip)
+            if (hasNoControls)
             {
                 return;
             }
@@ -261,14 +259,13 @@ namespace weldaVia
                 bool isClickedLabel;
                 if (control is DevExpress.XtraEditors.LabelControl)
                 {
-                    isClickedLabel = (control as DevExpress.XtraEditors.LabelControl).Name == (e as DevExpress.XtraEditors.LabelControl).Name;
+                    isClickedLabel = (control as DevExpress.XtraEditors.LabelControl).Name == (sender as DevExpress.XtraEditors.LabelControl).Name;
                 }
                 else
                 {
                     isClickedLabel = false;
                 }
-                bool remove = isClickedLabel;
-                if (remove)
+                if (isClickedLabel)
                 {
                     labelPanel.Controls.Remove(control);
                     // Breaking right after Remove avoids going on with the enumeration of a
@@ -284,7 +281,7 @@ namespace weldaVia
         /// the text matching one of the two resource strings exactly. If it matches neither,
         /// nothing toggles, but the summary is still hidden.
         /// </summary>
-        private void ToggleDetails(object e, LinkLabelLinkClickedEventArgs f)
+        private void ToggleDetails(object sender, LinkLabelLinkClickedEventArgs e)
         {
             bool isCollapsed = toggleDetailsLink.Text == ResourceStrings.StringTable.GetString(50940);
             if (isCollapsed)
@@ -309,9 +306,9 @@ namespace weldaVia
 
         /// <summary>
         /// Returns the form to its collapsed summary view, puts back the default status text and
-        /// restores the date fields before the action button label is chosen.
+        /// restores the date fields before the publish button label is chosen.
         /// </summary>
-        private void ResetForm(object e, LinkLabelLinkClickedEventArgs f)
+        private void ResetForm(object sender, LinkLabelLinkClickedEventArgs e)
         {
 
             summaryItem.Visibility = LayoutVisibility.Always;
@@ -323,11 +320,11 @@ namespace weldaVia
             bool isNewer = IsNewerThanStoredDate();
             if (isNewer)
             {
-                actionButton.Text = ResourceStrings.StringTable.GetString(50996);
+                publishButton.Text = ResourceStrings.StringTable.GetString(50996);
             }
             else
             {
-                actionButton.Text = ResourceStrings.StringTable.GetString(51016);
+                publishButton.Text = ResourceStrings.StringTable.GetString(51016);
             }
 
         }
@@ -335,7 +332,7 @@ namespace weldaVia
         /// Rebuilds the status text only when there are unsaved changes; otherwise the old text
         /// stays. The summary is always shown and the details collapsed.
         /// </summary>
-        private void BuildSummary(object e, EventArgs f)
+        private void BuildSummary(object sender, EventArgs e)
         {
             bool hasChanges = HasUnsavedChanges();
             if (hasChanges)
@@ -352,11 +349,11 @@ namespace weldaVia
             bool isNewer = IsNewerThanStoredDate();
             if (isNewer)
             {
-                actionButton.Text = ResourceStrings.StringTable.GetString(50996);
+                publishButton.Text = ResourceStrings.StringTable.GetString(50996);
             }
             else
             {
-                actionButton.Text = ResourceStrings.StringTable.GetString(51016);
+                publishButton.Text = ResourceStrings.StringTable.GetString(51016);
             }
         }
 
@@ -424,7 +421,7 @@ namespace weldaVia
 
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private DataTable debugTable;
+        private DataTable imageDataTable;
 
 
 

@@ -74,11 +74,11 @@ namespace weldaVia
             SettingsTabControl = new DevExpress.XtraTab.XtraTabControl();
             GeneralTabPage = new DevExpress.XtraTab.XtraTabPage();
             GeneralLayout = new DevExpress.XtraLayout.LayoutControl();
-            TranslateButton = new DevExpress.XtraEditors.SimpleButton();
+            SystemPathButton = new DevExpress.XtraEditors.SimpleButton();
             SystemPathLabel = new DevExpress.XtraEditors.LabelControl();
             ImageLabel = new DevExpress.XtraEditors.LabelControl();
             DownloadPathLabel = new DevExpress.XtraEditors.LabelControl();
-            SystemPathButton = new DevExpress.XtraEditors.SimpleButton();
+            DownloadPathButton = new DevExpress.XtraEditors.SimpleButton();
             GeneralGroup = new DevExpress.XtraLayout.LayoutControlGroup();
             UniqueFolderItem = new DevExpress.XtraLayout.LayoutControlItem();
             GeneralSpacerItem = new DevExpress.XtraLayout.EmptySpaceItem();
@@ -99,7 +99,7 @@ namespace weldaVia
             NoPreviewDownloadSwitch = new DevExpress.XtraEditors.ToggleSwitch();
             QualityLabel = new DevExpress.XtraEditors.LabelControl();
             CharacterStringEdit = new DevExpress.XtraEditors.TextEdit();
-            CloseButton = new DevExpress.XtraEditors.SimpleButton();
+            ResetCharacterButton = new DevExpress.XtraEditors.SimpleButton();
             PreviewGroup = new DevExpress.XtraLayout.LayoutControlGroup();
             QualityItem = new DevExpress.XtraLayout.LayoutControlItem();
             WatermarkGroup = new DevExpress.XtraLayout.LayoutControlGroup();
@@ -163,7 +163,7 @@ namespace weldaVia
             ContentTagButtonItem = new DevExpress.XtraLayout.LayoutControlItem();
             AutoTimeItem = new DevExpress.XtraLayout.LayoutControlItem();
             AutoTimeButtonItem = new DevExpress.XtraLayout.LayoutControlItem();
-            DownloadPathButton = new DevExpress.XtraEditors.SimpleButton();
+            SaveButton = new DevExpress.XtraEditors.SimpleButton();
             RootGroup = new DevExpress.XtraLayout.LayoutControlGroup();
             DownloadOptionItem = new DevExpress.XtraLayout.LayoutControlItem();
             MainLayoutItem = new DevExpress.XtraLayout.LayoutControlItem();
@@ -262,7 +262,7 @@ namespace weldaVia
             // MainLayout
             // 
             MainLayout.Controls.Add(SettingsTabControl);
-            MainLayout.Controls.Add(DownloadPathButton);
+            MainLayout.Controls.Add(SaveButton);
             MainLayout.Dock = System.Windows.Forms.DockStyle.Fill;
             MainLayout.Location = new System.Drawing.Point(0, 0);
             MainLayout.Name = ResourceStrings.StringTable.WB3QzrFWRy(22622);
@@ -292,11 +292,11 @@ namespace weldaVia
             // 
             // GeneralLayout
             // 
-            GeneralLayout.Controls.Add(TranslateButton);
+            GeneralLayout.Controls.Add(SystemPathButton);
             GeneralLayout.Controls.Add(SystemPathLabel);
             GeneralLayout.Controls.Add(ImageLabel);
             GeneralLayout.Controls.Add(DownloadPathLabel);
-            GeneralLayout.Controls.Add(SystemPathButton);
+            GeneralLayout.Controls.Add(DownloadPathButton);
             GeneralLayout.Dock = System.Windows.Forms.DockStyle.Fill;
             GeneralLayout.Location = new System.Drawing.Point(0, 0);
             GeneralLayout.Name = ResourceStrings.StringTable.WB3QzrFWRy(38910);
@@ -305,17 +305,17 @@ namespace weldaVia
             GeneralLayout.TabIndex = 0;
             GeneralLayout.Text = ResourceStrings.StringTable.WB3QzrFWRy(38910);
             // 
-            // TranslateButton
+            // SystemPathButton
             // 
-            TranslateButton.Image = (System.Drawing.Image)resources.GetObject(ResourceStrings.StringTable.WB3QzrFWRy(38942));
-            TranslateButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleLeft;
-            TranslateButton.Location = new System.Drawing.Point(452, 110);
-            TranslateButton.Name = ResourceStrings.StringTable.WB3QzrFWRy(38988);
-            TranslateButton.Size = new System.Drawing.Size(57, 38);
-            TranslateButton.StyleController = GeneralLayout;
-            TranslateButton.TabIndex = 11;
-            TranslateButton.Text = ResourceStrings.StringTable.WB3QzrFWRy(39022);
-            TranslateButton.Click += new System.EventHandler(BrowseSystemPath_Click);
+            SystemPathButton.Image = (System.Drawing.Image)resources.GetObject(ResourceStrings.StringTable.WB3QzrFWRy(38942));
+            SystemPathButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleLeft;
+            SystemPathButton.Location = new System.Drawing.Point(452, 110);
+            SystemPathButton.Name = ResourceStrings.StringTable.WB3QzrFWRy(38988);
+            SystemPathButton.Size = new System.Drawing.Size(57, 38);
+            SystemPathButton.StyleController = GeneralLayout;
+            SystemPathButton.TabIndex = 11;
+            SystemPathButton.Text = ResourceStrings.StringTable.WB3QzrFWRy(39022);
+            SystemPathButton.Click += new System.EventHandler(BrowseSystemPath_Click);
             // 
             // SystemPathLabel
             // 
@@ -354,16 +354,16 @@ namespace weldaVia
             DownloadPathLabel.TabIndex = 7;
             DownloadPathLabel.Text = ResourceStrings.StringTable.WB3QzrFWRy(39412);
             // 
-            // SystemPathButton
+            // DownloadPathButton
             // 
-            SystemPathButton.Image = (System.Drawing.Image)resources.GetObject(ResourceStrings.StringTable.WB3QzrFWRy(39450));
-            SystemPathButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleLeft;
-            SystemPathButton.Location = new System.Drawing.Point(452, 68);
-            SystemPathButton.Name = ResourceStrings.StringTable.WB3QzrFWRy(39510);
-            SystemPathButton.Size = new System.Drawing.Size(57, 38);
-            SystemPathButton.StyleController = GeneralLayout;
-            SystemPathButton.TabIndex = 8;
-            SystemPathButton.Click += new System.EventHandler(BrowseDownloadPath_Click);
+            DownloadPathButton.Image = (System.Drawing.Image)resources.GetObject(ResourceStrings.StringTable.WB3QzrFWRy(39450));
+            DownloadPathButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleLeft;
+            DownloadPathButton.Location = new System.Drawing.Point(452, 68);
+            DownloadPathButton.Name = ResourceStrings.StringTable.WB3QzrFWRy(39510);
+            DownloadPathButton.Size = new System.Drawing.Size(57, 38);
+            DownloadPathButton.StyleController = GeneralLayout;
+            DownloadPathButton.TabIndex = 8;
+            DownloadPathButton.Click += new System.EventHandler(BrowseDownloadPath_Click);
             // 
             // GeneralGroup
             // 
@@ -420,7 +420,7 @@ namespace weldaVia
             // 
             // IncludeSubFolderItem
             // 
-            IncludeSubFolderItem.Control = SystemPathButton;
+            IncludeSubFolderItem.Control = DownloadPathButton;
             IncludeSubFolderItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(22974);
             IncludeSubFolderItem.Location = new System.Drawing.Point(428, 0);
             IncludeSubFolderItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(22974);
@@ -442,7 +442,7 @@ namespace weldaVia
             // 
             // CharacterStringItem
             // 
-            CharacterStringItem.Control = TranslateButton;
+            CharacterStringItem.Control = SystemPathButton;
             CharacterStringItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(39818);
             CharacterStringItem.Location = new System.Drawing.Point(428, 42);
             CharacterStringItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(39818);
@@ -470,7 +470,7 @@ namespace weldaVia
             ImageLayout.Controls.Add(NoPreviewDownloadSwitch);
             ImageLayout.Controls.Add(QualityLabel);
             ImageLayout.Controls.Add(CharacterStringEdit);
-            ImageLayout.Controls.Add(CloseButton);
+            ImageLayout.Controls.Add(ResetCharacterButton);
             ImageLayout.Controls.Add(ImageNameLetterSwitch);
             ImageLayout.Dock = System.Windows.Forms.DockStyle.Fill;
             ImageLayout.Location = new System.Drawing.Point(0, 0);
@@ -654,23 +654,23 @@ namespace weldaVia
             CharacterStringEdit.StyleController = ImageLayout;
             CharacterStringEdit.TabIndex = 12;
             // 
-            // CloseButton
+            // ResetCharacterButton
             // 
-            CloseButton.Image = (System.Drawing.Image)resources.GetObject(ResourceStrings.StringTable.WB3QzrFWRy(42962));
-            CloseButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleLeft;
-            CloseButton.Location = new System.Drawing.Point(433, 246);
-            CloseButton.Name = ResourceStrings.StringTable.WB3QzrFWRy(42998);
-            CloseButton.Size = new System.Drawing.Size(76, 22);
-            CloseButton.StyleController = ImageLayout;
+            ResetCharacterButton.Image = (System.Drawing.Image)resources.GetObject(ResourceStrings.StringTable.WB3QzrFWRy(42962));
+            ResetCharacterButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleLeft;
+            ResetCharacterButton.Location = new System.Drawing.Point(433, 246);
+            ResetCharacterButton.Name = ResourceStrings.StringTable.WB3QzrFWRy(42998);
+            ResetCharacterButton.Size = new System.Drawing.Size(76, 22);
+            ResetCharacterButton.StyleController = ImageLayout;
             toolTipTitleItem11.Text = ResourceStrings.StringTable.WB3QzrFWRy(43022);
             toolTipItem10.LeftIndent = 6;
             toolTipItem10.Text = ResourceStrings.StringTable.WB3QzrFWRy(43062);
             superToolTip10.Items.Add(toolTipTitleItem11);
             superToolTip10.Items.Add(toolTipItem10);
-            CloseButton.SuperTip = superToolTip10;
-            CloseButton.TabIndex = 13;
-            CloseButton.Text = ResourceStrings.StringTable.WB3QzrFWRy(43158);
-            CloseButton.Click += new System.EventHandler(ResetCharacterString);
+            ResetCharacterButton.SuperTip = superToolTip10;
+            ResetCharacterButton.TabIndex = 13;
+            ResetCharacterButton.Text = ResourceStrings.StringTable.WB3QzrFWRy(43158);
+            ResetCharacterButton.Click += new System.EventHandler(ResetCharacterString);
             // 
             // PreviewGroup
             // 
@@ -777,7 +777,7 @@ namespace weldaVia
             // 
             // CharacterStringEditItem
             // 
-            CharacterStringEditItem.Control = CloseButton;
+            CharacterStringEditItem.Control = ResetCharacterButton;
             CharacterStringEditItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(35418);
             CharacterStringEditItem.Location = new System.Drawing.Point(409, 196);
             CharacterStringEditItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(35418);
@@ -1470,18 +1470,18 @@ namespace weldaVia
             AutoTimeButtonItem.TextSize = new System.Drawing.Size(0, 0);
             AutoTimeButtonItem.TextVisible = false;
             // 
-            // DownloadPathButton
+            // SaveButton
             // 
-            DownloadPathButton.Appearance.Font = new System.Drawing.Font(ResourceStrings.StringTable.WB3QzrFWRy(22708), 8.25f, System.Drawing.FontStyle.Bold);
-            DownloadPathButton.Appearance.Options.UseFont = true;
-            DownloadPathButton.Image = (System.Drawing.Image)resources.GetObject(ResourceStrings.StringTable.WB3QzrFWRy(48020));
-            DownloadPathButton.Location = new System.Drawing.Point(7, 375);
-            DownloadPathButton.Name = ResourceStrings.StringTable.WB3QzrFWRy(35622);
-            DownloadPathButton.Size = new System.Drawing.Size(616, 38);
-            DownloadPathButton.StyleController = MainLayout;
-            DownloadPathButton.TabIndex = 5;
-            DownloadPathButton.Text = ResourceStrings.StringTable.WB3QzrFWRy(4382);
-            DownloadPathButton.Click += new System.EventHandler(SaveButton_Click);
+            SaveButton.Appearance.Font = new System.Drawing.Font(ResourceStrings.StringTable.WB3QzrFWRy(22708), 8.25f, System.Drawing.FontStyle.Bold);
+            SaveButton.Appearance.Options.UseFont = true;
+            SaveButton.Image = (System.Drawing.Image)resources.GetObject(ResourceStrings.StringTable.WB3QzrFWRy(48020));
+            SaveButton.Location = new System.Drawing.Point(7, 375);
+            SaveButton.Name = ResourceStrings.StringTable.WB3QzrFWRy(35622);
+            SaveButton.Size = new System.Drawing.Size(616, 38);
+            SaveButton.StyleController = MainLayout;
+            SaveButton.TabIndex = 5;
+            SaveButton.Text = ResourceStrings.StringTable.WB3QzrFWRy(4382);
+            SaveButton.Click += new System.EventHandler(SaveButton_Click);
             // 
             // RootGroup
             // 
@@ -1507,7 +1507,7 @@ namespace weldaVia
             // 
             // MainLayoutItem
             // 
-            MainLayoutItem.Control = DownloadPathButton;
+            MainLayoutItem.Control = SaveButton;
             MainLayoutItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(22934);
             MainLayoutItem.Location = new System.Drawing.Point(0, 368);
             MainLayoutItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(22934);

@@ -13,12 +13,12 @@ namespace weldaVia
     {
         private LayoutControl MainLayout;
         private LayoutControlGroup RootGroup;
-        private SimpleButton DownloadPathButton;
+        private SimpleButton SaveButton;
         private LayoutControlItem MainLayoutItem;
-        private SimpleButton SystemPathButton;
+        private SimpleButton DownloadPathButton;
         private LabelControl DownloadPathLabel;
         private TextEdit CharacterStringEdit;
-        private SimpleButton CloseButton;
+        private SimpleButton ResetCharacterButton;
         private SimpleButton WatermarkButton;
         private SimpleButton ResizeButton;
         private SimpleButton ExifButton;
@@ -34,7 +34,7 @@ namespace weldaVia
         private LayoutControlItem IncludeSubFolderItem;
         private LayoutControlItem UniqueFolderItem;
         private EmptySpaceItem GeneralSpacerItem;
-        private SimpleButton TranslateButton;
+        private SimpleButton SystemPathButton;
         private LabelControl SystemPathLabel;
         private LayoutControlItem SystemPathItem;
         private LayoutControlItem CharacterStringItem;

@@ -108,8 +108,8 @@ namespace weldaVia
             UniqueImageFolderNameItem = new DevExpress.XtraLayout.LayoutControlItem();
             MaticItem = new DevExpress.XtraLayout.LayoutControlItem();
             CharacterReplaceItem = new DevExpress.XtraLayout.LayoutControlItem();
-            CharacterStringLabelItem = new DevExpress.XtraLayout.LayoutControlItem();
             CharacterStringEditItem = new DevExpress.XtraLayout.LayoutControlItem();
+            ResetCharacterButtonItem = new DevExpress.XtraLayout.LayoutControlItem();
             PornographicContentItem = new DevExpress.XtraLayout.LayoutControlItem();
             TranslatedItem = new DevExpress.XtraLayout.LayoutControlItem();
             ImagePreviewRealItem = new DevExpress.XtraLayout.LayoutControlItem();
@@ -204,8 +204,8 @@ namespace weldaVia
             UniqueImageFolderNameItem.BeginInit();
             MaticItem.BeginInit();
             CharacterReplaceItem.BeginInit();
-            CharacterStringLabelItem.BeginInit();
             CharacterStringEditItem.BeginInit();
+            ResetCharacterButtonItem.BeginInit();
             PornographicContentItem.BeginInit();
             TranslatedItem.BeginInit();
             ImagePreviewRealItem.BeginInit();
@@ -698,7 +698,7 @@ namespace weldaVia
             // WatermarkGroup
             // 
             WatermarkGroup.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(35718);
-            WatermarkGroup.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { NoPreviewDownloadItem, IncludeSearchSubFolderItem2, UniqueImageFolderNameItem, MaticItem, CharacterReplaceItem, CharacterStringLabelItem, CharacterStringEditItem, PornographicContentItem, TranslatedItem, ImagePreviewRealItem, ImageNameLetterItem });
+            WatermarkGroup.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { NoPreviewDownloadItem, IncludeSearchSubFolderItem2, UniqueImageFolderNameItem, MaticItem, CharacterReplaceItem, CharacterStringEditItem, ResetCharacterButtonItem, PornographicContentItem, TranslatedItem, ImagePreviewRealItem, ImageNameLetterItem });
             WatermarkGroup.Location = new System.Drawing.Point(0, 26);
             WatermarkGroup.Name = ResourceStrings.StringTable.WB3QzrFWRy(35718);
             WatermarkGroup.Size = new System.Drawing.Size(513, 302);
@@ -764,27 +764,27 @@ namespace weldaVia
             CharacterReplaceItem.Text = ResourceStrings.StringTable.WB3QzrFWRy(41062);
             CharacterReplaceItem.TextSize = new System.Drawing.Size(372, 13);
             // 
-            // CharacterStringLabelItem
-            // 
-            CharacterStringLabelItem.Control = CharacterStringEdit;
-            CharacterStringLabelItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(35552);
-            CharacterStringLabelItem.Location = new System.Drawing.Point(0, 196);
-            CharacterStringLabelItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(35512);
-            CharacterStringLabelItem.Size = new System.Drawing.Size(409, 26);
-            CharacterStringLabelItem.TextSize = new System.Drawing.Size(0, 0);
-            CharacterStringLabelItem.TextVisible = false;
-            CharacterStringLabelItem.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
-            // 
             // CharacterStringEditItem
             // 
-            CharacterStringEditItem.Control = ResetCharacterButton;
-            CharacterStringEditItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(35418);
-            CharacterStringEditItem.Location = new System.Drawing.Point(409, 196);
-            CharacterStringEditItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(35418);
-            CharacterStringEditItem.Size = new System.Drawing.Size(80, 26);
+            CharacterStringEditItem.Control = CharacterStringEdit;
+            CharacterStringEditItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(35552);
+            CharacterStringEditItem.Location = new System.Drawing.Point(0, 196);
+            CharacterStringEditItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(35512);
+            CharacterStringEditItem.Size = new System.Drawing.Size(409, 26);
             CharacterStringEditItem.TextSize = new System.Drawing.Size(0, 0);
             CharacterStringEditItem.TextVisible = false;
             CharacterStringEditItem.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            // 
+            // ResetCharacterButtonItem
+            // 
+            ResetCharacterButtonItem.Control = ResetCharacterButton;
+            ResetCharacterButtonItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(35418);
+            ResetCharacterButtonItem.Location = new System.Drawing.Point(409, 196);
+            ResetCharacterButtonItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(35418);
+            ResetCharacterButtonItem.Size = new System.Drawing.Size(80, 26);
+            ResetCharacterButtonItem.TextSize = new System.Drawing.Size(0, 0);
+            ResetCharacterButtonItem.TextVisible = false;
+            ResetCharacterButtonItem.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
             // 
             // PornographicContentItem
             // 
@@ -1594,8 +1594,8 @@ namespace weldaVia
             UniqueImageFolderNameItem.EndInit();
             MaticItem.EndInit();
             CharacterReplaceItem.EndInit();
-            CharacterStringLabelItem.EndInit();
             CharacterStringEditItem.EndInit();
+            ResetCharacterButtonItem.EndInit();
             PornographicContentItem.EndInit();
             TranslatedItem.EndInit();
             ImagePreviewRealItem.EndInit();

@@ -55,8 +55,8 @@ namespace weldaVia
         private LayoutControlItem MaticItem;
         private ToggleSwitch CharacterReplaceSwitch;
         private LayoutControlItem CharacterReplaceItem;
-        private LayoutControlItem CharacterStringLabelItem;
         private LayoutControlItem CharacterStringEditItem;
+        private LayoutControlItem ResetCharacterButtonItem;
         private ToggleSwitch PornographicContentSwitch;
         private LayoutControlItem PornographicContentItem;
         private XtraTabPage WatermarkTabPage;
@@ -235,10 +235,10 @@ namespace weldaVia
         /// </summary>
         private void UpdateCharacterItemsVisibility(object sender, EventArgs e)
         {
-            // The edit box and its label are only hidden. Their text stays, but it is not saved
+            // The edit box and its reset button are only hidden. The text stays, but it is not saved
             // while replacement is off.
+            ResetCharacterButtonItem.Visibility = CharacterReplaceSwitch.IsOn ? LayoutVisibility.Always : LayoutVisibility.Never;
             CharacterStringEditItem.Visibility = CharacterReplaceSwitch.IsOn ? LayoutVisibility.Always : LayoutVisibility.Never;
-            CharacterStringLabelItem.Visibility = CharacterReplaceSwitch.IsOn ? LayoutVisibility.Always : LayoutVisibility.Never;
         }
 
         /// <summary>

@@ -83,10 +83,10 @@ namespace weldaVia
             UniqueFolderItem = new DevExpress.XtraLayout.LayoutControlItem();
             GeneralSpacerItem = new DevExpress.XtraLayout.EmptySpaceItem();
             ImageGroup = new DevExpress.XtraLayout.LayoutControlGroup();
-            NoPreviewItem = new DevExpress.XtraLayout.LayoutControlItem();
-            IncludeSubFolderItem = new DevExpress.XtraLayout.LayoutControlItem();
+            DownloadPathItem = new DevExpress.XtraLayout.LayoutControlItem();
+            DownloadPathButtonItem = new DevExpress.XtraLayout.LayoutControlItem();
             SystemPathItem = new DevExpress.XtraLayout.LayoutControlItem();
-            CharacterStringItem = new DevExpress.XtraLayout.LayoutControlItem();
+            SystemPathButtonItem = new DevExpress.XtraLayout.LayoutControlItem();
             ImageTabPage = new DevExpress.XtraTab.XtraTabPage();
             ImageLayout = new DevExpress.XtraLayout.LayoutControl();
             ImagePreviewRealSwitch = new DevExpress.XtraEditors.ToggleSwitch();
@@ -131,12 +131,12 @@ namespace weldaVia
             WatermarkOptionsGroup = new DevExpress.XtraLayout.LayoutControlGroup();
             WatermarkOptionsItem = new DevExpress.XtraLayout.LayoutControlItem();
             ManualResizeGroup = new DevExpress.XtraLayout.LayoutControlGroup();
-            ManualResizeItem = new DevExpress.XtraLayout.LayoutControlItem();
-            ExifItem = new DevExpress.XtraLayout.LayoutControlItem();
-            ManualResizeOptionItem = new DevExpress.XtraLayout.LayoutControlItem();
-            ExifOptionItem = new DevExpress.XtraLayout.LayoutControlItem();
+            WatermarkSwitchItem = new DevExpress.XtraLayout.LayoutControlItem();
+            WatermarkButtonItem = new DevExpress.XtraLayout.LayoutControlItem();
+            ManualResizeSwitchItem = new DevExpress.XtraLayout.LayoutControlItem();
+            ResizeButtonItem = new DevExpress.XtraLayout.LayoutControlItem();
             ExifSwitchItem = new DevExpress.XtraLayout.LayoutControlItem();
-            WpSwitchItem = new DevExpress.XtraLayout.LayoutControlItem();
+            ExifButtonItem = new DevExpress.XtraLayout.LayoutControlItem();
             MirrorSwitchItem = new DevExpress.XtraLayout.LayoutControlItem();
             MirrorSpacerItem = new DevExpress.XtraLayout.EmptySpaceItem();
             ImageQualitySwitchItem = new DevExpress.XtraLayout.LayoutControlItem();
@@ -157,8 +157,8 @@ namespace weldaVia
             WpItem = new DevExpress.XtraLayout.LayoutControlItem();
             WpSpacerItem = new DevExpress.XtraLayout.EmptySpaceItem();
             MirrorGroup = new DevExpress.XtraLayout.LayoutControlGroup();
-            MirrorItem = new DevExpress.XtraLayout.LayoutControlItem();
-            ImageQualityItem = new DevExpress.XtraLayout.LayoutControlItem();
+            WpSwitchItem = new DevExpress.XtraLayout.LayoutControlItem();
+            WpButtonItem = new DevExpress.XtraLayout.LayoutControlItem();
             ContentTagItem = new DevExpress.XtraLayout.LayoutControlItem();
             ContentTagButtonItem = new DevExpress.XtraLayout.LayoutControlItem();
             AutoTimeItem = new DevExpress.XtraLayout.LayoutControlItem();
@@ -180,10 +180,10 @@ namespace weldaVia
             UniqueFolderItem.BeginInit();
             GeneralSpacerItem.BeginInit();
             ImageGroup.BeginInit();
-            NoPreviewItem.BeginInit();
-            IncludeSubFolderItem.BeginInit();
+            DownloadPathItem.BeginInit();
+            DownloadPathButtonItem.BeginInit();
             SystemPathItem.BeginInit();
-            CharacterStringItem.BeginInit();
+            SystemPathButtonItem.BeginInit();
             ImageTabPage.SuspendLayout();
             ImageLayout.BeginInit();
             ImageLayout.SuspendLayout();
@@ -223,12 +223,12 @@ namespace weldaVia
             WatermarkOptionsGroup.BeginInit();
             WatermarkOptionsItem.BeginInit();
             ManualResizeGroup.BeginInit();
-            ManualResizeItem.BeginInit();
-            ExifItem.BeginInit();
-            ManualResizeOptionItem.BeginInit();
-            ExifOptionItem.BeginInit();
+            WatermarkSwitchItem.BeginInit();
+            WatermarkButtonItem.BeginInit();
+            ManualResizeSwitchItem.BeginInit();
+            ResizeButtonItem.BeginInit();
             ExifSwitchItem.BeginInit();
-            WpSwitchItem.BeginInit();
+            ExifButtonItem.BeginInit();
             MirrorSwitchItem.BeginInit();
             MirrorSpacerItem.BeginInit();
             ImageQualitySwitchItem.BeginInit();
@@ -246,8 +246,8 @@ namespace weldaVia
             WpItem.BeginInit();
             WpSpacerItem.BeginInit();
             MirrorGroup.BeginInit();
-            MirrorItem.BeginInit();
-            ImageQualityItem.BeginInit();
+            WpSwitchItem.BeginInit();
+            WpButtonItem.BeginInit();
             ContentTagItem.BeginInit();
             ContentTagButtonItem.BeginInit();
             AutoTimeItem.BeginInit();
@@ -400,33 +400,33 @@ namespace weldaVia
             // ImageGroup
             // 
             ImageGroup.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(35336);
-            ImageGroup.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { NoPreviewItem, IncludeSubFolderItem, SystemPathItem, CharacterStringItem });
+            ImageGroup.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { DownloadPathItem, DownloadPathButtonItem, SystemPathItem, SystemPathButtonItem });
             ImageGroup.Location = new System.Drawing.Point(0, 44);
             ImageGroup.Name = ResourceStrings.StringTable.WB3QzrFWRy(35336);
             ImageGroup.Size = new System.Drawing.Size(513, 108);
             ImageGroup.TextVisible = false;
             // 
-            // NoPreviewItem
+            // DownloadPathItem
             // 
-            NoPreviewItem.Control = DownloadPathLabel;
-            NoPreviewItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(35232);
-            NoPreviewItem.Location = new System.Drawing.Point(0, 0);
-            NoPreviewItem.MinSize = new System.Drawing.Size(51, 18);
-            NoPreviewItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(35232);
-            NoPreviewItem.Size = new System.Drawing.Size(428, 42);
-            NoPreviewItem.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
-            NoPreviewItem.Text = ResourceStrings.StringTable.WB3QzrFWRy(39634);
-            NoPreviewItem.TextSize = new System.Drawing.Size(185, 13);
+            DownloadPathItem.Control = DownloadPathLabel;
+            DownloadPathItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(35232);
+            DownloadPathItem.Location = new System.Drawing.Point(0, 0);
+            DownloadPathItem.MinSize = new System.Drawing.Size(51, 18);
+            DownloadPathItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(35232);
+            DownloadPathItem.Size = new System.Drawing.Size(428, 42);
+            DownloadPathItem.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
+            DownloadPathItem.Text = ResourceStrings.StringTable.WB3QzrFWRy(39634);
+            DownloadPathItem.TextSize = new System.Drawing.Size(185, 13);
             // 
-            // IncludeSubFolderItem
+            // DownloadPathButtonItem
             // 
-            IncludeSubFolderItem.Control = DownloadPathButton;
-            IncludeSubFolderItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(22974);
-            IncludeSubFolderItem.Location = new System.Drawing.Point(428, 0);
-            IncludeSubFolderItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(22974);
-            IncludeSubFolderItem.Size = new System.Drawing.Size(61, 42);
-            IncludeSubFolderItem.TextSize = new System.Drawing.Size(0, 0);
-            IncludeSubFolderItem.TextVisible = false;
+            DownloadPathButtonItem.Control = DownloadPathButton;
+            DownloadPathButtonItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(22974);
+            DownloadPathButtonItem.Location = new System.Drawing.Point(428, 0);
+            DownloadPathButtonItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(22974);
+            DownloadPathButtonItem.Size = new System.Drawing.Size(61, 42);
+            DownloadPathButtonItem.TextSize = new System.Drawing.Size(0, 0);
+            DownloadPathButtonItem.TextVisible = false;
             // 
             // SystemPathItem
             // 
@@ -440,15 +440,15 @@ namespace weldaVia
             SystemPathItem.Text = ResourceStrings.StringTable.WB3QzrFWRy(39688);
             SystemPathItem.TextSize = new System.Drawing.Size(185, 13);
             // 
-            // CharacterStringItem
+            // SystemPathButtonItem
             // 
-            CharacterStringItem.Control = SystemPathButton;
-            CharacterStringItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(39818);
-            CharacterStringItem.Location = new System.Drawing.Point(428, 42);
-            CharacterStringItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(39818);
-            CharacterStringItem.Size = new System.Drawing.Size(61, 42);
-            CharacterStringItem.TextSize = new System.Drawing.Size(0, 0);
-            CharacterStringItem.TextVisible = false;
+            SystemPathButtonItem.Control = SystemPathButton;
+            SystemPathButtonItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(39818);
+            SystemPathButtonItem.Location = new System.Drawing.Point(428, 42);
+            SystemPathButtonItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(39818);
+            SystemPathButtonItem.Size = new System.Drawing.Size(61, 42);
+            SystemPathButtonItem.TextSize = new System.Drawing.Size(0, 0);
+            SystemPathButtonItem.TextVisible = false;
             // 
             // ImageTabPage
             // 
@@ -1093,55 +1093,55 @@ namespace weldaVia
             // ManualResizeGroup
             // 
             ManualResizeGroup.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(36250);
-            ManualResizeGroup.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { ManualResizeItem, ExifItem, ManualResizeOptionItem, ExifOptionItem, ExifSwitchItem, WpSwitchItem, MirrorSwitchItem, MirrorSpacerItem, ImageQualitySwitchItem, ImageQualityComboItem, AdvancedImageItem, AdvancedImageButtonItem });
+            ManualResizeGroup.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { WatermarkSwitchItem, WatermarkButtonItem, ManualResizeSwitchItem, ResizeButtonItem, ExifSwitchItem, ExifButtonItem, MirrorSwitchItem, MirrorSpacerItem, ImageQualitySwitchItem, ImageQualityComboItem, AdvancedImageItem, AdvancedImageButtonItem });
             ManualResizeGroup.Location = new System.Drawing.Point(0, 44);
             ManualResizeGroup.Name = ResourceStrings.StringTable.WB3QzrFWRy(36250);
             ManualResizeGroup.Size = new System.Drawing.Size(513, 192);
             ManualResizeGroup.TextVisible = false;
             // 
-            // ManualResizeItem
+            // WatermarkSwitchItem
             // 
-            ManualResizeItem.Control = WatermarkSwitch;
-            ManualResizeItem.ControlAlignment = System.Drawing.ContentAlignment.MiddleCenter;
-            ManualResizeItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(45588);
-            ManualResizeItem.Location = new System.Drawing.Point(0, 0);
-            ManualResizeItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(46154);
-            ManualResizeItem.Size = new System.Drawing.Size(432, 28);
-            ManualResizeItem.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.SupportHorzAlignment;
-            ManualResizeItem.Text = ResourceStrings.StringTable.WB3QzrFWRy(45588);
-            ManualResizeItem.TextSize = new System.Drawing.Size(230, 13);
+            WatermarkSwitchItem.Control = WatermarkSwitch;
+            WatermarkSwitchItem.ControlAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            WatermarkSwitchItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(45588);
+            WatermarkSwitchItem.Location = new System.Drawing.Point(0, 0);
+            WatermarkSwitchItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(46154);
+            WatermarkSwitchItem.Size = new System.Drawing.Size(432, 28);
+            WatermarkSwitchItem.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.SupportHorzAlignment;
+            WatermarkSwitchItem.Text = ResourceStrings.StringTable.WB3QzrFWRy(45588);
+            WatermarkSwitchItem.TextSize = new System.Drawing.Size(230, 13);
             // 
-            // ExifItem
+            // WatermarkButtonItem
             // 
-            ExifItem.Control = WatermarkButton;
-            ExifItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(35818);
-            ExifItem.Location = new System.Drawing.Point(432, 0);
-            ExifItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(35818);
-            ExifItem.Size = new System.Drawing.Size(57, 28);
-            ExifItem.TextSize = new System.Drawing.Size(0, 0);
-            ExifItem.TextVisible = false;
+            WatermarkButtonItem.Control = WatermarkButton;
+            WatermarkButtonItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(35818);
+            WatermarkButtonItem.Location = new System.Drawing.Point(432, 0);
+            WatermarkButtonItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(35818);
+            WatermarkButtonItem.Size = new System.Drawing.Size(57, 28);
+            WatermarkButtonItem.TextSize = new System.Drawing.Size(0, 0);
+            WatermarkButtonItem.TextVisible = false;
             // 
-            // ManualResizeOptionItem
+            // ManualResizeSwitchItem
             // 
-            ManualResizeOptionItem.Control = ManualResizeSwitch;
-            ManualResizeOptionItem.ControlAlignment = System.Drawing.ContentAlignment.MiddleCenter;
-            ManualResizeOptionItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(45370);
-            ManualResizeOptionItem.Location = new System.Drawing.Point(0, 28);
-            ManualResizeOptionItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(35676);
-            ManualResizeOptionItem.Size = new System.Drawing.Size(432, 28);
-            ManualResizeOptionItem.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.SupportHorzAlignment;
-            ManualResizeOptionItem.Text = ResourceStrings.StringTable.WB3QzrFWRy(45370);
-            ManualResizeOptionItem.TextSize = new System.Drawing.Size(230, 13);
+            ManualResizeSwitchItem.Control = ManualResizeSwitch;
+            ManualResizeSwitchItem.ControlAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            ManualResizeSwitchItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(45370);
+            ManualResizeSwitchItem.Location = new System.Drawing.Point(0, 28);
+            ManualResizeSwitchItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(35676);
+            ManualResizeSwitchItem.Size = new System.Drawing.Size(432, 28);
+            ManualResizeSwitchItem.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.SupportHorzAlignment;
+            ManualResizeSwitchItem.Text = ResourceStrings.StringTable.WB3QzrFWRy(45370);
+            ManualResizeSwitchItem.TextSize = new System.Drawing.Size(230, 13);
             // 
-            // ExifOptionItem
+            // ResizeButtonItem
             // 
-            ExifOptionItem.Control = ResizeButton;
-            ExifOptionItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(36208);
-            ExifOptionItem.Location = new System.Drawing.Point(432, 28);
-            ExifOptionItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(36208);
-            ExifOptionItem.Size = new System.Drawing.Size(57, 28);
-            ExifOptionItem.TextSize = new System.Drawing.Size(0, 0);
-            ExifOptionItem.TextVisible = false;
+            ResizeButtonItem.Control = ResizeButton;
+            ResizeButtonItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(36208);
+            ResizeButtonItem.Location = new System.Drawing.Point(432, 28);
+            ResizeButtonItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(36208);
+            ResizeButtonItem.Size = new System.Drawing.Size(57, 28);
+            ResizeButtonItem.TextSize = new System.Drawing.Size(0, 0);
+            ResizeButtonItem.TextVisible = false;
             // 
             // ExifSwitchItem
             // 
@@ -1155,15 +1155,15 @@ namespace weldaVia
             ExifSwitchItem.Text = ResourceStrings.StringTable.WB3QzrFWRy(44816);
             ExifSwitchItem.TextSize = new System.Drawing.Size(230, 13);
             // 
-            // WpSwitchItem
+            // ExifButtonItem
             // 
-            WpSwitchItem.Control = ExifButton;
-            WpSwitchItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(46196);
-            WpSwitchItem.Location = new System.Drawing.Point(432, 56);
-            WpSwitchItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(46196);
-            WpSwitchItem.Size = new System.Drawing.Size(57, 28);
-            WpSwitchItem.TextSize = new System.Drawing.Size(0, 0);
-            WpSwitchItem.TextVisible = false;
+            ExifButtonItem.Control = ExifButton;
+            ExifButtonItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(46196);
+            ExifButtonItem.Location = new System.Drawing.Point(432, 56);
+            ExifButtonItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(46196);
+            ExifButtonItem.Size = new System.Drawing.Size(57, 28);
+            ExifButtonItem.TextSize = new System.Drawing.Size(0, 0);
+            ExifButtonItem.TextVisible = false;
             // 
             // MirrorSwitchItem
             // 
@@ -1398,33 +1398,33 @@ namespace weldaVia
             // MirrorGroup
             // 
             MirrorGroup.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(47600);
-            MirrorGroup.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { MirrorItem, ImageQualityItem, ContentTagItem, ContentTagButtonItem, AutoTimeItem, AutoTimeButtonItem });
+            MirrorGroup.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { WpSwitchItem, WpButtonItem, ContentTagItem, ContentTagButtonItem, AutoTimeItem, AutoTimeButtonItem });
             MirrorGroup.Location = new System.Drawing.Point(0, 44);
             MirrorGroup.Name = ResourceStrings.StringTable.WB3QzrFWRy(47600);
             MirrorGroup.Size = new System.Drawing.Size(513, 108);
             MirrorGroup.TextVisible = false;
             // 
-            // MirrorItem
+            // WpSwitchItem
             // 
-            MirrorItem.Control = WpSwitch;
-            MirrorItem.ControlAlignment = System.Drawing.ContentAlignment.MiddleCenter;
-            MirrorItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(47644);
-            MirrorItem.Location = new System.Drawing.Point(0, 0);
-            MirrorItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(47694);
-            MirrorItem.Size = new System.Drawing.Size(436, 28);
-            MirrorItem.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.SupportHorzAlignment;
-            MirrorItem.Text = ResourceStrings.StringTable.WB3QzrFWRy(47644);
-            MirrorItem.TextSize = new System.Drawing.Size(126, 13);
+            WpSwitchItem.Control = WpSwitch;
+            WpSwitchItem.ControlAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            WpSwitchItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(47644);
+            WpSwitchItem.Location = new System.Drawing.Point(0, 0);
+            WpSwitchItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(47694);
+            WpSwitchItem.Size = new System.Drawing.Size(436, 28);
+            WpSwitchItem.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.SupportHorzAlignment;
+            WpSwitchItem.Text = ResourceStrings.StringTable.WB3QzrFWRy(47644);
+            WpSwitchItem.TextSize = new System.Drawing.Size(126, 13);
             // 
-            // ImageQualityItem
+            // WpButtonItem
             // 
-            ImageQualityItem.Control = WpButton;
-            ImageQualityItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(47736);
-            ImageQualityItem.Location = new System.Drawing.Point(436, 0);
-            ImageQualityItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(47736);
-            ImageQualityItem.Size = new System.Drawing.Size(53, 28);
-            ImageQualityItem.TextSize = new System.Drawing.Size(0, 0);
-            ImageQualityItem.TextVisible = false;
+            WpButtonItem.Control = WpButton;
+            WpButtonItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(47736);
+            WpButtonItem.Location = new System.Drawing.Point(436, 0);
+            WpButtonItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(47736);
+            WpButtonItem.Size = new System.Drawing.Size(53, 28);
+            WpButtonItem.TextSize = new System.Drawing.Size(0, 0);
+            WpButtonItem.TextVisible = false;
             // 
             // ContentTagItem
             // 
@@ -1570,10 +1570,10 @@ namespace weldaVia
             UniqueFolderItem.EndInit();
             GeneralSpacerItem.EndInit();
             ImageGroup.EndInit();
-            NoPreviewItem.EndInit();
-            IncludeSubFolderItem.EndInit();
+            DownloadPathItem.EndInit();
+            DownloadPathButtonItem.EndInit();
             SystemPathItem.EndInit();
-            CharacterStringItem.EndInit();
+            SystemPathButtonItem.EndInit();
             ImageTabPage.ResumeLayout(false);
             ImageLayout.EndInit();
             ImageLayout.ResumeLayout(false);
@@ -1613,12 +1613,12 @@ namespace weldaVia
             WatermarkOptionsGroup.EndInit();
             WatermarkOptionsItem.EndInit();
             ManualResizeGroup.EndInit();
-            ManualResizeItem.EndInit();
-            ExifItem.EndInit();
-            ManualResizeOptionItem.EndInit();
-            ExifOptionItem.EndInit();
+            WatermarkSwitchItem.EndInit();
+            WatermarkButtonItem.EndInit();
+            ManualResizeSwitchItem.EndInit();
+            ResizeButtonItem.EndInit();
             ExifSwitchItem.EndInit();
-            WpSwitchItem.EndInit();
+            ExifButtonItem.EndInit();
             MirrorSwitchItem.EndInit();
             MirrorSpacerItem.EndInit();
             ImageQualitySwitchItem.EndInit();
@@ -1636,8 +1636,8 @@ namespace weldaVia
             WpItem.EndInit();
             WpSpacerItem.EndInit();
             MirrorGroup.EndInit();
-            MirrorItem.EndInit();
-            ImageQualityItem.EndInit();
+            WpSwitchItem.EndInit();
+            WpButtonItem.EndInit();
             ContentTagItem.EndInit();
             ContentTagButtonItem.EndInit();
             AutoTimeItem.EndInit();

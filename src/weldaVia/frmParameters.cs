@@ -211,13 +211,13 @@ namespace weldaVia
         /// </summary>
         private void BrowseDownloadPath_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog OpenFileDialog = new FolderBrowserDialog();
-            if (OpenFileDialog.ShowDialog() == DialogResult.OK)
+            FolderBrowserDialog folderDialog = new FolderBrowserDialog();
+            if (folderDialog.ShowDialog() == DialogResult.OK)
             {
                 // Write the chosen folder to the registry right away, even if the dialog is later
                 // closed without saving. The parameter store's DownloadPath only changes in
                 // SaveButton_Click.
-                DownloadPathLabel.Text = OpenFileDialog.SelectedPath;
+                DownloadPathLabel.Text = folderDialog.SelectedPath;
                 Microsoft.Win32.RegistryKey regKeyform_loding = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Software\\lorsaRix\\", true);
                 if (regKeyform_loding == null)
                 {
@@ -227,7 +227,7 @@ namespace weldaVia
                 regKeyform_loding.SetValue("Path", DownloadPathLabel.Text);
                 regKeyform_loding.Close();
             }
-            OpenFileDialog.Dispose();
+            folderDialog.Dispose();
         }
 
         /// <summary>
@@ -266,7 +266,7 @@ namespace weldaVia
                 // Pass the saved blog state, so the dialog matches what is stored rather than the
                 // unsaved switch.
                 formWatermark.IsWP = wpEnabledSnapshot;
-                var dialogResult = formWatermark.ShowDialog(this);
+                formWatermark.ShowDialog(this);
                 // IsSave reflects whether the sub-dialog saved its own settings. Closing it
                 // without saving resets the flag to false, even if an earlier open had saved.
                 watermarkSaved = formWatermark.IsSave;
@@ -330,7 +330,7 @@ namespace weldaVia
         {
             using (frmResize formResize = new frmResize())
             {
-                var dialogResult = formResize.ShowDialog(this);
+                formResize.ShowDialog(this);
                 // Same pattern as the watermark dialog: the last dialog session decides whether
                 // closing warns.
                 resizeSaved = formResize.IsSave;
@@ -346,7 +346,7 @@ namespace weldaVia
             {
                 // EXIF options also receive the saved blog-publishing state, not the live switch.
                 formExif.IsWP = wpEnabledSnapshot;
-                var dialogResult = formExif.ShowDialog(this);
+                formExif.ShowDialog(this);
                 exifSaved = formExif.IsSave;
             }
         }
@@ -360,7 +360,7 @@ namespace weldaVia
         {
             using (frmWPManagement ft = new frmWPManagement())
             {
-                var dialogResult = ft.ShowDialog(this);
+                ft.ShowDialog(this);
                 // The flag is checked against the stored IsWP when the form closes.
                 wpSaved = ft.IsSave;
             }
@@ -461,10 +461,10 @@ namespace weldaVia
         /// </summary>
         private void BrowseSystemPath_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog OpenFileDialog = new FolderBrowserDialog();
-            if (OpenFileDialog.ShowDialog() == DialogResult.OK)
+            FolderBrowserDialog folderDialog = new FolderBrowserDialog();
+            if (folderDialog.ShowDialog() == DialogResult.OK)
             {
-                SystemPathLabel.Text = OpenFileDialog.SelectedPath;
+                SystemPathLabel.Text = folderDialog.SelectedPath;
                 // Same LocalMachine-then-CurrentUser lookup as for the download path. The system
                 // path is written immediately, apart from Save.
                 Microsoft.Win32.RegistryKey regKeyform_loding = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Software\\lorsaRix\\", true);
@@ -476,7 +476,7 @@ namespace weldaVia
                 regKeyform_loding.SetValue("sPath", SystemPathLabel.Text);
                 regKeyform_loding.Close();
             }
-            OpenFileDialog.Dispose();
+            folderDialog.Dispose();
         }
 
         private void UpdateImageQualityState(object sender, EventArgs e)
@@ -510,7 +510,7 @@ namespace weldaVia
             {
                 // The result is not used, and this dialog sets no saved flag, so closing the form
                 // never warns about it.
-                var dialogResult = ft.ShowDialog(this);
+                ft.ShowDialog(this);
             }
         }
 
@@ -528,7 +528,7 @@ namespace weldaVia
             {
                 // Like the content-tag dialog, its result is not tracked and does not affect the
                 // closing prompts.
-                var dialogResult = ft.ShowDialog(this);
+                ft.ShowDialog(this);
             }
         }
 
@@ -545,7 +545,7 @@ namespace weldaVia
             using (frmWPAutomaticTime ft = new frmWPAutomaticTime())
             {
                 // Not tracked for the closing prompts either.
-                var dialogResult = ft.ShowDialog(this);
+                ft.ShowDialog(this);
             }
         }
 

@@ -66,8 +66,7 @@ namespace weldaVia
                 // The whole XML text is encrypted as one string and written as a single line;
                 // LoadParameter decrypts the entire file content with the same key, so both keys
                 // must match.
-                string ss = EncDec.Encrypt(xdoc.ToString(), "ENCRYPTION_KEY_PLACEHOLDER");
-                writer.WriteLine(ss);
+                writer.WriteLine(EncDec.Encrypt(xdoc.ToString(), "ENCRYPTION_KEY_PLACEHOLDER"));
             }
         }
         /// <summary>
@@ -84,12 +83,12 @@ namespace weldaVia
             file = file + @"\Config.cfg";
             if (File.Exists(file))
             {
-                string el = EncDec.Decrypt(File.ReadAllText(file), "ENCRYPTION_KEY_PLACEHOLDER");
-                TextReader k = new StringReader(el);
-                var xdoc1 = XDocument.Load(k);
+                string contents = EncDec.Decrypt(File.ReadAllText(file), "ENCRYPTION_KEY_PLACEHOLDER");
+                TextReader reader = new StringReader(contents);
+                var xdoc = XDocument.Load(reader);
                 // First() throws if the decrypted document has no DataParameterNode; the first
                 // match is used when several exist.
-                nodo = xdoc1.Descendants("DataParameterNode").Select(f => f).First();
+                nodo = xdoc.Descendants("DataParameterNode").Select(f => f).First();
                 prm = new GISAdvImageSettingParameter();
                 prm.Width = System.Convert.ToInt32(nodo.Element("Width").Value);
                 prm.Height = System.Convert.ToInt32(nodo.Element("Height").Value);

@@ -68,9 +68,9 @@ namespace weldaVia
         /// <summary>
         /// Değişiklikleri kaydediyoruz.
         /// </summary>
-        /// <param name="f"></param>
+        /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void btnKaydet_ItemClick(object f, ItemClickEventArgs e)
+        private void btnKaydet_ItemClick(object sender, ItemClickEventArgs e)
         {
             var tmpHeight = 0;
             var tmpWidth = 0;

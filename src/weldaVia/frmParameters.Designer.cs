@@ -74,19 +74,19 @@ namespace weldaVia
             SettingsTabControl = new DevExpress.XtraTab.XtraTabControl();
             GeneralTabPage = new DevExpress.XtraTab.XtraTabPage();
             GeneralLayout = new DevExpress.XtraLayout.LayoutControl();
-            TranslateButton = new DevExpress.XtraEditors.SimpleButton();
+            SystemPathButton = new DevExpress.XtraEditors.SimpleButton();
             SystemPathLabel = new DevExpress.XtraEditors.LabelControl();
             ImageLabel = new DevExpress.XtraEditors.LabelControl();
             DownloadPathLabel = new DevExpress.XtraEditors.LabelControl();
-            SystemPathButton = new DevExpress.XtraEditors.SimpleButton();
+            DownloadPathButton = new DevExpress.XtraEditors.SimpleButton();
             GeneralGroup = new DevExpress.XtraLayout.LayoutControlGroup();
             UniqueFolderItem = new DevExpress.XtraLayout.LayoutControlItem();
             GeneralSpacerItem = new DevExpress.XtraLayout.EmptySpaceItem();
             ImageGroup = new DevExpress.XtraLayout.LayoutControlGroup();
-            NoPreviewItem = new DevExpress.XtraLayout.LayoutControlItem();
-            IncludeSubFolderItem = new DevExpress.XtraLayout.LayoutControlItem();
+            DownloadPathItem = new DevExpress.XtraLayout.LayoutControlItem();
+            DownloadPathButtonItem = new DevExpress.XtraLayout.LayoutControlItem();
             SystemPathItem = new DevExpress.XtraLayout.LayoutControlItem();
-            CharacterStringItem = new DevExpress.XtraLayout.LayoutControlItem();
+            SystemPathButtonItem = new DevExpress.XtraLayout.LayoutControlItem();
             ImageTabPage = new DevExpress.XtraTab.XtraTabPage();
             ImageLayout = new DevExpress.XtraLayout.LayoutControl();
             ImagePreviewRealSwitch = new DevExpress.XtraEditors.ToggleSwitch();
@@ -99,7 +99,7 @@ namespace weldaVia
             NoPreviewDownloadSwitch = new DevExpress.XtraEditors.ToggleSwitch();
             QualityLabel = new DevExpress.XtraEditors.LabelControl();
             CharacterStringEdit = new DevExpress.XtraEditors.TextEdit();
-            CloseButton = new DevExpress.XtraEditors.SimpleButton();
+            ResetCharacterButton = new DevExpress.XtraEditors.SimpleButton();
             PreviewGroup = new DevExpress.XtraLayout.LayoutControlGroup();
             QualityItem = new DevExpress.XtraLayout.LayoutControlItem();
             WatermarkGroup = new DevExpress.XtraLayout.LayoutControlGroup();
@@ -108,8 +108,8 @@ namespace weldaVia
             UniqueImageFolderNameItem = new DevExpress.XtraLayout.LayoutControlItem();
             MaticItem = new DevExpress.XtraLayout.LayoutControlItem();
             CharacterReplaceItem = new DevExpress.XtraLayout.LayoutControlItem();
-            CharacterStringLabelItem = new DevExpress.XtraLayout.LayoutControlItem();
             CharacterStringEditItem = new DevExpress.XtraLayout.LayoutControlItem();
+            ResetCharacterButtonItem = new DevExpress.XtraLayout.LayoutControlItem();
             PornographicContentItem = new DevExpress.XtraLayout.LayoutControlItem();
             TranslatedItem = new DevExpress.XtraLayout.LayoutControlItem();
             ImagePreviewRealItem = new DevExpress.XtraLayout.LayoutControlItem();
@@ -131,12 +131,12 @@ namespace weldaVia
             WatermarkOptionsGroup = new DevExpress.XtraLayout.LayoutControlGroup();
             WatermarkOptionsItem = new DevExpress.XtraLayout.LayoutControlItem();
             ManualResizeGroup = new DevExpress.XtraLayout.LayoutControlGroup();
-            ManualResizeItem = new DevExpress.XtraLayout.LayoutControlItem();
-            ExifItem = new DevExpress.XtraLayout.LayoutControlItem();
-            ManualResizeOptionItem = new DevExpress.XtraLayout.LayoutControlItem();
-            ExifOptionItem = new DevExpress.XtraLayout.LayoutControlItem();
+            WatermarkSwitchItem = new DevExpress.XtraLayout.LayoutControlItem();
+            WatermarkButtonItem = new DevExpress.XtraLayout.LayoutControlItem();
+            ManualResizeSwitchItem = new DevExpress.XtraLayout.LayoutControlItem();
+            ResizeButtonItem = new DevExpress.XtraLayout.LayoutControlItem();
             ExifSwitchItem = new DevExpress.XtraLayout.LayoutControlItem();
-            WpSwitchItem = new DevExpress.XtraLayout.LayoutControlItem();
+            ExifButtonItem = new DevExpress.XtraLayout.LayoutControlItem();
             MirrorSwitchItem = new DevExpress.XtraLayout.LayoutControlItem();
             MirrorSpacerItem = new DevExpress.XtraLayout.EmptySpaceItem();
             ImageQualitySwitchItem = new DevExpress.XtraLayout.LayoutControlItem();
@@ -157,13 +157,13 @@ namespace weldaVia
             WpItem = new DevExpress.XtraLayout.LayoutControlItem();
             WpSpacerItem = new DevExpress.XtraLayout.EmptySpaceItem();
             MirrorGroup = new DevExpress.XtraLayout.LayoutControlGroup();
-            MirrorItem = new DevExpress.XtraLayout.LayoutControlItem();
-            ImageQualityItem = new DevExpress.XtraLayout.LayoutControlItem();
+            WpSwitchItem = new DevExpress.XtraLayout.LayoutControlItem();
+            WpButtonItem = new DevExpress.XtraLayout.LayoutControlItem();
             ContentTagItem = new DevExpress.XtraLayout.LayoutControlItem();
             ContentTagButtonItem = new DevExpress.XtraLayout.LayoutControlItem();
             AutoTimeItem = new DevExpress.XtraLayout.LayoutControlItem();
             AutoTimeButtonItem = new DevExpress.XtraLayout.LayoutControlItem();
-            DownloadPathButton = new DevExpress.XtraEditors.SimpleButton();
+            SaveButton = new DevExpress.XtraEditors.SimpleButton();
             RootGroup = new DevExpress.XtraLayout.LayoutControlGroup();
             DownloadOptionItem = new DevExpress.XtraLayout.LayoutControlItem();
             MainLayoutItem = new DevExpress.XtraLayout.LayoutControlItem();
@@ -180,10 +180,10 @@ namespace weldaVia
             UniqueFolderItem.BeginInit();
             GeneralSpacerItem.BeginInit();
             ImageGroup.BeginInit();
-            NoPreviewItem.BeginInit();
-            IncludeSubFolderItem.BeginInit();
+            DownloadPathItem.BeginInit();
+            DownloadPathButtonItem.BeginInit();
             SystemPathItem.BeginInit();
-            CharacterStringItem.BeginInit();
+            SystemPathButtonItem.BeginInit();
             ImageTabPage.SuspendLayout();
             ImageLayout.BeginInit();
             ImageLayout.SuspendLayout();
@@ -204,8 +204,8 @@ namespace weldaVia
             UniqueImageFolderNameItem.BeginInit();
             MaticItem.BeginInit();
             CharacterReplaceItem.BeginInit();
-            CharacterStringLabelItem.BeginInit();
             CharacterStringEditItem.BeginInit();
+            ResetCharacterButtonItem.BeginInit();
             PornographicContentItem.BeginInit();
             TranslatedItem.BeginInit();
             ImagePreviewRealItem.BeginInit();
@@ -223,12 +223,12 @@ namespace weldaVia
             WatermarkOptionsGroup.BeginInit();
             WatermarkOptionsItem.BeginInit();
             ManualResizeGroup.BeginInit();
-            ManualResizeItem.BeginInit();
-            ExifItem.BeginInit();
-            ManualResizeOptionItem.BeginInit();
-            ExifOptionItem.BeginInit();
+            WatermarkSwitchItem.BeginInit();
+            WatermarkButtonItem.BeginInit();
+            ManualResizeSwitchItem.BeginInit();
+            ResizeButtonItem.BeginInit();
             ExifSwitchItem.BeginInit();
-            WpSwitchItem.BeginInit();
+            ExifButtonItem.BeginInit();
             MirrorSwitchItem.BeginInit();
             MirrorSpacerItem.BeginInit();
             ImageQualitySwitchItem.BeginInit();
@@ -246,8 +246,8 @@ namespace weldaVia
             WpItem.BeginInit();
             WpSpacerItem.BeginInit();
             MirrorGroup.BeginInit();
-            MirrorItem.BeginInit();
-            ImageQualityItem.BeginInit();
+            WpSwitchItem.BeginInit();
+            WpButtonItem.BeginInit();
             ContentTagItem.BeginInit();
             ContentTagButtonItem.BeginInit();
             AutoTimeItem.BeginInit();
@@ -262,7 +262,7 @@ namespace weldaVia
             // MainLayout
             // 
             MainLayout.Controls.Add(SettingsTabControl);
-            MainLayout.Controls.Add(DownloadPathButton);
+            MainLayout.Controls.Add(SaveButton);
             MainLayout.Dock = System.Windows.Forms.DockStyle.Fill;
             MainLayout.Location = new System.Drawing.Point(0, 0);
             MainLayout.Name = ResourceStrings.StringTable.WB3QzrFWRy(22622);
@@ -292,11 +292,11 @@ namespace weldaVia
             // 
             // GeneralLayout
             // 
-            GeneralLayout.Controls.Add(TranslateButton);
+            GeneralLayout.Controls.Add(SystemPathButton);
             GeneralLayout.Controls.Add(SystemPathLabel);
             GeneralLayout.Controls.Add(ImageLabel);
             GeneralLayout.Controls.Add(DownloadPathLabel);
-            GeneralLayout.Controls.Add(SystemPathButton);
+            GeneralLayout.Controls.Add(DownloadPathButton);
             GeneralLayout.Dock = System.Windows.Forms.DockStyle.Fill;
             GeneralLayout.Location = new System.Drawing.Point(0, 0);
             GeneralLayout.Name = ResourceStrings.StringTable.WB3QzrFWRy(38910);
@@ -305,17 +305,17 @@ namespace weldaVia
             GeneralLayout.TabIndex = 0;
             GeneralLayout.Text = ResourceStrings.StringTable.WB3QzrFWRy(38910);
             // 
-            // TranslateButton
+            // SystemPathButton
             // 
-            TranslateButton.Image = (System.Drawing.Image)resources.GetObject(ResourceStrings.StringTable.WB3QzrFWRy(38942));
-            TranslateButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleLeft;
-            TranslateButton.Location = new System.Drawing.Point(452, 110);
-            TranslateButton.Name = ResourceStrings.StringTable.WB3QzrFWRy(38988);
-            TranslateButton.Size = new System.Drawing.Size(57, 38);
-            TranslateButton.StyleController = GeneralLayout;
-            TranslateButton.TabIndex = 11;
-            TranslateButton.Text = ResourceStrings.StringTable.WB3QzrFWRy(39022);
-            TranslateButton.Click += new System.EventHandler(BrowseSystemPath_Click);
+            SystemPathButton.Image = (System.Drawing.Image)resources.GetObject(ResourceStrings.StringTable.WB3QzrFWRy(38942));
+            SystemPathButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleLeft;
+            SystemPathButton.Location = new System.Drawing.Point(452, 110);
+            SystemPathButton.Name = ResourceStrings.StringTable.WB3QzrFWRy(38988);
+            SystemPathButton.Size = new System.Drawing.Size(57, 38);
+            SystemPathButton.StyleController = GeneralLayout;
+            SystemPathButton.TabIndex = 11;
+            SystemPathButton.Text = ResourceStrings.StringTable.WB3QzrFWRy(39022);
+            SystemPathButton.Click += new System.EventHandler(BrowseSystemPath_Click);
             // 
             // SystemPathLabel
             // 
@@ -354,16 +354,16 @@ namespace weldaVia
             DownloadPathLabel.TabIndex = 7;
             DownloadPathLabel.Text = ResourceStrings.StringTable.WB3QzrFWRy(39412);
             // 
-            // SystemPathButton
+            // DownloadPathButton
             // 
-            SystemPathButton.Image = (System.Drawing.Image)resources.GetObject(ResourceStrings.StringTable.WB3QzrFWRy(39450));
-            SystemPathButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleLeft;
-            SystemPathButton.Location = new System.Drawing.Point(452, 68);
-            SystemPathButton.Name = ResourceStrings.StringTable.WB3QzrFWRy(39510);
-            SystemPathButton.Size = new System.Drawing.Size(57, 38);
-            SystemPathButton.StyleController = GeneralLayout;
-            SystemPathButton.TabIndex = 8;
-            SystemPathButton.Click += new System.EventHandler(BrowseDownloadPath_Click);
+            DownloadPathButton.Image = (System.Drawing.Image)resources.GetObject(ResourceStrings.StringTable.WB3QzrFWRy(39450));
+            DownloadPathButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleLeft;
+            DownloadPathButton.Location = new System.Drawing.Point(452, 68);
+            DownloadPathButton.Name = ResourceStrings.StringTable.WB3QzrFWRy(39510);
+            DownloadPathButton.Size = new System.Drawing.Size(57, 38);
+            DownloadPathButton.StyleController = GeneralLayout;
+            DownloadPathButton.TabIndex = 8;
+            DownloadPathButton.Click += new System.EventHandler(BrowseDownloadPath_Click);
             // 
             // GeneralGroup
             // 
@@ -400,33 +400,33 @@ namespace weldaVia
             // ImageGroup
             // 
             ImageGroup.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(35336);
-            ImageGroup.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { NoPreviewItem, IncludeSubFolderItem, SystemPathItem, CharacterStringItem });
+            ImageGroup.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { DownloadPathItem, DownloadPathButtonItem, SystemPathItem, SystemPathButtonItem });
             ImageGroup.Location = new System.Drawing.Point(0, 44);
             ImageGroup.Name = ResourceStrings.StringTable.WB3QzrFWRy(35336);
             ImageGroup.Size = new System.Drawing.Size(513, 108);
             ImageGroup.TextVisible = false;
             // 
-            // NoPreviewItem
+            // DownloadPathItem
             // 
-            NoPreviewItem.Control = DownloadPathLabel;
-            NoPreviewItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(35232);
-            NoPreviewItem.Location = new System.Drawing.Point(0, 0);
-            NoPreviewItem.MinSize = new System.Drawing.Size(51, 18);
-            NoPreviewItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(35232);
-            NoPreviewItem.Size = new System.Drawing.Size(428, 42);
-            NoPreviewItem.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
-            NoPreviewItem.Text = ResourceStrings.StringTable.WB3QzrFWRy(39634);
-            NoPreviewItem.TextSize = new System.Drawing.Size(185, 13);
+            DownloadPathItem.Control = DownloadPathLabel;
+            DownloadPathItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(35232);
+            DownloadPathItem.Location = new System.Drawing.Point(0, 0);
+            DownloadPathItem.MinSize = new System.Drawing.Size(51, 18);
+            DownloadPathItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(35232);
+            DownloadPathItem.Size = new System.Drawing.Size(428, 42);
+            DownloadPathItem.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
+            DownloadPathItem.Text = ResourceStrings.StringTable.WB3QzrFWRy(39634);
+            DownloadPathItem.TextSize = new System.Drawing.Size(185, 13);
             // 
-            // IncludeSubFolderItem
+            // DownloadPathButtonItem
             // 
-            IncludeSubFolderItem.Control = SystemPathButton;
-            IncludeSubFolderItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(22974);
-            IncludeSubFolderItem.Location = new System.Drawing.Point(428, 0);
-            IncludeSubFolderItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(22974);
-            IncludeSubFolderItem.Size = new System.Drawing.Size(61, 42);
-            IncludeSubFolderItem.TextSize = new System.Drawing.Size(0, 0);
-            IncludeSubFolderItem.TextVisible = false;
+            DownloadPathButtonItem.Control = DownloadPathButton;
+            DownloadPathButtonItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(22974);
+            DownloadPathButtonItem.Location = new System.Drawing.Point(428, 0);
+            DownloadPathButtonItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(22974);
+            DownloadPathButtonItem.Size = new System.Drawing.Size(61, 42);
+            DownloadPathButtonItem.TextSize = new System.Drawing.Size(0, 0);
+            DownloadPathButtonItem.TextVisible = false;
             // 
             // SystemPathItem
             // 
@@ -440,15 +440,15 @@ namespace weldaVia
             SystemPathItem.Text = ResourceStrings.StringTable.WB3QzrFWRy(39688);
             SystemPathItem.TextSize = new System.Drawing.Size(185, 13);
             // 
-            // CharacterStringItem
+            // SystemPathButtonItem
             // 
-            CharacterStringItem.Control = TranslateButton;
-            CharacterStringItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(39818);
-            CharacterStringItem.Location = new System.Drawing.Point(428, 42);
-            CharacterStringItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(39818);
-            CharacterStringItem.Size = new System.Drawing.Size(61, 42);
-            CharacterStringItem.TextSize = new System.Drawing.Size(0, 0);
-            CharacterStringItem.TextVisible = false;
+            SystemPathButtonItem.Control = SystemPathButton;
+            SystemPathButtonItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(39818);
+            SystemPathButtonItem.Location = new System.Drawing.Point(428, 42);
+            SystemPathButtonItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(39818);
+            SystemPathButtonItem.Size = new System.Drawing.Size(61, 42);
+            SystemPathButtonItem.TextSize = new System.Drawing.Size(0, 0);
+            SystemPathButtonItem.TextVisible = false;
             // 
             // ImageTabPage
             // 
@@ -470,7 +470,7 @@ namespace weldaVia
             ImageLayout.Controls.Add(NoPreviewDownloadSwitch);
             ImageLayout.Controls.Add(QualityLabel);
             ImageLayout.Controls.Add(CharacterStringEdit);
-            ImageLayout.Controls.Add(CloseButton);
+            ImageLayout.Controls.Add(ResetCharacterButton);
             ImageLayout.Controls.Add(ImageNameLetterSwitch);
             ImageLayout.Dock = System.Windows.Forms.DockStyle.Fill;
             ImageLayout.Location = new System.Drawing.Point(0, 0);
@@ -654,23 +654,23 @@ namespace weldaVia
             CharacterStringEdit.StyleController = ImageLayout;
             CharacterStringEdit.TabIndex = 12;
             // 
-            // CloseButton
+            // ResetCharacterButton
             // 
-            CloseButton.Image = (System.Drawing.Image)resources.GetObject(ResourceStrings.StringTable.WB3QzrFWRy(42962));
-            CloseButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleLeft;
-            CloseButton.Location = new System.Drawing.Point(433, 246);
-            CloseButton.Name = ResourceStrings.StringTable.WB3QzrFWRy(42998);
-            CloseButton.Size = new System.Drawing.Size(76, 22);
-            CloseButton.StyleController = ImageLayout;
+            ResetCharacterButton.Image = (System.Drawing.Image)resources.GetObject(ResourceStrings.StringTable.WB3QzrFWRy(42962));
+            ResetCharacterButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleLeft;
+            ResetCharacterButton.Location = new System.Drawing.Point(433, 246);
+            ResetCharacterButton.Name = ResourceStrings.StringTable.WB3QzrFWRy(42998);
+            ResetCharacterButton.Size = new System.Drawing.Size(76, 22);
+            ResetCharacterButton.StyleController = ImageLayout;
             toolTipTitleItem11.Text = ResourceStrings.StringTable.WB3QzrFWRy(43022);
             toolTipItem10.LeftIndent = 6;
             toolTipItem10.Text = ResourceStrings.StringTable.WB3QzrFWRy(43062);
             superToolTip10.Items.Add(toolTipTitleItem11);
             superToolTip10.Items.Add(toolTipItem10);
-            CloseButton.SuperTip = superToolTip10;
-            CloseButton.TabIndex = 13;
-            CloseButton.Text = ResourceStrings.StringTable.WB3QzrFWRy(43158);
-            CloseButton.Click += new System.EventHandler(ResetCharacterString);
+            ResetCharacterButton.SuperTip = superToolTip10;
+            ResetCharacterButton.TabIndex = 13;
+            ResetCharacterButton.Text = ResourceStrings.StringTable.WB3QzrFWRy(43158);
+            ResetCharacterButton.Click += new System.EventHandler(ResetCharacterString);
             // 
             // PreviewGroup
             // 
@@ -698,7 +698,7 @@ namespace weldaVia
             // WatermarkGroup
             // 
             WatermarkGroup.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(35718);
-            WatermarkGroup.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { NoPreviewDownloadItem, IncludeSearchSubFolderItem2, UniqueImageFolderNameItem, MaticItem, CharacterReplaceItem, CharacterStringLabelItem, CharacterStringEditItem, PornographicContentItem, TranslatedItem, ImagePreviewRealItem, ImageNameLetterItem });
+            WatermarkGroup.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { NoPreviewDownloadItem, IncludeSearchSubFolderItem2, UniqueImageFolderNameItem, MaticItem, CharacterReplaceItem, CharacterStringEditItem, ResetCharacterButtonItem, PornographicContentItem, TranslatedItem, ImagePreviewRealItem, ImageNameLetterItem });
             WatermarkGroup.Location = new System.Drawing.Point(0, 26);
             WatermarkGroup.Name = ResourceStrings.StringTable.WB3QzrFWRy(35718);
             WatermarkGroup.Size = new System.Drawing.Size(513, 302);
@@ -764,27 +764,27 @@ namespace weldaVia
             CharacterReplaceItem.Text = ResourceStrings.StringTable.WB3QzrFWRy(41062);
             CharacterReplaceItem.TextSize = new System.Drawing.Size(372, 13);
             // 
-            // CharacterStringLabelItem
-            // 
-            CharacterStringLabelItem.Control = CharacterStringEdit;
-            CharacterStringLabelItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(35552);
-            CharacterStringLabelItem.Location = new System.Drawing.Point(0, 196);
-            CharacterStringLabelItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(35512);
-            CharacterStringLabelItem.Size = new System.Drawing.Size(409, 26);
-            CharacterStringLabelItem.TextSize = new System.Drawing.Size(0, 0);
-            CharacterStringLabelItem.TextVisible = false;
-            CharacterStringLabelItem.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
-            // 
             // CharacterStringEditItem
             // 
-            CharacterStringEditItem.Control = CloseButton;
-            CharacterStringEditItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(35418);
-            CharacterStringEditItem.Location = new System.Drawing.Point(409, 196);
-            CharacterStringEditItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(35418);
-            CharacterStringEditItem.Size = new System.Drawing.Size(80, 26);
+            CharacterStringEditItem.Control = CharacterStringEdit;
+            CharacterStringEditItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(35552);
+            CharacterStringEditItem.Location = new System.Drawing.Point(0, 196);
+            CharacterStringEditItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(35512);
+            CharacterStringEditItem.Size = new System.Drawing.Size(409, 26);
             CharacterStringEditItem.TextSize = new System.Drawing.Size(0, 0);
             CharacterStringEditItem.TextVisible = false;
             CharacterStringEditItem.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            // 
+            // ResetCharacterButtonItem
+            // 
+            ResetCharacterButtonItem.Control = ResetCharacterButton;
+            ResetCharacterButtonItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(35418);
+            ResetCharacterButtonItem.Location = new System.Drawing.Point(409, 196);
+            ResetCharacterButtonItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(35418);
+            ResetCharacterButtonItem.Size = new System.Drawing.Size(80, 26);
+            ResetCharacterButtonItem.TextSize = new System.Drawing.Size(0, 0);
+            ResetCharacterButtonItem.TextVisible = false;
+            ResetCharacterButtonItem.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
             // 
             // PornographicContentItem
             // 
@@ -1093,55 +1093,55 @@ namespace weldaVia
             // ManualResizeGroup
             // 
             ManualResizeGroup.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(36250);
-            ManualResizeGroup.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { ManualResizeItem, ExifItem, ManualResizeOptionItem, ExifOptionItem, ExifSwitchItem, WpSwitchItem, MirrorSwitchItem, MirrorSpacerItem, ImageQualitySwitchItem, ImageQualityComboItem, AdvancedImageItem, AdvancedImageButtonItem });
+            ManualResizeGroup.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { WatermarkSwitchItem, WatermarkButtonItem, ManualResizeSwitchItem, ResizeButtonItem, ExifSwitchItem, ExifButtonItem, MirrorSwitchItem, MirrorSpacerItem, ImageQualitySwitchItem, ImageQualityComboItem, AdvancedImageItem, AdvancedImageButtonItem });
             ManualResizeGroup.Location = new System.Drawing.Point(0, 44);
             ManualResizeGroup.Name = ResourceStrings.StringTable.WB3QzrFWRy(36250);
             ManualResizeGroup.Size = new System.Drawing.Size(513, 192);
             ManualResizeGroup.TextVisible = false;
             // 
-            // ManualResizeItem
+            // WatermarkSwitchItem
             // 
-            ManualResizeItem.Control = WatermarkSwitch;
-            ManualResizeItem.ControlAlignment = System.Drawing.ContentAlignment.MiddleCenter;
-            ManualResizeItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(45588);
-            ManualResizeItem.Location = new System.Drawing.Point(0, 0);
-            ManualResizeItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(46154);
-            ManualResizeItem.Size = new System.Drawing.Size(432, 28);
-            ManualResizeItem.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.SupportHorzAlignment;
-            ManualResizeItem.Text = ResourceStrings.StringTable.WB3QzrFWRy(45588);
-            ManualResizeItem.TextSize = new System.Drawing.Size(230, 13);
+            WatermarkSwitchItem.Control = WatermarkSwitch;
+            WatermarkSwitchItem.ControlAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            WatermarkSwitchItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(45588);
+            WatermarkSwitchItem.Location = new System.Drawing.Point(0, 0);
+            WatermarkSwitchItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(46154);
+            WatermarkSwitchItem.Size = new System.Drawing.Size(432, 28);
+            WatermarkSwitchItem.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.SupportHorzAlignment;
+            WatermarkSwitchItem.Text = ResourceStrings.StringTable.WB3QzrFWRy(45588);
+            WatermarkSwitchItem.TextSize = new System.Drawing.Size(230, 13);
             // 
-            // ExifItem
+            // WatermarkButtonItem
             // 
-            ExifItem.Control = WatermarkButton;
-            ExifItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(35818);
-            ExifItem.Location = new System.Drawing.Point(432, 0);
-            ExifItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(35818);
-            ExifItem.Size = new System.Drawing.Size(57, 28);
-            ExifItem.TextSize = new System.Drawing.Size(0, 0);
-            ExifItem.TextVisible = false;
+            WatermarkButtonItem.Control = WatermarkButton;
+            WatermarkButtonItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(35818);
+            WatermarkButtonItem.Location = new System.Drawing.Point(432, 0);
+            WatermarkButtonItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(35818);
+            WatermarkButtonItem.Size = new System.Drawing.Size(57, 28);
+            WatermarkButtonItem.TextSize = new System.Drawing.Size(0, 0);
+            WatermarkButtonItem.TextVisible = false;
             // 
-            // ManualResizeOptionItem
+            // ManualResizeSwitchItem
             // 
-            ManualResizeOptionItem.Control = ManualResizeSwitch;
-            ManualResizeOptionItem.ControlAlignment = System.Drawing.ContentAlignment.MiddleCenter;
-            ManualResizeOptionItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(45370);
-            ManualResizeOptionItem.Location = new System.Drawing.Point(0, 28);
-            ManualResizeOptionItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(35676);
-            ManualResizeOptionItem.Size = new System.Drawing.Size(432, 28);
-            ManualResizeOptionItem.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.SupportHorzAlignment;
-            ManualResizeOptionItem.Text = ResourceStrings.StringTable.WB3QzrFWRy(45370);
-            ManualResizeOptionItem.TextSize = new System.Drawing.Size(230, 13);
+            ManualResizeSwitchItem.Control = ManualResizeSwitch;
+            ManualResizeSwitchItem.ControlAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            ManualResizeSwitchItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(45370);
+            ManualResizeSwitchItem.Location = new System.Drawing.Point(0, 28);
+            ManualResizeSwitchItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(35676);
+            ManualResizeSwitchItem.Size = new System.Drawing.Size(432, 28);
+            ManualResizeSwitchItem.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.SupportHorzAlignment;
+            ManualResizeSwitchItem.Text = ResourceStrings.StringTable.WB3QzrFWRy(45370);
+            ManualResizeSwitchItem.TextSize = new System.Drawing.Size(230, 13);
             // 
-            // ExifOptionItem
+            // ResizeButtonItem
             // 
-            ExifOptionItem.Control = ResizeButton;
-            ExifOptionItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(36208);
-            ExifOptionItem.Location = new System.Drawing.Point(432, 28);
-            ExifOptionItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(36208);
-            ExifOptionItem.Size = new System.Drawing.Size(57, 28);
-            ExifOptionItem.TextSize = new System.Drawing.Size(0, 0);
-            ExifOptionItem.TextVisible = false;
+            ResizeButtonItem.Control = ResizeButton;
+            ResizeButtonItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(36208);
+            ResizeButtonItem.Location = new System.Drawing.Point(432, 28);
+            ResizeButtonItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(36208);
+            ResizeButtonItem.Size = new System.Drawing.Size(57, 28);
+            ResizeButtonItem.TextSize = new System.Drawing.Size(0, 0);
+            ResizeButtonItem.TextVisible = false;
             // 
             // ExifSwitchItem
             // 
@@ -1155,15 +1155,15 @@ namespace weldaVia
             ExifSwitchItem.Text = ResourceStrings.StringTable.WB3QzrFWRy(44816);
             ExifSwitchItem.TextSize = new System.Drawing.Size(230, 13);
             // 
-            // WpSwitchItem
+            // ExifButtonItem
             // 
-            WpSwitchItem.Control = ExifButton;
-            WpSwitchItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(46196);
-            WpSwitchItem.Location = new System.Drawing.Point(432, 56);
-            WpSwitchItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(46196);
-            WpSwitchItem.Size = new System.Drawing.Size(57, 28);
-            WpSwitchItem.TextSize = new System.Drawing.Size(0, 0);
-            WpSwitchItem.TextVisible = false;
+            ExifButtonItem.Control = ExifButton;
+            ExifButtonItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(46196);
+            ExifButtonItem.Location = new System.Drawing.Point(432, 56);
+            ExifButtonItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(46196);
+            ExifButtonItem.Size = new System.Drawing.Size(57, 28);
+            ExifButtonItem.TextSize = new System.Drawing.Size(0, 0);
+            ExifButtonItem.TextVisible = false;
             // 
             // MirrorSwitchItem
             // 
@@ -1398,33 +1398,33 @@ namespace weldaVia
             // MirrorGroup
             // 
             MirrorGroup.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(47600);
-            MirrorGroup.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { MirrorItem, ImageQualityItem, ContentTagItem, ContentTagButtonItem, AutoTimeItem, AutoTimeButtonItem });
+            MirrorGroup.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { WpSwitchItem, WpButtonItem, ContentTagItem, ContentTagButtonItem, AutoTimeItem, AutoTimeButtonItem });
             MirrorGroup.Location = new System.Drawing.Point(0, 44);
             MirrorGroup.Name = ResourceStrings.StringTable.WB3QzrFWRy(47600);
             MirrorGroup.Size = new System.Drawing.Size(513, 108);
             MirrorGroup.TextVisible = false;
             // 
-            // MirrorItem
+            // WpSwitchItem
             // 
-            MirrorItem.Control = WpSwitch;
-            MirrorItem.ControlAlignment = System.Drawing.ContentAlignment.MiddleCenter;
-            MirrorItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(47644);
-            MirrorItem.Location = new System.Drawing.Point(0, 0);
-            MirrorItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(47694);
-            MirrorItem.Size = new System.Drawing.Size(436, 28);
-            MirrorItem.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.SupportHorzAlignment;
-            MirrorItem.Text = ResourceStrings.StringTable.WB3QzrFWRy(47644);
-            MirrorItem.TextSize = new System.Drawing.Size(126, 13);
+            WpSwitchItem.Control = WpSwitch;
+            WpSwitchItem.ControlAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            WpSwitchItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(47644);
+            WpSwitchItem.Location = new System.Drawing.Point(0, 0);
+            WpSwitchItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(47694);
+            WpSwitchItem.Size = new System.Drawing.Size(436, 28);
+            WpSwitchItem.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.SupportHorzAlignment;
+            WpSwitchItem.Text = ResourceStrings.StringTable.WB3QzrFWRy(47644);
+            WpSwitchItem.TextSize = new System.Drawing.Size(126, 13);
             // 
-            // ImageQualityItem
+            // WpButtonItem
             // 
-            ImageQualityItem.Control = WpButton;
-            ImageQualityItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(47736);
-            ImageQualityItem.Location = new System.Drawing.Point(436, 0);
-            ImageQualityItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(47736);
-            ImageQualityItem.Size = new System.Drawing.Size(53, 28);
-            ImageQualityItem.TextSize = new System.Drawing.Size(0, 0);
-            ImageQualityItem.TextVisible = false;
+            WpButtonItem.Control = WpButton;
+            WpButtonItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(47736);
+            WpButtonItem.Location = new System.Drawing.Point(436, 0);
+            WpButtonItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(47736);
+            WpButtonItem.Size = new System.Drawing.Size(53, 28);
+            WpButtonItem.TextSize = new System.Drawing.Size(0, 0);
+            WpButtonItem.TextVisible = false;
             // 
             // ContentTagItem
             // 
@@ -1470,18 +1470,18 @@ namespace weldaVia
             AutoTimeButtonItem.TextSize = new System.Drawing.Size(0, 0);
             AutoTimeButtonItem.TextVisible = false;
             // 
-            // DownloadPathButton
+            // SaveButton
             // 
-            DownloadPathButton.Appearance.Font = new System.Drawing.Font(ResourceStrings.StringTable.WB3QzrFWRy(22708), 8.25f, System.Drawing.FontStyle.Bold);
-            DownloadPathButton.Appearance.Options.UseFont = true;
-            DownloadPathButton.Image = (System.Drawing.Image)resources.GetObject(ResourceStrings.StringTable.WB3QzrFWRy(48020));
-            DownloadPathButton.Location = new System.Drawing.Point(7, 375);
-            DownloadPathButton.Name = ResourceStrings.StringTable.WB3QzrFWRy(35622);
-            DownloadPathButton.Size = new System.Drawing.Size(616, 38);
-            DownloadPathButton.StyleController = MainLayout;
-            DownloadPathButton.TabIndex = 5;
-            DownloadPathButton.Text = ResourceStrings.StringTable.WB3QzrFWRy(4382);
-            DownloadPathButton.Click += new System.EventHandler(SaveButton_Click);
+            SaveButton.Appearance.Font = new System.Drawing.Font(ResourceStrings.StringTable.WB3QzrFWRy(22708), 8.25f, System.Drawing.FontStyle.Bold);
+            SaveButton.Appearance.Options.UseFont = true;
+            SaveButton.Image = (System.Drawing.Image)resources.GetObject(ResourceStrings.StringTable.WB3QzrFWRy(48020));
+            SaveButton.Location = new System.Drawing.Point(7, 375);
+            SaveButton.Name = ResourceStrings.StringTable.WB3QzrFWRy(35622);
+            SaveButton.Size = new System.Drawing.Size(616, 38);
+            SaveButton.StyleController = MainLayout;
+            SaveButton.TabIndex = 5;
+            SaveButton.Text = ResourceStrings.StringTable.WB3QzrFWRy(4382);
+            SaveButton.Click += new System.EventHandler(SaveButton_Click);
             // 
             // RootGroup
             // 
@@ -1507,7 +1507,7 @@ namespace weldaVia
             // 
             // MainLayoutItem
             // 
-            MainLayoutItem.Control = DownloadPathButton;
+            MainLayoutItem.Control = SaveButton;
             MainLayoutItem.CustomizationFormText = ResourceStrings.StringTable.WB3QzrFWRy(22934);
             MainLayoutItem.Location = new System.Drawing.Point(0, 368);
             MainLayoutItem.Name = ResourceStrings.StringTable.WB3QzrFWRy(22934);
@@ -1570,10 +1570,10 @@ namespace weldaVia
             UniqueFolderItem.EndInit();
             GeneralSpacerItem.EndInit();
             ImageGroup.EndInit();
-            NoPreviewItem.EndInit();
-            IncludeSubFolderItem.EndInit();
+            DownloadPathItem.EndInit();
+            DownloadPathButtonItem.EndInit();
             SystemPathItem.EndInit();
-            CharacterStringItem.EndInit();
+            SystemPathButtonItem.EndInit();
             ImageTabPage.ResumeLayout(false);
             ImageLayout.EndInit();
             ImageLayout.ResumeLayout(false);
@@ -1594,8 +1594,8 @@ namespace weldaVia
             UniqueImageFolderNameItem.EndInit();
             MaticItem.EndInit();
             CharacterReplaceItem.EndInit();
-            CharacterStringLabelItem.EndInit();
             CharacterStringEditItem.EndInit();
+            ResetCharacterButtonItem.EndInit();
             PornographicContentItem.EndInit();
             TranslatedItem.EndInit();
             ImagePreviewRealItem.EndInit();
@@ -1613,12 +1613,12 @@ namespace weldaVia
             WatermarkOptionsGroup.EndInit();
             WatermarkOptionsItem.EndInit();
             ManualResizeGroup.EndInit();
-            ManualResizeItem.EndInit();
-            ExifItem.EndInit();
-            ManualResizeOptionItem.EndInit();
-            ExifOptionItem.EndInit();
+            WatermarkSwitchItem.EndInit();
+            WatermarkButtonItem.EndInit();
+            ManualResizeSwitchItem.EndInit();
+            ResizeButtonItem.EndInit();
             ExifSwitchItem.EndInit();
-            WpSwitchItem.EndInit();
+            ExifButtonItem.EndInit();
             MirrorSwitchItem.EndInit();
             MirrorSpacerItem.EndInit();
             ImageQualitySwitchItem.EndInit();
@@ -1636,8 +1636,8 @@ namespace weldaVia
             WpItem.EndInit();
             WpSpacerItem.EndInit();
             MirrorGroup.EndInit();
-            MirrorItem.EndInit();
-            ImageQualityItem.EndInit();
+            WpSwitchItem.EndInit();
+            WpButtonItem.EndInit();
             ContentTagItem.EndInit();
             ContentTagButtonItem.EndInit();
             AutoTimeItem.EndInit();

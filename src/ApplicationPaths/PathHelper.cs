@@ -9,13 +9,11 @@ namespace ApplicationPaths
         {
             // The executable's folder is joined between two fixed pieces of text; no separator is
             // added here.
-            string tempVar = ResourceStrings.StringTable.GetString(29658) + ExecutableDirectory + ResourceStrings.StringTable.GetString(29752);
-            return tempVar;
+            return ResourceStrings.StringTable.GetString(29658) + ExecutableDirectory + ResourceStrings.StringTable.GetString(29752);
         }
         public static string GetDefaultText()
         {
-            string tempVar = ResourceStrings.StringTable.GetString(29904);
-            return tempVar;
+            return ResourceStrings.StringTable.GetString(29904);
         }
 
         static PathHelper()

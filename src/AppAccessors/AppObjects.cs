@@ -71,7 +71,7 @@ internal sealed class AppObjects
 			[DebuggerNonUserCode]
 			get
 			{
-				WebImageMainForm = Create__Instance__((MainForm)WebImageMainForm);
+				WebImageMainForm = Create__Instance__(WebImageMainForm);
 				return WebImageMainForm;
 			}
 			[DebuggerNonUserCode]
@@ -93,7 +93,7 @@ internal sealed class AppObjects
 			[DebuggerNonUserCode]
 			get
 			{
-				ControlPanelForm = Create__Instance__((frmControlPanel)ControlPanelForm);
+				ControlPanelForm = Create__Instance__(ControlPanelForm);
 				return ControlPanelForm;
 			}
 			[DebuggerNonUserCode]
@@ -115,7 +115,7 @@ internal sealed class AppObjects
 			[DebuggerNonUserCode]
 			get
 			{
-				LoginForm = Create__Instance__((frmLogin)LoginForm);
+				LoginForm = Create__Instance__(LoginForm);
 				return LoginForm;
 			}
 			[DebuggerNonUserCode]
@@ -137,7 +137,7 @@ internal sealed class AppObjects
 			[DebuggerNonUserCode]
 			get
 			{
-				MainWindow = Create__Instance__((frmMain)MainWindow);
+				MainWindow = Create__Instance__(MainWindow);
 				return MainWindow;
 			}
 			[DebuggerNonUserCode]
@@ -181,7 +181,7 @@ internal sealed class AppObjects
 			[DebuggerNonUserCode]
 			get
 			{
-				WelcomeSplashForm = Create__Instance__((frmWelcomeSplash)WelcomeSplashForm);
+				WelcomeSplashForm = Create__Instance__(WelcomeSplashForm);
 				return WelcomeSplashForm;
 			}
 			[DebuggerNonUserCode]
@@ -366,8 +366,7 @@ internal sealed class AppObjects
 		[DebuggerHidden]
 		get
 		{
-			ComputerHost result = computerHolder.GetInstance();
-			return result;
+			return computerHolder.GetInstance();
 		}
 	}
 
@@ -377,8 +376,7 @@ internal sealed class AppObjects
 		[DebuggerHidden]
 		get
 		{
-			StartupApplication result = applicationHolder.GetInstance();
-			return result;
+			return applicationHolder.GetInstance();
 		}
 	}
 
@@ -388,8 +386,7 @@ internal sealed class AppObjects
 		[DebuggerHidden]
 		get
 		{
-			User result = userHolder.GetInstance();
-			return result;
+			return userHolder.GetInstance();
 		}
 	}
 
@@ -399,8 +396,7 @@ internal sealed class AppObjects
 		[DebuggerHidden]
 		get
 		{
-			FormCollection result = formsHolder.GetInstance();
-			return result;
+			return formsHolder.GetInstance();
 		}
 	}
 
@@ -410,8 +406,7 @@ internal sealed class AppObjects
 		[DebuggerHidden]
 		get
 		{
-			WebServiceCollection result = webServicesHolder.GetInstance();
-			return result;
+			return webServicesHolder.GetInstance();
 		}
 	}
 

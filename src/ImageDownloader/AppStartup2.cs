@@ -141,10 +141,10 @@ namespace ImageDownloader
 		/// When entry 0 is bypassed, every input counts as an image link, including null or empty
 		/// text.
 		/// </summary>
-		public static bool IsImageLink(string objXtraForm_Title)
+		public static bool IsImageLink(string text)
 		{
 			bool result;
-			bool flag2;
+			bool found;
 			if (StringTable.IsBypassed(0))
 			{
 				result = true;
@@ -154,36 +154,35 @@ namespace ImageDownloader
 				// Strings.InStr returns a 1-based position and 0 when the marker is absent. So ">
 				// 0" means found, and null text counts as not found. CompareMethod.Binary makes
 				// the match case-sensitive.
-				flag2 = (Strings.InStr(objXtraForm_Title, StringTable.GetString(0), CompareMethod.Binary) > 0);
-				if (flag2)
+				found = (Strings.InStr(text, StringTable.GetString(0), CompareMethod.Binary) > 0);
+				if (found)
 				{
 					result = true;
 				}
 				else
 				{
-					flag2 = (Strings.InStr(objXtraForm_Title, StringTable.GetString(6), CompareMethod.Binary) > 0);
-					if (flag2)
+					found = (Strings.InStr(text, StringTable.GetString(6), CompareMethod.Binary) > 0);
+					if (found)
 					{
 						result = true;
 					}
 					else
 					{
-						flag2 = (Strings.InStr(objXtraForm_Title, StringTable.GetString(12), CompareMethod.Binary) > 0);
-						if (flag2)
+						found = (Strings.InStr(text, StringTable.GetString(12), CompareMethod.Binary) > 0);
+						if (found)
 						{
 							result = true;
 						}
 						else
 						{
-							bool flag3 = Strings.InStr(objXtraForm_Title, StringTable.GetString(18), CompareMethod.Binary) > 0;
-							if (flag3)
+							found = Strings.InStr(text, StringTable.GetString(18), CompareMethod.Binary) > 0;
+							if (found)
 							{
 								result = true;
 							}
 							else
 							{
-								flag2 = false;
-								result = flag2;
+								result = false;
 							}
 						}
 					}
@@ -199,13 +198,12 @@ namespace ImageDownloader
 		/// </summary>
 		public static string ReadStringProperty(string value)
 		{
-			object Left = "";
-			Left = RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(value, null, StringTable.GetString(24), new object[]
+			object propertyValue = RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(value, null, StringTable.GetString(24), new object[]
 			{
 				StringTable.GetString(0),
 				StringTable.GetString(42)
 			}, null, null, null));
-			return Conversions.ToString(Left);
+			return Conversions.ToString(propertyValue);
 		}
 
 		public static void ResetState()
@@ -216,14 +214,13 @@ namespace ImageDownloader
 		/// Sets CurrentForm from the screen kind. Both known kinds resolve to the same form. Any
 		/// other value leaves CurrentForm null, because it is cleared first.
 		/// </summary>
-		public static void ShowMainForm(AppStartup2.ScreenKind gCSID)
+		public static void ShowMainForm(AppStartup2.ScreenKind screen)
 		{
 			try
 			{
 				// Cleared before the lookup so a failed or unmatched lookup never leaves the
 				// previous form in place.
 				AppStartup2.CurrentForm = null;
-				AppStartup2.ScreenKind screen = gCSID;
 				if (screen != AppStartup2.ScreenKind.Default)
 				{
 					if (screen == AppStartup2.ScreenKind.Main)
@@ -247,12 +244,12 @@ namespace ImageDownloader
 
 		/// <summary>
 		/// Returns true when the text contains any marker from a fixed list of string table
-		/// entries. The checks run in order and the first hit wins. When ReturnValue is true the
+		/// entries. The checks run in order and the first hit wins. When stopBeforeLastMarkers is true the
 		/// last three markers are never tried and the result is false. Any exception is shown in a
 		/// message box and the method returns false, so callers cannot tell an error from a
 		/// non-match.
 		/// </summary>
-		public static bool IsDownloadableLink(string objXtraForm_Title, bool ReturnValue)
+		public static bool IsDownloadableLink(string text, bool stopBeforeLastMarkers)
 		{
 			bool result = false;
 			bool flag;
@@ -260,196 +257,196 @@ namespace ImageDownloader
 			{
 				// Matching is case-sensitive. A marker that differs only in letter case from the
 				// text does not match.
-				flag = (Strings.InStr(objXtraForm_Title, StringTable.GetString(0), CompareMethod.Binary) > 0);
+				flag = (Strings.InStr(text, StringTable.GetString(0), CompareMethod.Binary) > 0);
 				if (flag)
 				{
 					result = true;
 				}
 				else
 				{
-					flag = (Strings.InStr(objXtraForm_Title, StringTable.GetString(6), CompareMethod.Binary) > 0);
+					flag = (Strings.InStr(text, StringTable.GetString(6), CompareMethod.Binary) > 0);
 					if (flag)
 					{
 						result = true;
 					}
 					else
 					{
-						flag = (Strings.InStr(objXtraForm_Title, StringTable.GetString(12), CompareMethod.Binary) > 0);
+						flag = (Strings.InStr(text, StringTable.GetString(12), CompareMethod.Binary) > 0);
 						if (flag)
 						{
 							result = true;
 						}
 						else
 						{
-							flag = (Strings.InStr(objXtraForm_Title, StringTable.GetString(112), CompareMethod.Binary) > 0);
+							flag = (Strings.InStr(text, StringTable.GetString(112), CompareMethod.Binary) > 0);
 							if (flag)
 							{
 								result = true;
 							}
 							else
 							{
-								flag = (Strings.InStr(objXtraForm_Title, StringTable.GetString(118), CompareMethod.Binary) > 0);
+								flag = (Strings.InStr(text, StringTable.GetString(118), CompareMethod.Binary) > 0);
 								if (flag)
 								{
 									result = true;
 								}
 								else
 								{
-									flag = (Strings.InStr(objXtraForm_Title, StringTable.GetString(124), CompareMethod.Binary) > 0);
+									flag = (Strings.InStr(text, StringTable.GetString(124), CompareMethod.Binary) > 0);
 									if (flag)
 									{
 										result = true;
 									}
 									else
 									{
-										flag = (Strings.InStr(objXtraForm_Title, StringTable.GetString(130), CompareMethod.Binary) > 0);
+										flag = (Strings.InStr(text, StringTable.GetString(130), CompareMethod.Binary) > 0);
 										if (flag)
 										{
 											result = true;
 										}
 										else
 										{
-											flag = (Strings.InStr(objXtraForm_Title, StringTable.GetString(136), CompareMethod.Binary) > 0);
+											flag = (Strings.InStr(text, StringTable.GetString(136), CompareMethod.Binary) > 0);
 											if (flag)
 											{
 												result = true;
 											}
 											else
 											{
-												flag = (Strings.InStr(objXtraForm_Title, StringTable.GetString(142), CompareMethod.Binary) > 0);
+												flag = (Strings.InStr(text, StringTable.GetString(142), CompareMethod.Binary) > 0);
 												if (flag)
 												{
 													result = true;
 												}
 												else
 												{
-													flag = (Strings.InStr(objXtraForm_Title, StringTable.GetString(148), CompareMethod.Binary) > 0);
+													flag = (Strings.InStr(text, StringTable.GetString(148), CompareMethod.Binary) > 0);
 													if (flag)
 													{
 														result = true;
 													}
 													else
 													{
-														flag = (Strings.InStr(objXtraForm_Title, StringTable.GetString(154), CompareMethod.Binary) > 0);
+														flag = (Strings.InStr(text, StringTable.GetString(154), CompareMethod.Binary) > 0);
 														if (flag)
 														{
 															result = true;
 														}
 														else
 														{
-															flag = (Strings.InStr(objXtraForm_Title, StringTable.GetString(160), CompareMethod.Binary) > 0);
+															flag = (Strings.InStr(text, StringTable.GetString(160), CompareMethod.Binary) > 0);
 															if (flag)
 															{
 																result = true;
 															}
 															else
 															{
-																flag = (Strings.InStr(objXtraForm_Title, StringTable.GetString(166), CompareMethod.Binary) > 0);
+																flag = (Strings.InStr(text, StringTable.GetString(166), CompareMethod.Binary) > 0);
 																if (flag)
 																{
 																	result = true;
 																}
 																else
 																{
-																	flag = (Strings.InStr(objXtraForm_Title, StringTable.GetString(18), CompareMethod.Binary) > 0);
+																	flag = (Strings.InStr(text, StringTable.GetString(18), CompareMethod.Binary) > 0);
 																	if (flag)
 																	{
 																		result = true;
 																	}
 																	else
 																	{
-																		flag = (Strings.InStr(objXtraForm_Title, StringTable.GetString(172), CompareMethod.Binary) > 0);
+																		flag = (Strings.InStr(text, StringTable.GetString(172), CompareMethod.Binary) > 0);
 																		if (flag)
 																		{
 																			result = true;
 																		}
 																		else
 																		{
-																			flag = (Strings.InStr(objXtraForm_Title, StringTable.GetString(178), CompareMethod.Binary) > 0);
+																			flag = (Strings.InStr(text, StringTable.GetString(178), CompareMethod.Binary) > 0);
 																			if (flag)
 																			{
 																				result = true;
 																			}
 																			else
 																			{
-																				flag = (Strings.InStr(objXtraForm_Title, StringTable.GetString(0), CompareMethod.Binary) > 0);
+																				flag = (Strings.InStr(text, StringTable.GetString(0), CompareMethod.Binary) > 0);
 																				if (flag)
 																				{
 																					result = true;
 																				}
 																				else
 																				{
-																					flag = (Strings.InStr(objXtraForm_Title, StringTable.GetString(184), CompareMethod.Binary) > 0);
+																					flag = (Strings.InStr(text, StringTable.GetString(184), CompareMethod.Binary) > 0);
 																					if (flag)
 																					{
 																						result = true;
 																					}
 																					else
 																					{
-																						flag = (Strings.InStr(objXtraForm_Title, StringTable.GetString(190), CompareMethod.Binary) > 0);
+																						flag = (Strings.InStr(text, StringTable.GetString(190), CompareMethod.Binary) > 0);
 																						if (flag)
 																						{
 																							result = true;
 																						}
 																						else
 																						{
-																							flag = (Strings.InStr(objXtraForm_Title, StringTable.GetString(196), CompareMethod.Binary) > 0);
+																							flag = (Strings.InStr(text, StringTable.GetString(196), CompareMethod.Binary) > 0);
 																							if (flag)
 																							{
 																								result = true;
 																							}
 																							else
 																							{
-																								flag = (Strings.InStr(objXtraForm_Title, StringTable.GetString(202), CompareMethod.Binary) > 0);
+																								flag = (Strings.InStr(text, StringTable.GetString(202), CompareMethod.Binary) > 0);
 																								if (flag)
 																								{
 																									result = true;
 																								}
 																								else
 																								{
-																									flag = (Strings.InStr(objXtraForm_Title, StringTable.GetString(208), CompareMethod.Binary) > 0);
+																									flag = (Strings.InStr(text, StringTable.GetString(208), CompareMethod.Binary) > 0);
 																									if (flag)
 																									{
 																										result = true;
 																									}
 																									else
 																									{
-																										flag = (Strings.InStr(objXtraForm_Title, StringTable.GetString(214), CompareMethod.Binary) > 0);
+																										flag = (Strings.InStr(text, StringTable.GetString(214), CompareMethod.Binary) > 0);
 																										if (flag)
 																										{
 																											result = true;
 																										}
 																										else
 																										{
-																											flag = (Strings.InStr(objXtraForm_Title, StringTable.GetString(220), CompareMethod.Binary) > 0);
+																											flag = (Strings.InStr(text, StringTable.GetString(220), CompareMethod.Binary) > 0);
 																											if (flag)
 																											{
 																												result = true;
 																											}
 																											else
 																											{
-																												flag = (Strings.InStr(objXtraForm_Title, StringTable.GetString(226), CompareMethod.Binary) > 0);
+																												flag = (Strings.InStr(text, StringTable.GetString(226), CompareMethod.Binary) > 0);
 																												if (flag)
 																												{
 																													result = true;
 																												}
 																												else
 																												{
-																													flag = (Strings.InStr(objXtraForm_Title, StringTable.GetString(232), CompareMethod.Binary) > 0);
+																													flag = (Strings.InStr(text, StringTable.GetString(232), CompareMethod.Binary) > 0);
 																													if (flag)
 																													{
 																														result = true;
 																													}
 																													else
 																													{
-																														flag = (Strings.InStr(objXtraForm_Title, StringTable.GetString(238), CompareMethod.Binary) > 0);
+																														flag = (Strings.InStr(text, StringTable.GetString(238), CompareMethod.Binary) > 0);
 																														if (flag)
 																														{
 																															result = true;
 																														}
 																														else
 																														{
-																															flag = (Strings.InStr(objXtraForm_Title, StringTable.GetString(244), CompareMethod.Binary) > 0);
+																															flag = (Strings.InStr(text, StringTable.GetString(244), CompareMethod.Binary) > 0);
 																															if (flag)
 																															{
 																																result = true;
@@ -457,8 +454,8 @@ namespace ImageDownloader
 																															else
 																															{
 																																// Reached only after every earlier marker failed.
-																																// ReturnValue true ends the search here with false.
-																																flag = ReturnValue;
+																																// stopBeforeLastMarkers true ends the search here with false.
+																																flag = stopBeforeLastMarkers;
 																																if (flag)
 																																{
 																																	result = false;
@@ -468,13 +465,13 @@ namespace ImageDownloader
 																																	// Each "<= 0" means the marker is absent. Only when
 																																	// all three final markers are absent is the result
 																																	// false.
-																																	flag = (Strings.InStr(objXtraForm_Title, StringTable.GetString(250), CompareMethod.Binary) <= 0);
+																																	flag = (Strings.InStr(text, StringTable.GetString(250), CompareMethod.Binary) <= 0);
 																																	if (flag)
 																																	{
-																																		flag = (Strings.InStr(objXtraForm_Title, StringTable.GetString(256), CompareMethod.Binary) <= 0);
+																																		flag = (Strings.InStr(text, StringTable.GetString(256), CompareMethod.Binary) <= 0);
 																																		if (flag)
 																																		{
-																																			flag = (Strings.InStr(objXtraForm_Title, StringTable.GetString(262), CompareMethod.Binary) <= 0);
+																																			flag = (Strings.InStr(text, StringTable.GetString(262), CompareMethod.Binary) <= 0);
 																																			if (flag)
 																																			{
 																																				result = false;
@@ -634,7 +631,7 @@ namespace ImageDownloader
 		/// Hands the given path or link to the Windows shell, so it opens in its registered default
 		/// handler. When entry 8 is bypassed the call does nothing.
 		/// </summary>
-		public static void OpenInBrowser(string sWriteTo)
+		public static void OpenInBrowser(string target)
 		{
 			if (StringTable.IsBypassed(8))
 			{
@@ -645,7 +642,7 @@ namespace ImageDownloader
 				{
 					Process process = new Process();
 					ProcessStartInfo processStartInfo = new ProcessStartInfo();
-					processStartInfo.FileName = sWriteTo;
+					processStartInfo.FileName = target;
 					// Shell execute is required for a link or document to open in its associated
 					// program rather than be run as an executable. The maximized window style is a
 					// request that the target program may ignore.

@@ -51,18 +51,9 @@ public class frmMain : Form
     {
         try
         {
-            int num;
             // Components are disposed only on an explicit Dispose call, not from a finalizer. The
             // base class always runs last.
-            if (!disposing || this.components == null)
-            {
-                num = 0;
-            }
-            else
-            {
-                num = 1;
-            }
-            if (num != 0)
+            if (disposing && this.components != null)
             {
                 this.components.Dispose();
             }
@@ -118,7 +109,7 @@ public class frmMain : Form
         master.Name = "mnuMaster";
         master.Size = new Size(67, 28);
         master.Text = "Mas&ter";
-        master.Click += this.FolderView_Click;
+        master.Click += this.mnuMaster_Click;
         ToolStripMenuItem admin = this.mnuAdmin;
         admin.BackColor = SystemColors.InactiveCaption;
         admin.DropDownItems.AddRange(new ToolStripItem[]{ this.mnuSetUpScreen, this.mnuDatabase });
@@ -135,12 +126,12 @@ public class frmMain : Form
         setUpScreen.Name = "mnuSetUpScreen";
         setUpScreen.Size = new Size(120, 22);
         setUpScreen.Text = "Set Up Screen";
-        setUpScreen.Click += this.LogOffToolStripMenuItem_Click;
+        setUpScreen.Click += this.mnuSetUpScreen_Click;
         ToolStripMenuItem controlPanel = this.mnuControlPanel;
         controlPanel.Name = "mnuControlPanel";
         controlPanel.Size = new Size(152, 22);
         controlPanel.Text = "&Control Panel";
-        controlPanel.Click += this.Ctlfrmcotrl_Click;
+        controlPanel.Click += this.mnuControlPanel_Click;
         controlPanel.MouseLeave += this.mnuControlPanel_MouseLeave_1;
         ToolStripMenuItem registration = this.mnuRegistration;
         registration.Name = "mnuRegistration";
@@ -154,7 +145,7 @@ public class frmMain : Form
         database.Name = "mnuDatabase";
         database.Size = new Size(120, 22);
         database.Text = "Database";
-        database.Click += this.AdminToolStripMenuItem_Click;
+        database.Click += this.mnuDatabase_Click;
         database.MouseEnter += this.mnuDatabase_MouseEnter;
         database.MouseLeave += this.mnuDatabase_MouseLeave;
         ToolStripMenuItem backup = this.mnuBackup;
@@ -168,7 +159,7 @@ public class frmMain : Form
         restore.Name = "mnuRestore";
         restore.Size = new Size(118, 22);
         restore.Text = "Restore";
-        restore.Click += this.FrmMain_DoubleClick;
+        restore.Click += this.mnuRestore_Click;
         restore.MouseEnter += this.mnuRestore_MouseEnter;
         restore.MouseLeave += this.mnuRestore_MouseLeave;
         ToolStripMenuItem help = this.mnuHelp;
@@ -345,7 +336,7 @@ public class frmMain : Form
         }
     }
 
-    private void FrmMain_DoubleClick(object sender, EventArgs e)
+    private void mnuRestore_Click(object sender, EventArgs e)
     {
         try
         {
@@ -374,46 +365,45 @@ public class frmMain : Form
     /// <summary>
     /// Zips the database DreamPro.mdb and the Images and PrinterImages folders under
     /// ExecutableDirectory\DreamPro_Backup, recursively, into one archive inside a dated folder
-    /// below sSourceDir. Returns false when the backup fails, after its message.
+    /// below sBackupDir. Returns false when the backup fails, after its message.
     /// </summary>
-    private bool CreateBackup(string sSourceDir)
+    private bool CreateBackup(string sBackupDir)
     {
         try
         {
-            string str = DateTime.Now.ToShortDateString();
-            string str2 = DateTime.Now.ToLongTimeString();
-            string str3 = PathHelper.ExecutableDirectory + "\\DreamPro_Backup\\Images\\";
-            string str4 = PathHelper.ExecutableDirectory + "\\DreamPro_Backup\\PrinterImages\\";
+            string date = DateTime.Now.ToShortDateString();
+            string time = DateTime.Now.ToLongTimeString();
+            string imagesDir = PathHelper.ExecutableDirectory + "\\DreamPro_Backup\\Images\\";
+            string printerImagesDir = PathHelper.ExecutableDirectory + "\\DreamPro_Backup\\PrinterImages\\";
             ZipHelper zipHelper = new ZipHelper();
             // Today's date formatted as dd/MM/yyyy has its slashes turned into backslashes. This
-            // yields nested day\month\year folders below sSourceDir\DreamPro_Backup.
-            sSourceDir = sSourceDir + "\\DreamPro_Backup\\" + Strings.Format(DateAndTime.Today, "dd/MM/yyyy").Replace("/", "\\");
-            bool flag = !this.DirectoryExists(sSourceDir);
-            if (flag)
+            // yields nested day\month\year folders below sBackupDir\DreamPro_Backup.
+            sBackupDir = sBackupDir + "\\DreamPro_Backup\\" + Strings.Format(DateAndTime.Today, "dd/MM/yyyy").Replace("/", "\\");
+            if (!this.DirectoryExists(sBackupDir))
             {
                 // Directory.CreateDirectory builds every missing level of that nested path in one
                 // call.
-                this.CreateDirectoryIfMissing(sSourceDir);
+                this.CreateDirectoryIfMissing(sBackupDir);
             }
             // Slashes in the short date and colons in the long time are not allowed in Windows
             // file names, so both become dashes. Other separators that the culture's date format
             // may use are kept.
-            str = str.Replace("/", "-");
-            str2 = str2.Replace(":", "-");
+            date = date.Replace("/", "-");
+            time = time.Replace(":", "-");
             // Pattern: <dated folder>\DreamPro_Backup_<date>-<time>.Zip. The seconds in the time
             // keep repeated backups on the same day apart.
-            string text = sSourceDir + "\\DreamPro_Backup_" + str + "-" + str2 + ".Zip";
-            this.SanitizeFileName(text, ref text);
+            string zipFile = sBackupDir + "\\DreamPro_Backup_" + date + "-" + time + ".Zip";
+            this.SanitizeFileName(zipFile, ref zipFile);
             // All calls target the same zip path, so each adds to the archive that the first one
             // created; the database sits at the archive root, where the restore takes it from.
-            zipHelper.AddFilesToZip(text, str3, "*.*", true, "");
-            zipHelper.AddFilesToZip(text, str4, "*.*", true, "");
-            zipHelper.AddFilesToZip(text, PathHelper.ExecutableDirectory, "DreamPro.mdb", false, "");
-            Interaction.MsgBox("Backup has been created successfully.\n\nBackup File Name : " + text, MsgBoxStyle.Information, "Saving Done");
-            str = null;
-            str2 = null;
-            text = null;
-            sSourceDir = null;
+            zipHelper.AddFilesToZip(zipFile, imagesDir, "*.*", true, "");
+            zipHelper.AddFilesToZip(zipFile, printerImagesDir, "*.*", true, "");
+            zipHelper.AddFilesToZip(zipFile, PathHelper.ExecutableDirectory, "DreamPro.mdb", false, "");
+            Interaction.MsgBox("Backup has been created successfully.\n\nBackup File Name : " + zipFile, MsgBoxStyle.Information, "Saving Done");
+            date = null;
+            time = null;
+            zipFile = null;
+            sBackupDir = null;
             zipHelper = null;
             return true;
         }
@@ -432,8 +422,7 @@ public class frmMain : Form
         bool result = false;
         try
         {
-            bool directories = Directory.Exists(pDir);
-            if (directories)
+            if (Directory.Exists(pDir))
             {
                 result = true;
                 return result;
@@ -455,8 +444,7 @@ public class frmMain : Form
     {
         try
         {
-            bool flag = !Directory.Exists(sNewDir);
-            if (flag)
+            if (!Directory.Exists(sNewDir))
             {
                 Directory.CreateDirectory(sNewDir);
             }
@@ -515,9 +503,8 @@ public class frmMain : Form
     /// </summary>
     private string SanitizeFileName(string sSourcePath, ref string sTargetPath)
     {
-        string result = "";
         sTargetPath = sSourcePath;
-        return result;
+        return "";
     }
 
     private void RestoreBackup()
@@ -535,8 +522,7 @@ public class frmMain : Form
             openFileDialog.Filter = "Backup Files (*.Zip)|*.zip|All Files (*.*)|*.*";
             openFileDialog.ShowDialog();
             // An empty FileName means the dialog was cancelled, and nothing is touched.
-            bool flag = Operators.CompareString(openFileDialog.FileName, "", false) != 0;
-            if (flag)
+            if (Operators.CompareString(openFileDialog.FileName, "", false) != 0)
             {
                 ZipHelper zipHelper = new ZipHelper();
                 string fileName = openFileDialog.FileName;
@@ -581,32 +567,26 @@ public class frmMain : Form
     {
         bool result = false;
         string destPath;
-        bool result2;
         try
         {
             destPath = AppStartup2.GetMachineId();
-            bool directories = Directory.Exists(destPath);
-            if (directories)
+            if (Directory.Exists(destPath))
             {
                 result = this.CreateBackup(destPath);
-                result2 = result;
-                return result2;
+                return result;
             }
             // Default button is Yes. Choosing No ends the method without a backup and returns
             // false.
-            bool flag2 = MessageBox.Show("The system can't find the backup Path.\n\nDo you want to specify another location?\n\nPlease click on 'YES' to continue.\nBy clicking on 'NO' application will be closed.", "Backup Error", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes;
-            if (flag2)
+            if (MessageBox.Show("The system can't find the backup Path.\n\nDo you want to specify another location?\n\nPlease click on 'YES' to continue.\nBy clicking on 'NO' application will be closed.", "Backup Error", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
             {
                 destPath = this.BrowseForFolder();
                 // BrowseForFolder gives an empty path when the dialog is cancelled, and that is
                 // treated as an abort.
-                bool flag3 = Operators.CompareString(destPath, "", false) == 0;
-                if (flag3)
+                if (Operators.CompareString(destPath, "", false) == 0)
                 {
                     Interaction.MsgBox("No Backup Path has been specified therefore this operation will be aborted.", MsgBoxStyle.Exclamation, "Error");
                     result = false;
-                    result2 = result;
-                    return result2;
+                    return result;
                 }
                 // Sets IsWeekReportBeingRun on Settings row ID=3, with the boolean literal text
                 // supplied by ClsValueParser.BooleanValue.
@@ -622,7 +602,6 @@ public class frmMain : Form
                 this.CreateBackup(destPath);
             }
             destPath = null;
-            result2 = result;
         }
         catch (Exception ex)
         {
@@ -630,10 +609,9 @@ public class frmMain : Form
             Exception ex2 = ex;
             Interaction.MsgBox(ex2.Message, MsgBoxStyle.Critical, "Error");
             ProjectData.ClearProjectError();
-            result2 = result;
-            return result2;
+            return result;
         }
-        return result2;
+        return result;
     }
 
     /// <summary>
@@ -645,28 +623,22 @@ public class frmMain : Form
         DataTable dataTable = new DataTable();
         bool result = false;
         string sSQL;
-        bool result2;
         try
         {
             sSQL = "SELECT * FROM Master WHERE ID=0";
             clsDataStore.Access.FillStatement_Temp(sSQL, ref dataTable);
-            bool flag = dataTable.Rows.Count <= 0;
-            if (flag)
+            if (dataTable.Rows.Count <= 0)
             {
-                result2 = result;
-                return result2;
+                return result;
             }
             // ConditionalCompareObjectEqual uses Visual Basic comparison rules, so a stored value
             // such as "1" or True may also compare equal to 1.
-            bool flag2 = !Operators.ConditionalCompareObjectEqual(1, dataTable.Rows[0]["AllowChange"], false);
-            if (flag2)
+            if (!Operators.ConditionalCompareObjectEqual(1, dataTable.Rows[0]["AllowChange"], false))
             {
                 result = false;
-                result2 = result;
-                return result2;
+                return result;
             }
             result = true;
-            result2 = result;
         }
         catch (Exception ex)
         {
@@ -674,15 +646,14 @@ public class frmMain : Form
             Exception ex2 = ex;
             Interaction.MsgBox(ex2.Message, MsgBoxStyle.Critical, "Error");
             ProjectData.ClearProjectError();
-            result2 = result;
-            return result2;
+            return result;
         }
         finally
         {
             dataTable = null;
             sSQL = null;
         }
-        return result2;
+        return result;
     }
 
     /// <summary>
@@ -712,8 +683,7 @@ public class frmMain : Form
             // rest of the shutdown run. Errors with number 57 are not shown.
             try
             {
-                bool directories = Directory.Exists("Temp\\");
-                if (directories)
+                if (Directory.Exists("Temp\\"))
                 {
                     Directory.Delete("Temp\\", true);
                 }
@@ -722,8 +692,7 @@ public class frmMain : Form
             {
                 ProjectData.SetProjectError(ex);
                 Exception ex2 = ex;
-                bool flag2 = Information.Err().Number != 57;
-                if (flag2)
+                if (Information.Err().Number != 57)
                 {
                     Interaction.MsgBox(ex2.Message, MsgBoxStyle.Critical, "Error");
                 }
@@ -731,8 +700,7 @@ public class frmMain : Form
             }
             // The current record is updated only while the periodic check is running. A
             // SharedCounter of -1 on load therefore skips it.
-            bool enabled = this.tmrUpdate.Enabled;
-            if (enabled)
+            if (this.tmrUpdate.Enabled)
             {
                 ReportDateHelper.UpdateCurrentRecord();
             }
@@ -789,18 +757,17 @@ public class frmMain : Form
     {
         try
         {
-            bool flag = Information.IsNothing(SharedState.CachedWebImageMainForm);
-            if (flag)
+            if (Information.IsNothing(SharedState.CachedWebImageMainForm))
             {
                 SharedState.CachedWebImageMainForm = new weldaVia.MainForm();
                 SharedState.CachedWebImageMainForm.FormClosed += (closed, args) => SharedState.CachedWebImageMainForm = null;
-                ((Form)SharedState.CachedWebImageMainForm).MdiParent = this;
-                ((Control)SharedState.CachedWebImageMainForm).Show();
+                SharedState.CachedWebImageMainForm.MdiParent = this;
+                SharedState.CachedWebImageMainForm.Show();
             }
             else
             {
-                ((Control)SharedState.CachedWebImageMainForm).Focus();
-                ((Form)SharedState.CachedWebImageMainForm).WindowState = FormWindowState.Maximized;
+                SharedState.CachedWebImageMainForm.Focus();
+                SharedState.CachedWebImageMainForm.WindowState = FormWindowState.Maximized;
             }
         }
         catch (Exception ex)
@@ -847,22 +814,21 @@ public class frmMain : Form
         }
     }
 
-    private void FolderView_Click(object sender, EventArgs e)
+    private void mnuMaster_Click(object sender, EventArgs e)
     {
         try
         {
-            bool flag = Information.IsNothing(SharedState.CachedWebImageMainForm);
-            if (flag)
+            if (Information.IsNothing(SharedState.CachedWebImageMainForm))
             {
                 SharedState.CachedWebImageMainForm = new weldaVia.MainForm();
                 SharedState.CachedWebImageMainForm.FormClosed += (closed, args) => SharedState.CachedWebImageMainForm = null;
-                ((Form)SharedState.CachedWebImageMainForm).MdiParent = this;
-                ((Control)SharedState.CachedWebImageMainForm).Show();
+                SharedState.CachedWebImageMainForm.MdiParent = this;
+                SharedState.CachedWebImageMainForm.Show();
             }
             else
             {
-                ((Control)SharedState.CachedWebImageMainForm).Focus();
-                ((Form)SharedState.CachedWebImageMainForm).WindowState = FormWindowState.Maximized;
+                SharedState.CachedWebImageMainForm.Focus();
+                SharedState.CachedWebImageMainForm.WindowState = FormWindowState.Maximized;
             }
         }
         catch (Exception ex)
@@ -877,12 +843,11 @@ public class frmMain : Form
     /// <summary>
     /// Same single-instance pattern for the control panel, cached in SharedState.
     /// </summary>
-    private void Ctlfrmcotrl_Click(object sender, EventArgs e)
+    private void mnuControlPanel_Click(object sender, EventArgs e)
     {
         try
         {
-            bool flag = Information.IsNothing(SharedState.CachedControlPanelForm);
-            if (flag)
+            if (Information.IsNothing(SharedState.CachedControlPanelForm))
             {
                 SharedState.CachedControlPanelForm = new frmControlPanel();
                 SharedState.CachedControlPanelForm.MdiParent = this;
@@ -982,7 +947,7 @@ public class frmMain : Form
         this.InitializeComponent();
         this.menuStripMain.Renderer = new frmMain.SelectionRenderer();
     }
-    private void LogOffToolStripMenuItem_Click(object sender, EventArgs e)
+    private void mnuSetUpScreen_Click(object sender, EventArgs e)
     {
     }
 
@@ -996,7 +961,7 @@ public class frmMain : Form
         this.mnuSetUpScreen.ForeColor = Color.Black;
     }
 
-    private void AdminToolStripMenuItem_Click(object sender, EventArgs e)
+    private void mnuDatabase_Click(object sender, EventArgs e)
     {
     }
 
@@ -1098,25 +1063,20 @@ public class frmMain : Form
         protected override void OnRenderMenuItemBackground(ToolStripItemRenderEventArgs e)
         {
             Rectangle rect = new Rectangle(Point.Empty, e.Item.Size);
-            Color color;
-            color = default(Color);
-            color = Color.FromArgb(0, 114, 211);
+            Color color = Color.FromArgb(0, 114, 211);
             // IIf returns object, so the result is unboxed back to Color, with default(Color) used
             // if it is null.
             object expression = Interaction.IIf(e.Item.Selected, color, Color.Empty);
-            Color color2;
-            color2 = default(Color);
-            Color color3;
+            Color fillColor;
             if (expression == null)
             {
-                color3 = color2;
+                fillColor = default(Color);
             }
             else
             {
-                color3 = (Color)expression;
+                fillColor = (Color)expression;
             }
-            Color color4 = color3;
-            SolidBrush solidBrush = new SolidBrush(color4);
+            SolidBrush solidBrush = new SolidBrush(fillColor);
             try
             {
                 e.Graphics.FillRectangle(solidBrush, rect);

@@ -263,8 +263,7 @@ public class frmMain : Form
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception ex2 = ex;
-            Interaction.MsgBox(ex2.Message, MsgBoxStyle.Critical, "Error");
+            Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, "Error");
             ProjectData.ClearProjectError();
         }
     }
@@ -315,8 +314,7 @@ public class frmMain : Form
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception ex2 = ex;
-            Interaction.MsgBox(ex2.Message, MsgBoxStyle.Critical, "Error");
+            Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, "Error");
             ProjectData.ClearProjectError();
         }
     }
@@ -330,8 +328,7 @@ public class frmMain : Form
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception ex2 = ex;
-            Interaction.MsgBox(ex2.Message, MsgBoxStyle.Critical, "Error");
+            Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, "Error");
             ProjectData.ClearProjectError();
         }
     }
@@ -345,8 +342,7 @@ public class frmMain : Form
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception ex2 = ex;
-            Interaction.MsgBox(ex2.Message, MsgBoxStyle.Critical, "Error");
+            Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, "Error");
             ProjectData.ClearProjectError();
         }
     }
@@ -410,8 +406,7 @@ public class frmMain : Form
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception ex2 = ex;
-            Interaction.MsgBox(ex2.Message, MsgBoxStyle.Critical, "Error");
+            Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, "Error");
             ProjectData.ClearProjectError();
             return false;
         }
@@ -433,8 +428,7 @@ public class frmMain : Form
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception ex2 = ex;
-            Interaction.MsgBox(ex2.Message, MsgBoxStyle.Critical, "Error");
+            Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, "Error");
             ProjectData.ClearProjectError();
             return result;
         }
@@ -452,8 +446,7 @@ public class frmMain : Form
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception ex2 = ex;
-            Interaction.MsgBox(ex2.Message, MsgBoxStyle.Critical, "Error");
+            Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, "Error");
             ProjectData.ClearProjectError();
         }
     }
@@ -479,8 +472,7 @@ public class frmMain : Form
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception ex2 = ex;
-            Interaction.MsgBox(ex2.Message, MsgBoxStyle.Critical, "Error");
+            Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, "Error");
             ProjectData.ClearProjectError();
         }
     }
@@ -553,8 +545,7 @@ public class frmMain : Form
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception ex2 = ex;
-            Interaction.MsgBox(ex2.Message, MsgBoxStyle.Critical, "Error");
+            Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, "Error");
             ProjectData.ClearProjectError();
         }
     }
@@ -606,8 +597,7 @@ public class frmMain : Form
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception ex2 = ex;
-            Interaction.MsgBox(ex2.Message, MsgBoxStyle.Critical, "Error");
+            Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, "Error");
             ProjectData.ClearProjectError();
             return result;
         }
@@ -643,8 +633,7 @@ public class frmMain : Form
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception ex2 = ex;
-            Interaction.MsgBox(ex2.Message, MsgBoxStyle.Critical, "Error");
+            Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, "Error");
             ProjectData.ClearProjectError();
             return result;
         }
@@ -691,10 +680,9 @@ public class frmMain : Form
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 if (Information.Err().Number != 57)
                 {
-                    Interaction.MsgBox(ex2.Message, MsgBoxStyle.Critical, "Error");
+                    Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, "Error");
                 }
                 ProjectData.ClearProjectError();
             }
@@ -729,8 +717,7 @@ public class frmMain : Form
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception ex2 = ex;
-            Interaction.MsgBox(ex2.Message, MsgBoxStyle.Critical, "Error");
+            Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, "Error");
             ProjectData.ClearProjectError();
         }
     }
@@ -773,8 +760,7 @@ public class frmMain : Form
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception ex2 = ex;
-            Interaction.MsgBox(ex2.Message, MsgBoxStyle.Critical, "Error");
+            Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, "Error");
             ProjectData.ClearProjectError();
         }
     }
@@ -805,11 +791,10 @@ public class frmMain : Form
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception ex2 = ex;
             // Any exception here also stops the timer, so the check does not run again for the
             // rest of the session.
             this.tmrUpdate.Enabled = false;
-            Interaction.MsgBox(ex2.Message, MsgBoxStyle.Critical, "Error");
+            Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, "Error");
             ProjectData.ClearProjectError();
         }
     }
@@ -834,8 +819,7 @@ public class frmMain : Form
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception ex2 = ex;
-            Interaction.MsgBox(ex2.Message, MsgBoxStyle.Critical, "Error");
+            Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, "Error");
             ProjectData.ClearProjectError();
         }
     }
@@ -862,8 +846,7 @@ public class frmMain : Form
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception ex2 = ex;
-            Interaction.MsgBox(ex2.Message, MsgBoxStyle.Critical, "Error");
+            Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, "Error");
             ProjectData.ClearProjectError();
         }
     }
@@ -877,8 +860,7 @@ public class frmMain : Form
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception ex2 = ex;
-            Interaction.MsgBox(ex2.Message, MsgBoxStyle.Critical, "Error");
+            Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, "Error");
             ProjectData.ClearProjectError();
         }
     }
@@ -892,8 +874,7 @@ public class frmMain : Form
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception ex2 = ex;
-            Interaction.MsgBox(ex2.Message, MsgBoxStyle.Critical, "Error");
+            Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, "Error");
             ProjectData.ClearProjectError();
         }
     }
@@ -909,8 +890,7 @@ public class frmMain : Form
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception ex2 = ex;
-            Interaction.MsgBox(ex2.Message, MsgBoxStyle.Critical, "Error");
+            Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, "Error");
             ProjectData.ClearProjectError();
         }
     }
@@ -931,8 +911,7 @@ public class frmMain : Form
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception ex2 = ex;
-            Interaction.MsgBox(ex2.Message, MsgBoxStyle.Critical, "Error");
+            Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, "Error");
             ProjectData.ClearProjectError();
         }
     }

@@ -236,8 +236,7 @@ namespace ImageDownloader
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
-				Interaction.MsgBox(ex2.Message, MsgBoxStyle.Critical, StringTable.GetString(48));
+				Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, StringTable.GetString(48));
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -523,8 +522,7 @@ namespace ImageDownloader
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
-				Interaction.MsgBox(ex2.Message, MsgBoxStyle.Critical, StringTable.GetString(48));
+				Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, StringTable.GetString(48));
 				ProjectData.ClearProjectError();
 				result = false;
 			}
@@ -659,8 +657,7 @@ namespace ImageDownloader
 				catch (Exception ex)
 				{
 					ProjectData.SetProjectError(ex);
-					Exception ex2 = ex;
-					Interaction.MsgBox(ex2.Message, MsgBoxStyle.Critical, StringTable.GetString(48));
+					Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, StringTable.GetString(48));
 					ProjectData.ClearProjectError();
 				}
 			}
@@ -709,8 +706,7 @@ namespace ImageDownloader
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
-				Interaction.MsgBox(ex2.Message, MsgBoxStyle.Critical, StringTable.GetString(48));
+				Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, StringTable.GetString(48));
 				ProjectData.ClearProjectError();
 			}
 		}

@@ -345,7 +345,7 @@ public partial class frmLogin
             {
                 ReportDateHelper.ErrorCount = Conversions.ToLong(w_dtbl.Rows[0]["UsrID"]);
                 SharedState.SharedCounter = Conversions.ToLong(w_dtbl.Rows[0]["UsrID"]);
-                SharedState.SharedLabel = Conversions.ToString(w_dtbl.Rows[0]["Username"]);
+                SharedState.UserName = Conversions.ToString(w_dtbl.Rows[0]["Username"]);
                 menuList = Conversions.ToString(Interaction.IIf(Information.IsDBNull(w_dtbl.Rows[0]["MenuList"]), "", w_dtbl.Rows[0]["MenuList"]));
             }
             else

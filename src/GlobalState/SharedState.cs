@@ -21,5 +21,5 @@ internal sealed class SharedState
 
 	public static long SharedCounter;
 
-	public static string SharedLabel;
+	public static string UserName;
 }

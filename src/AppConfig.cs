@@ -8,23 +8,23 @@ using System.Text;
 internal static class AppConfig
 {
     public static GISWPSiteParameter SiteParameter = null;
-    public static string TitleText = "";
-    public static string ReplaceValue = "";
-    public static bool IsEnabled = true;
+    public static string PostBody = "";
+    public static string PostTitle = "";
+    public static bool Publish = true;
     public static string ExtraValue = "";
-    public static string ReplaceValueTwo = "";
+    public static string PostCategories = "";
     public static bool IsFlagSet = false;
     /// <summary>
     /// Stays null until assigned; readers must check before iterating.
     /// </summary>
     public static JoeBlogs.CustomField[] CustomFields = null;
-    public static bool IsOptionSet = false;
-    public static bool IsSecondOptionSet = false;
+    public static bool IsGalleryMode = false;
+    public static bool AddImageLink = false;
     public static string FolderPath = "";
     public static string TemplatePath = "";
-    public static string OutputPath = "";
+    public static string ImageTemplate = "";
     public static bool IsVerbose = false;
-    public static string ReplaceValueThree = "";
+    public static string SearchKeyword = "";
     /// <summary>
     /// The post's tags, joined with ";" by the composer and split on ";" by the run.
     /// </summary>

@@ -484,21 +484,21 @@ FileMode.Truncate, FileAccess.ReadWrite);
     private int WPWordpressNewPost(string ThumbnailId_)
     {
         WordPressWrapper wordPressWrapper = new WordPressWrapper(AppConfig.SiteParameter.WPSite + "/xmlrpc.php", AppConfig.SiteParameter.WPUsername, AppConfig.SiteParameter.WPPassword);
-        string str = Tools.ReplaceString(AppConfig.TitleText);
+        string str = Tools.ReplaceString(AppConfig.PostBody);
         string content = str.Replace("&lt;&lt;GIS_POST_TAG_START&gt;&gt;", "").Replace("&lt;&lt;GIS_POST_TAG_END&gt;&gt;",
 "").Replace("&lt;&lt;GIS_POST_CATEGORY_START&gt;&gt;", "").Trim();
         content = content.Replace("&lt;&lt;GIS_POST_CATEGORY_END&gt;&gt;",
 "").Replace("&lt;&lt;GIS_POST_CUSTOM_START&gt;&gt;", "").Replace("&lt;&lt;GIS_POST_CUSTOM_END&gt;&gt;", "").Trim();
         content = content.Replace("&lt;&lt;GIS_POST_POST_START&gt;&gt;", "").Trim();
-        bool flag = AppConfig.IsOptionSet;
+        bool flag = AppConfig.IsGalleryMode;
         if (flag)
         {
             // In gallery mode the image placeholder becomes a gallery shortcode built from
-            // FolderPath and TemplatePath. IsSecondOptionSet appends a closing "[gallery]".
+            // FolderPath and TemplatePath. AddImageLink appends a closing "[gallery]".
             string text = "[gallery type=\"rectangular\" &lt;&lt;GIS_IMAGE_URL&gt;&gt; &lt;&lt;GIS_IMAGE_WP_SITE&gt;&gt;&lt;&lt;GIS_GALLERY_END&gt;&gt;";
             text = text.Replace("&lt;&lt;GIS_IMAGE_URL&gt;&gt;", AppConfig.FolderPath);
             text = text.Replace("&lt;&lt;GIS_IMAGE_WP_SITE&gt;&gt;", AppConfig.TemplatePath);
-            string text2 = text.Replace("&lt;&lt;GIS_GALLERY_END&gt;&gt;", AppConfig.IsSecondOptionSet ? "[gallery]" : "");
+            string text2 = text.Replace("&lt;&lt;GIS_GALLERY_END&gt;&gt;", AppConfig.AddImageLink ? "[gallery]" : "");
             content = content.Replace("&lt;&lt;GIS_POST_IMAGE_INSERT&gt;&gt;", text2);
         }
         JoeBlogs.Post post = new JoeBlogs.Post();
@@ -508,11 +508,11 @@ FileMode.Truncate, FileAccess.ReadWrite);
         post.CustomFields = AppConfig.CustomFields;
         // Categories are a comma-separated list and tags a ";"-separated one. Tags go through
         // ReplaceString first, but categories are split as they stand.
-        post.Categories = AppConfig.ReplaceValueTwo.Split(',');
-        post.Title = Tools.ReplaceString(AppConfig.ReplaceValue);
+        post.Categories = AppConfig.PostCategories.Split(',');
+        post.Title = Tools.ReplaceString(AppConfig.PostTitle);
         post.Body = content;
         post.Tags = Tools.ReplaceString(AppConfig.Tags).Split(';');
-        return ((MetaWeblogWrapper)wordPressWrapper).NewPost(post, AppConfig.IsEnabled);
+        return ((MetaWeblogWrapper)wordPressWrapper).NewPost(post, AppConfig.Publish);
     }
 
     /// <summary>
@@ -629,7 +629,7 @@ Convert.ToBoolean(item["Download"]);
                 {
                     // The current keyword is stored globally, apparently for Tools.ReplaceString
                     // to expand in names, titles and tags.
-                    AppConfig.ReplaceValueThree = keyword;
+                    AppConfig.SearchKeyword = keyword;
                     sourceUrl =
 Convert.ToString(item["ImageSourceURL"]);
                     imageUrl =
@@ -1055,9 +1055,9 @@ this._ImageDownloader);
         {
             wordPressWrapper = null;
             bool flag52;
-            // The body is rebuilt from the URLs only when not in gallery mode (IsOptionSet false)
-            // and an OutputPath template exists.
-            if (parameter.IsWP && !AppConfig.IsOptionSet && !string.IsNullOrEmpty(AppConfig.OutputPath))
+            // The body is rebuilt from the URLs only when not in gallery mode (IsGalleryMode false)
+            // and an ImageTemplate template exists.
+            if (parameter.IsWP && !AppConfig.IsGalleryMode && !string.IsNullOrEmpty(AppConfig.ImageTemplate))
             {
                 flag52 = arrayList.Count > 0;
             }
@@ -1068,7 +1068,7 @@ this._ImageDownloader);
             if (flag52)
             {
                 wordPressWrapper = new WordPressWrapper(AppConfig.SiteParameter.WPSite + "/xmlrpc.php", AppConfig.SiteParameter.WPUsername, AppConfig.SiteParameter.WPPassword);
-                string body = Tools.ReplaceString(AppConfig.TitleText);
+                string body = Tools.ReplaceString(AppConfig.PostBody);
                 body = body.Replace("&lt;&lt;GIS_POST_TAG_START&gt;&gt;",
 "").Replace("&lt;&lt;GIS_POST_TAG_END&gt;&gt;", "").Replace("&lt;&lt;GIS_POST_CATEGORY_START&gt;&gt;", "").Trim();
                 body = body.Replace("&lt;&lt;GIS_POST_CATEGORY_END&gt;&gt;",
@@ -1082,8 +1082,8 @@ this._ImageDownloader);
                     bool flag59 = !String.IsNullOrEmpty(uploadedUrl);
                     if (flag59)
                     {
-                        string imageBlock = AppConfig.OutputPath;
-                        // OutputPath is a per-image template. The URL fills the image placeholder,
+                        string imageBlock = AppConfig.ImageTemplate;
+                        // ImageTemplate is a per-image template. The URL fills the image placeholder,
                         // and the file name without its extension fills the media-ID placeholder.
                         // The site placeholder is blanked.
                         imageBlock = imageBlock.Replace("&lt;&lt;GIS_POST_IMAGE_INSERT&gt;&gt;",
@@ -1101,7 +1101,7 @@ stringBuilder.ToString());
                 // at creation are kept.
                 post = ((MetaWeblogWrapper)wordPressWrapper).GetPost(postId);
                 post.Body = body;
-                result = wordPressWrapper.EditPost(postId, post, AppConfig.IsEnabled);
+                result = wordPressWrapper.EditPost(postId, post, AppConfig.Publish);
             }
         }
         catch (Exception ex4)

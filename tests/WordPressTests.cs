@@ -403,12 +403,12 @@ namespace weldaVia.Tests
                 Get<RadioGroup>(form, "rgTimeMode").EditValue = (short)2;
                 Get<TextEdit>(form, "headerEdit").Text = "<img>";
                 Assert.Empty(Answering(DialogResult.OK, () => Call(form, "OnDraftClick", null, EventArgs.Empty)));
-                Assert.False(AppConfig.IsEnabled);
+                Assert.False(AppConfig.Publish);
                 Assert.Equal(new[] { "Başlık", "<BODY>" + Marker + "</BODY>", "Haber", "a;b", "<img>" },
-                    new[] { AppConfig.ReplaceValue, AppConfig.TitleText, AppConfig.ReplaceValueTwo, AppConfig.Tags, AppConfig.OutputPath });
+                    new[] { AppConfig.PostTitle, AppConfig.PostBody, AppConfig.PostCategories, AppConfig.Tags, AppConfig.ImageTemplate });
                 Assert.Equal("k=v", string.Join(",", AppConfig.CustomFields.Select(f => f.Key + "=" + f.Value)));
                 Assert.Equal(new DateTime(2024, 3, 5, 14, 30, 0), AppConfig.GetRunDate());
-                Assert.True(AppConfig.UsePostDateTime && !AppConfig.IsOptionSet);
+                Assert.True(AppConfig.UsePostDateTime && !AppConfig.IsGalleryMode);
             }
         }
 
@@ -429,7 +429,7 @@ namespace weldaVia.Tests
                 Get<TextEdit>(form, "emailEdit").Text = "30";
                 // The only box asks about the empty category choice.
                 Assert.Single(Answering(DialogResult.OK, () => Call(form, "OnDraftClick", null, EventArgs.Empty)));
-                Assert.True(AppConfig.IsOptionSet);
+                Assert.True(AppConfig.IsGalleryMode);
                 Assert.Equal("draft", AppConfig.TemplatePath);
             }
         }
@@ -448,7 +448,7 @@ namespace weldaVia.Tests
                 form.CurrentParameter = new GISParameter { IsAutoTime = true };
                 Compose(form, Marker);
                 Assert.Empty(Answering(DialogResult.OK, () => Call(form, "OnScheduleClick", null, EventArgs.Empty)));
-                Assert.True(AppConfig.IsEnabled);
+                Assert.True(AppConfig.Publish);
                 Assert.Equal(new DateTime(2024, 6, 1, 10, 30, 0), AppConfig.GetRunDate());
             }
         }
@@ -463,9 +463,9 @@ namespace weldaVia.Tests
                 using (var form = Composer(SaveSite(folder, site.Url)))
                 {
                     Compose(form, "<BODY>no images</BODY>");
-                    AppConfig.TitleText = "";
+                    AppConfig.PostBody = "";
                     Assert.Equal("변환할 수 없는 본문내용입니다.", Answering(DialogResult.OK, () => Call(form, "OnPublishClick", null, EventArgs.Empty)).Single());
-                    Assert.Equal("", AppConfig.TitleText);
+                    Assert.Equal("", AppConfig.PostBody);
                 }
             }
         }

@@ -341,7 +341,7 @@ namespace weldaVia
 
         /// <summary>
         /// Checks the title, body and categories, copies the form state into AppConfig, then closes
-        /// the form. bPublish is passed on as AppConfig.IsEnabled; bSchedule switches on the
+        /// the form. bPublish is passed on as AppConfig.Publish; bSchedule switches on the
         /// schedule-after-latest-post date.
         /// </summary>
         private void PublishPost(bool bPublish, bool bSchedule)
@@ -372,17 +372,17 @@ namespace weldaVia
                     // The wait form is closed on both the success path and in the catch, so an
                     // exception after this point still removes it.
                     SplashScreenManager.ShowForm(this, typeof(wfWait), true, true, false);
-                    AppConfig.IsEnabled = bPublish;
+                    AppConfig.Publish = bPublish;
                     AppConfig.Tags = GetLabelText();
 
-                    AppConfig.ReplaceValue = sourceUrlEdit.Text;
+                    AppConfig.PostTitle = sourceUrlEdit.Text;
                     // The whole first element of the browser document is taken as the post HTML,
                     // and empty paragraphs are stripped so they are not published as blank lines.
-                    AppConfig.TitleText = editorContent.webBrowser.Document.All[0].InnerHtml;
-                    AppConfig.TitleText = AppConfig.TitleText.Replace(@"<p>&nbsp;</p>", "");
-                    AppConfig.TitleText = AppConfig.TitleText.Replace(@"<p></p>", "");
+                    AppConfig.PostBody = editorContent.webBrowser.Document.All[0].InnerHtml;
+                    AppConfig.PostBody = AppConfig.PostBody.Replace(@"<p>&nbsp;</p>", "");
+                    AppConfig.PostBody = AppConfig.PostBody.Replace(@"<p></p>", "");
 
-                    AppConfig.ReplaceValueTwo = weldaVia.UI.UICheckedListBoxControl.GetItemValues(categoryList);
+                    AppConfig.PostCategories = weldaVia.UI.UICheckedListBoxControl.GetItemValues(categoryList);
 
                     AppConfig.UsePostDateTime = chkUsePostDateTime.Checked;
                     // GetDate throws on empty or non-numeric date fields or an impossible date
@@ -390,20 +390,20 @@ namespace weldaVia
                     // point in AppConfig is set.
                     AppConfig.SetRunDate(GetDate());
                     AppConfig.CustomFields = BuildCustomFields();
-                    // Mode 1 sets FolderPath, IsSecondOptionSet and TemplatePath; any other mode
-                    // sets only OutputPath, so the values for the unused mode keep whatever they
+                    // Mode 1 sets FolderPath, AddImageLink and TemplatePath; any other mode
+                    // sets only ImageTemplate, so the values for the unused mode keep whatever they
                     // held before.
-                    AppConfig.IsOptionSet = System.Convert.ToInt16(rgTimeMode.EditValue) == 1;
+                    AppConfig.IsGalleryMode = System.Convert.ToInt16(rgTimeMode.EditValue) == 1;
 
                     if (System.Convert.ToInt16(rgTimeMode.EditValue) == 1)
                     {
                         AppConfig.FolderPath = UIComboBoxItem.GetItemvalueImg(layoutCombo);
-                        AppConfig.IsSecondOptionSet = chkAddImageLink.Checked;
+                        AppConfig.AddImageLink = chkAddImageLink.Checked;
                         AppConfig.TemplatePath = UIComboBoxItem.GetItemvalueImg(cmbCategory);
                     }
                     else
                     {
-                        AppConfig.OutputPath = headerEdit.Text;
+                        AppConfig.ImageTemplate = headerEdit.Text;
                     }
 
                     // Scheduling replaces the date from GetDate with the newest post's creation

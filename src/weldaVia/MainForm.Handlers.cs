@@ -178,7 +178,7 @@ namespace weldaVia
             {
                 // The search text is stored in AppConfig before anything else, so it is set even
                 // when no rows exist.
-                AppConfig.ReplaceValueThree = searchMemo.Text;
+                AppConfig.SearchKeyword = searchMemo.Text;
                 if (ImagesDataTable == null || ImagesDataTable.Rows.Count <= 0)
                 {
                     XtraMessageBox.Show( Content.error_select_anyrow ,Content.information, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);

@@ -164,13 +164,13 @@ namespace weldaVia
         {
             // Order matters when a replacement value itself contains a later placeholder, since it
             // would then be replaced again.
-            Text_ = Text_.Replace(ResourceStrings.StringTable.GetString(72378), AppConfig.ReplaceValue);
+            Text_ = Text_.Replace(ResourceStrings.StringTable.GetString(72378), AppConfig.PostTitle);
             string datePlaceholder = ResourceStrings.StringTable.GetString(72396);
             DateTime runDate = AppConfig.GetRunDate();
             // Run date uses the current culture's default format, which Main fixed at startup.
             Text_ = Text_.Replace(datePlaceholder, runDate.ToString());
-            Text_ = Text_.Replace(ResourceStrings.StringTable.GetString(72412), AppConfig.ReplaceValueTwo);
-            Text_ = Text_.Replace(ResourceStrings.StringTable.GetString(72436), AppConfig.ReplaceValueThree);
+            Text_ = Text_.Replace(ResourceStrings.StringTable.GetString(72412), AppConfig.PostCategories);
+            Text_ = Text_.Replace(ResourceStrings.StringTable.GetString(72436), AppConfig.SearchKeyword);
             return Text_;
         }
     }

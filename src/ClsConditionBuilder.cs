@@ -207,8 +207,7 @@ public class ClsConditionBuilder
 	   catch (Exception ex)
 	   {
 		   ProjectData.SetProjectError(ex);
-		   Exception outputex = ex;
-		   throw outputex;
+		   throw ex;
 	   }
 
 	   // add all the neccesary details to the list
@@ -229,8 +228,7 @@ public class ClsConditionBuilder
 	   catch (Exception ex1)
 	   {
 		   ProjectData.SetProjectError(ex1);
-		   Exception outputex1 = ex1;
-		   throw outputex1;
+		   throw ex1;
 	   }
 	   finally
 	   {
@@ -276,8 +274,7 @@ public class ClsConditionBuilder
 	   catch (Exception ex)
 	   {
 		   ProjectData.SetProjectError(ex);
-		   Exception outputex = ex;
-		   throw outputex;
+		   throw ex;
 	   }
    }
 
@@ -340,8 +337,7 @@ public class ClsConditionBuilder
 	   catch (Exception ex)
 	   {
 		   ProjectData.SetProjectError(ex);
-		   Exception outputex = ex;
-		   throw outputex;
+		   throw ex;
 	   }
 	   finally
 	   {
@@ -622,8 +618,7 @@ public class ClsConditionBuilder
 	   catch (Exception ex)
 	   {
 		   ProjectData.SetProjectError(ex);
-		   Exception outputex = ex;
-		   throw outputex;
+		   throw ex;
 	   }
    }
 

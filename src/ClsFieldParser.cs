@@ -49,8 +49,7 @@ public class ClsFieldParser
             // Records the exception through ProjectData so the Visual Basic Err state reflects it,
             // then rethrows it to the caller.
             ProjectData.SetProjectError(ex);
-            Exception E = ex;
-            throw E;
+            throw ex;
         }
     }
 
@@ -76,8 +75,7 @@ public class ClsFieldParser
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception E = ex;
-            throw E;
+            throw ex;
         }
     }
 
@@ -105,8 +103,7 @@ public class ClsFieldParser
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception E = ex;
-            throw E;
+            throw ex;
         }
     }
     /// <summary>
@@ -224,8 +221,7 @@ public class ClsFieldParser
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception E = ex;
-            throw E;
+            throw ex;
         }
     }
 
@@ -264,8 +260,7 @@ public class ClsFieldParser
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception E = ex;
-            throw E;
+            throw ex;
         }
     }
 
@@ -322,8 +317,7 @@ public class ClsFieldParser
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception E = ex;
-            throw E;
+            throw ex;
         }
     }
 
@@ -355,8 +349,7 @@ public class ClsFieldParser
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception E = ex;
-            throw E;
+            throw ex;
         }
     }
 
@@ -381,8 +374,7 @@ public class ClsFieldParser
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception E = ex;
-            throw E;
+            throw ex;
         }
     }
 
@@ -456,8 +448,7 @@ public class ClsFieldParser
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception E = ex;
-            throw E;
+            throw ex;
         }
     }
 
@@ -484,8 +475,7 @@ public class ClsFieldParser
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception E = ex;
-            throw E;
+            throw ex;
         }
     }
 
@@ -537,8 +527,7 @@ public class ClsFieldParser
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception E = ex;
-            throw E;
+            throw ex;
         }
     }
 
@@ -564,8 +553,7 @@ public class ClsFieldParser
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception E = ex;
-            throw E;
+            throw ex;
         }
     }
 
@@ -591,8 +579,7 @@ public class ClsFieldParser
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception E = ex;
-            throw E;
+            throw ex;
         }
     }
 
@@ -618,8 +605,7 @@ public class ClsFieldParser
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception E = ex;
-            throw E;
+            throw ex;
         }
     }
 
@@ -737,8 +723,7 @@ public class ClsFieldParser
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception E = ex;
-            throw E;
+            throw ex;
         }
     }
 }

@@ -20,8 +20,7 @@ public class ClsTerminalServices
 		catch (Exception ex)
 		{
 			ProjectData.SetProjectError(ex);
-			Exception ex2 = ex;
-			throw ex2;
+			throw ex;
 		}
 	}
 

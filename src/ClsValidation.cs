@@ -71,8 +71,7 @@ public class ClsValidation
 		catch (Exception ex)
 		{
 			ProjectData.SetProjectError(ex);
-			Exception ex2 = ex;
-			throw ex2;
+			throw ex;
 		}
 		return rs_0;
 	}
@@ -103,8 +102,7 @@ public class ClsValidation
 		catch (Exception ex)
 		{
 			ProjectData.SetProjectError(ex);
-			Exception ex2 = ex;
-			throw ex2;
+			throw ex;
 		}
 	}
 

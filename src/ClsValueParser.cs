@@ -58,8 +58,7 @@ public class ClsValueParser
 		catch (Exception ex)
 		{
 			ProjectData.SetProjectError(ex);
-			Exception ex2 = ex;
-			throw ex2;
+			throw ex;
 		}
 		finally
 		{
@@ -87,8 +86,7 @@ public class ClsValueParser
 		catch (Exception ex)
 		{
 			ProjectData.SetProjectError(ex);
-			Exception ex2 = ex;
-			throw ex2;
+			throw ex;
 		}
 	}
 

@@ -75,8 +75,7 @@ namespace ReportingData
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ecs = ex;
-                Interaction.MsgBox(ecs.Message, MsgBoxStyle.Critical, ResourceStrings.StringTable.GetString(48));
+                Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, ResourceStrings.StringTable.GetString(48));
                 ProjectData.ClearProjectError();
             }
         }
@@ -109,8 +108,7 @@ namespace ReportingData
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ecs = ex;
-                throw ecs;
+                throw ex;
             }
 
             string tempVar = tut;
@@ -129,8 +127,7 @@ namespace ReportingData
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ecs = ex;
-                Interaction.MsgBox(ecs.Message, MsgBoxStyle.Critical, ResourceStrings.StringTable.GetString(48));
+                Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, ResourceStrings.StringTable.GetString(48));
                 ProjectData.ClearProjectError();
             }
         }
@@ -149,8 +146,7 @@ namespace ReportingData
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ecs = ex;
-                Interaction.MsgBox(ecs.Message, MsgBoxStyle.Critical, ResourceStrings.StringTable.GetString(48));
+                Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, ResourceStrings.StringTable.GetString(48));
                 ProjectData.ClearProjectError();
             }
 
@@ -209,8 +205,7 @@ namespace ReportingData
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ecs = ex;
-                Interaction.MsgBox(ecs.Message, MsgBoxStyle.Critical, ResourceStrings.StringTable.GetString(48));
+                Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, ResourceStrings.StringTable.GetString(48));
                 ProjectData.ClearProjectError();
             }
         }
@@ -229,8 +224,7 @@ namespace ReportingData
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ecs = ex;
-                Interaction.MsgBox(ecs.Message, MsgBoxStyle.Critical, ResourceStrings.StringTable.GetString(48));
+                Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, ResourceStrings.StringTable.GetString(48));
                 ProjectData.ClearProjectError();
             }
         }
@@ -253,8 +247,7 @@ namespace ReportingData
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ecs = ex;
-                Interaction.MsgBox(ecs.Message, MsgBoxStyle.Critical, ResourceStrings.StringTable.GetString(48));
+                Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, ResourceStrings.StringTable.GetString(48));
                 ProjectData.ClearProjectError();
             }
         }
@@ -278,8 +271,7 @@ namespace ReportingData
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ecs = ex;
-                Interaction.MsgBox(ecs.Message, MsgBoxStyle.Critical, ResourceStrings.StringTable.GetString(48));
+                Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, ResourceStrings.StringTable.GetString(48));
                 ProjectData.ClearProjectError();
             }
         }
@@ -297,8 +289,7 @@ namespace ReportingData
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ecs = ex;
-                Interaction.MsgBox(ecs.Message, MsgBoxStyle.Critical, ResourceStrings.StringTable.GetString(48));
+                Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, ResourceStrings.StringTable.GetString(48));
                 ProjectData.ClearProjectError();
             }
         }
@@ -316,8 +307,7 @@ namespace ReportingData
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ecs = ex;
-                Interaction.MsgBox(ecs.Message, MsgBoxStyle.Critical, ResourceStrings.StringTable.GetString(48));
+                Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, ResourceStrings.StringTable.GetString(48));
                 ProjectData.ClearProjectError();
             }
         }
@@ -339,8 +329,7 @@ namespace ReportingData
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ecs = ex;
-                Interaction.MsgBox(ecs.Message, MsgBoxStyle.Critical, ResourceStrings.StringTable.GetString(48));
+                Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, ResourceStrings.StringTable.GetString(48));
                 ProjectData.ClearProjectError();
             }
         }
@@ -360,8 +349,7 @@ namespace ReportingData
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ecs = ex;
-                Interaction.MsgBox(ecs.Message, MsgBoxStyle.Critical, ResourceStrings.StringTable.GetString(48));
+                Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, ResourceStrings.StringTable.GetString(48));
                 ProjectData.ClearProjectError();
             }
         }

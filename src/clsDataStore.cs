@@ -66,8 +66,7 @@ public class clsDataStore
                 command.CommandText = ResourceStrings.StringTable.GetString(75700);
                 // The scalar is converted to Int32 and then widened to the long return type, so
                 // the id must fit in an int.
-                int newId = Conversions.ToInteger(command.ExecuteScalar());
-                return newId;
+                return Conversions.ToInteger(command.ExecuteScalar());
             }
             catch (Exception ex)
             {
@@ -92,8 +91,7 @@ public class clsDataStore
                 connection.Open();
                 command.CommandText = sqlQuery;
                 command.Connection = connection;
-                int affected = command.ExecuteNonQuery();
-                return affected;
+                return command.ExecuteNonQuery();
             }
             catch (Exception ex)
             {
@@ -118,8 +116,7 @@ public class clsDataStore
                 connection.Open();
                 command.CommandText = sqlQuery;
                 command.Connection = connection;
-                int affected = command.ExecuteNonQuery();
-                return affected;
+                return command.ExecuteNonQuery();
             }
             catch (Exception ex)
             {
@@ -298,8 +295,7 @@ public class clsDataStore
                 connection.Open();
                 command.CommandText = sqlQuery;
                 command.Connection = connection;
-                object value = command.ExecuteScalar();
-                return value;
+                return command.ExecuteScalar();
             }
             catch (Exception ex)
             {
@@ -331,8 +327,7 @@ public class clsDataStore
             {
                 get
                 {
-                    string name = spName;
-                    return name;
+                    return spName;
                 }
                 set
                 {
@@ -437,8 +432,7 @@ public class clsDataStore
                     command.Connection = connection;
                     command.ExecuteNonQuery();
                     command.CommandText = ResourceStrings.StringTable.GetString(75700);
-                    int newId = Conversions.ToInteger(command.ExecuteScalar());
-                    return newId;
+                    return Conversions.ToInteger(command.ExecuteScalar());
                 }
                 catch (Exception ex)
                 {
@@ -477,8 +471,7 @@ public class clsDataStore
                     }
                     command.CommandText = sqlQuery;
                     command.Connection = connection;
-                    int affected = command.ExecuteNonQuery();
-                    return affected;
+                    return command.ExecuteNonQuery();
                 }
                 catch (Exception ex)
                 {
@@ -515,8 +508,7 @@ public class clsDataStore
                     }
                     command.CommandText = sqlQuery;
                     command.Connection = connection;
-                    int affected = command.ExecuteNonQuery();
-                    return affected;
+                    return command.ExecuteNonQuery();
                 }
                 catch (Exception ex)
                 {
@@ -699,8 +691,7 @@ public class clsDataStore
                     }
                     command.CommandText = sqlQuery;
                     command.Connection = connection;
-                    object value = command.ExecuteScalar();
-                    return value;
+                    return command.ExecuteScalar();
                 }
                 catch (Exception ex)
                 {

@@ -18,8 +18,7 @@ public class Customer
     {
         get
         {
-            string _e = this._dmsPath;
-            return _e;
+            return this._dmsPath;
         }
         set
         {
@@ -47,8 +46,7 @@ namespace PathEditors
 
         public override UITypeEditorEditStyle GetEditStyle(ITypeDescriptorContext context)
         {
-            UITypeEditorEditStyle _e = UITypeEditorEditStyle.Modal;
-            return _e;
+            return UITypeEditorEditStyle.Modal;
         }
 
 

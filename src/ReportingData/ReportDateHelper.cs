@@ -111,8 +111,7 @@ namespace ReportingData
                 throw ex;
             }
 
-            string tempVar = tut;
-            return tempVar;
+            return tut;
         }
 
         public static void UpdateCurrentRecord()
@@ -150,8 +149,7 @@ namespace ReportingData
                 ProjectData.ClearProjectError();
             }
 
-            object returnVal = tut;
-            return returnVal;
+            return tut;
         }
 
         private static string GenerateRandomString(long length)
@@ -182,8 +180,7 @@ namespace ReportingData
             // This reseeds the Visual Basic random generator after the string is built; it has no
             // effect on the System.Random used above.
             VBMath.Randomize();
-            string str = stringBuilder.ToString();
-            return str;
+            return stringBuilder.ToString();
         }
 
         /// <summary>

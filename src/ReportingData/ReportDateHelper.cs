@@ -194,9 +194,9 @@ namespace ReportingData
                 // Weekday with Sunday first gives 1 for Sunday through 7 for Saturday; minus one
                 // is the number of days back to Sunday. Example: on a Wednesday it is 4, so the
                 // start is three days earlier.
-                long @int = DateAndTime.Weekday(DateAndTime.Today, FirstDayOfWeek.Sunday);
-                @int = checked(@int - 1L);
-                StartDate = DateAndTime.Today.AddDays((double)checked(-@int));
+                long daysSinceSunday = DateAndTime.Weekday(DateAndTime.Today, FirstDayOfWeek.Sunday);
+                daysSinceSunday = checked(daysSinceSunday - 1L);
+                StartDate = DateAndTime.Today.AddDays(checked(-daysSinceSunday));
                 endDate = StartDate.AddDays(6.0);
             }
             catch (Exception ex)
@@ -211,11 +211,11 @@ namespace ReportingData
         {
             try
             {
-                long num = DateAndTime.Weekday(DateAndTime.Today, FirstDayOfWeek.Sunday);
-                num = checked(num - 1L);
+                long daysSinceSunday = DateAndTime.Weekday(DateAndTime.Today, FirstDayOfWeek.Sunday);
+                daysSinceSunday = checked(daysSinceSunday - 1L);
                 // Moves back to this week's Sunday, then seven more days to the previous week's
                 // Sunday.
-                StartDate = DateAndTime.Today.AddDays((double)checked(-num)).AddDays(-7.0);
+                StartDate = DateAndTime.Today.AddDays(checked(-daysSinceSunday)).AddDays(-7.0);
                 endDate = StartDate.AddDays(6.0);
             }
             catch (Exception ex)
@@ -230,16 +230,16 @@ namespace ReportingData
         {
             try
             {
-                long num = DateAndTime.Today.Month;
-                long num2 = DateAndTime.Today.Year;
+                long month = DateAndTime.Today.Month;
+                long year = DateAndTime.Today.Year;
                 // The first day is built as text and parsed with Conversions.ToDate, so the result
                 // depends on that text being parseable.
-                object expression = Conversions.ToString(num2) + ResourceStrings.StringTable.GetString(190) + Conversions.ToString(num) + ResourceStrings.StringTable.GetString(30526);
-                StartDate = Conversions.ToDate(expression);
+                object dateText = Conversions.ToString(year) + ResourceStrings.StringTable.GetString(190) + Conversions.ToString(month) + ResourceStrings.StringTable.GetString(30526);
+                StartDate = Conversions.ToDate(dateText);
                 // DaysInMonth gives the last day, 28 to 31; for February 2024 it is 29.
-                long num3 = checked(DateTime.DaysInMonth((int)num2, (int)num));
-                expression = Conversions.ToString(num2) + ResourceStrings.StringTable.GetString(190) + Conversions.ToString(num) + ResourceStrings.StringTable.GetString(190) + Conversions.ToString(num3);
-                endDate = Conversions.ToDate(expression);
+                long lastDay = checked(DateTime.DaysInMonth((int)year, (int)month));
+                dateText = Conversions.ToString(year) + ResourceStrings.StringTable.GetString(190) + Conversions.ToString(month) + ResourceStrings.StringTable.GetString(190) + Conversions.ToString(lastDay);
+                endDate = Conversions.ToDate(dateText);
             }
             catch (Exception ex)
             {
@@ -256,14 +256,13 @@ namespace ReportingData
                 // AddMonths(-1) takes January back into December of the previous year, so the year
                 // is read from the shifted date rather than from today.
                 System.DateTime dateTime = DateAndTime.Today.AddMonths(-1);
-                long num = dateTime.Month;
-                long num2 = dateTime.Year;
+                long month = dateTime.Month;
+                long year = dateTime.Year;
 
-                StartDate = Conversions.ToDate(Conversions.ToString(num2) + ResourceStrings.StringTable.GetString(190) + Conversions.ToString(num) + ResourceStrings.StringTable.GetString(30526));
-                long num3 = checked(DateTime.DaysInMonth((int)num2, (int)num));
+                StartDate = Conversions.ToDate(Conversions.ToString(year) + ResourceStrings.StringTable.GetString(190) + Conversions.ToString(month) + ResourceStrings.StringTable.GetString(30526));
+                long lastDay = checked(DateTime.DaysInMonth((int)year, (int)month));
 
-                dateTime = Conversions.ToDate(Conversions.ToString(num2) + ResourceStrings.StringTable.GetString(190) + Conversions.ToString(num) + ResourceStrings.StringTable.GetString(190) + Conversions.ToString(num3));
-                endDate = dateTime;
+                endDate = Conversions.ToDate(Conversions.ToString(year) + ResourceStrings.StringTable.GetString(190) + Conversions.ToString(month) + ResourceStrings.StringTable.GetString(190) + Conversions.ToString(lastDay));
             }
             catch (Exception ex)
             {
@@ -277,11 +276,11 @@ namespace ReportingData
         {
             try
             {
-                long num = DateAndTime.Today.Year;
-                StartDate = Conversions.ToDate(Conversions.ToString(num) + ResourceStrings.StringTable.GetString(30536));
+                long year = DateAndTime.Today.Year;
+                StartDate = Conversions.ToDate(Conversions.ToString(year) + ResourceStrings.StringTable.GetString(30536));
                 // The end date is midnight of the last day, so a comparison against it leaves out
                 // later times on that day.
-                endDate = Conversions.ToDate(Conversions.ToString(num) + ResourceStrings.StringTable.GetString(30552));
+                endDate = Conversions.ToDate(Conversions.ToString(year) + ResourceStrings.StringTable.GetString(30552));
             }
             catch (Exception ex)
             {
@@ -297,9 +296,9 @@ namespace ReportingData
             {
                 System.DateTime dateTime = DateAndTime.Today;
                 dateTime = dateTime.AddYears(-1);
-                long num = dateTime.Year;
-                StartDate = Conversions.ToDate(Conversions.ToString(num) + ResourceStrings.StringTable.GetString(30536));
-                endDate = Conversions.ToDate(Conversions.ToString(num) + ResourceStrings.StringTable.GetString(30552));
+                long year = dateTime.Year;
+                StartDate = Conversions.ToDate(Conversions.ToString(year) + ResourceStrings.StringTable.GetString(30536));
+                endDate = Conversions.ToDate(Conversions.ToString(year) + ResourceStrings.StringTable.GetString(30552));
             }
             catch (Exception ex)
             {
@@ -316,9 +315,9 @@ namespace ReportingData
                 // Reading month and year from the shifted date keeps the year right across
                 // January; from 15 February 2024 the start is 1 November 2023.
                 dateTime = dateTime.AddMonths(-3);
-                long num = dateTime.Month;
-                long num2 = dateTime.Year;
-                StartDate = Conversions.ToDate(Conversions.ToString(num2) + ResourceStrings.StringTable.GetString(190) + Conversions.ToString(num) + ResourceStrings.StringTable.GetString(30526));
+                long month = dateTime.Month;
+                long year = dateTime.Year;
+                StartDate = Conversions.ToDate(Conversions.ToString(year) + ResourceStrings.StringTable.GetString(190) + Conversions.ToString(month) + ResourceStrings.StringTable.GetString(30526));
                 // The range ends at today rather than at the end of a month, so it covers between
                 // two and three whole months plus the current days.
                 endDate = DateAndTime.Today;
@@ -338,9 +337,9 @@ namespace ReportingData
                 System.DateTime dateTime = DateAndTime.Today;
                 // From 10 March 2024 this gives a start of 1 September 2023.
                 dateTime = dateTime.AddMonths(-6);
-                long num = dateTime.Month;
-                long num2 = dateTime.Year;
-                StartDate = Conversions.ToDate(Conversions.ToString(num2) + ResourceStrings.StringTable.GetString(190) + Conversions.ToString(num) + ResourceStrings.StringTable.GetString(30526));
+                long month = dateTime.Month;
+                long year = dateTime.Year;
+                StartDate = Conversions.ToDate(Conversions.ToString(year) + ResourceStrings.StringTable.GetString(190) + Conversions.ToString(month) + ResourceStrings.StringTable.GetString(30526));
                 endDate = DateAndTime.Today;
             }
             catch (Exception ex)

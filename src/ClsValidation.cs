@@ -13,51 +13,51 @@ public class ClsValidation
 
 	public static bool IsValidEmail(string email)
 	{
-		bool rs_0;
-		string nTemp_0 = null;
-		string sTempDomain_0 = null;
+		bool isValid;
+		string localPart = null;
+		string domain = null;
 
 		try
 		{
-			rs_0 = false;
+			isValid = false;
 
 			if (Operators.CompareString(email, "", false) != 0)
 			{
-				string[] cs = Regex.Split(email, ";");
-				int lastIndex = checked(cs.Length - 1);
+				string[] addresses = Regex.Split(email, ";");
+				int lastIndex = checked(addresses.Length - 1);
 				for (int nCntr = 0; nCntr <= lastIndex; nCntr = checked(nCntr + 1))
 				{
 					// Check for duplicate at symbols 
-					if (Regex.Matches(cs[nCntr], "@").Count > 1)
+					if (Regex.Matches(addresses[nCntr], "@").Count > 1)
 					{
-						rs_0 = false;
+						isValid = false;
 						break;
 					}
 
 					// Check that the string has an @ in it.
-					if (Regex.Matches(cs[nCntr], ";").Count == 0 & Operators.CompareString(cs[nCntr], "", false) != 0)
+					if (Regex.Matches(addresses[nCntr], ";").Count == 0 & Operators.CompareString(addresses[nCntr], "", false) != 0)
 					{
 						{
-							var withBlock = cs[nCntr].Split("@".ToCharArray(), 2);
+							var parts = addresses[nCntr].Split("@".ToCharArray(), 2);
 
-							if (!(withBlock.Length == 2 & (Strings.InStr(Strings.Trim(cs[nCntr]), "@") != 0)))
+							if (!(parts.Length == 2 & (Strings.InStr(Strings.Trim(addresses[nCntr]), "@") != 0)))
 							{
-								rs_0 = false;
+								isValid = false;
 								break;
 							}
 							else
 							{
-								nTemp_0 = withBlock[0];
-								sTempDomain_0 = withBlock[1];
+								localPart = parts[0];
+								domain = parts[1];
 
 								// Check that the domain has at least one dot in it.
-								if (sTempDomain_0.Split(@".".ToCharArray(), 2).Length == 2)
+								if (domain.Split(@".".ToCharArray(), 2).Length == 2)
 								{
-									rs_0 = true;
+									isValid = true;
 								}
 								else
 								{
-									rs_0 = false;
+									isValid = false;
 									break;
 								}
 							}
@@ -65,39 +65,39 @@ public class ClsValidation
 					}
 				}
 			}
-			nTemp_0 = string.Empty;
-			sTempDomain_0 = string.Empty;
+			localPart = string.Empty;
+			domain = string.Empty;
 		}
 		catch (Exception ex)
 		{
 			ProjectData.SetProjectError(ex);
 			throw ex;
 		}
-		return rs_0;
+		return isValid;
 	}
 
 
 	public static object IsVaildEmailSeperator(string email)
 	{
-		bool val = true;
+		bool isValid = true;
 		try
 		{
 
-			var lCntr = Regex.Matches(email, "@").Count;
+			var atCount = Regex.Matches(email, "@").Count;
 
-			if (lCntr >= 2)
+			if (atCount >= 2)
 			{
 				checked
 				{
-					var newCntr = (lCntr - 1);
+					var separatorsNeeded = (atCount - 1);
 
-					if (Regex.Matches(email, ";").Count < newCntr)
+					if (Regex.Matches(email, ";").Count < separatorsNeeded)
 					{
-						val = false;
+						isValid = false;
 					}
 				}
 			}
-			return val;
+			return isValid;
 		}
 		catch (Exception ex)
 		{

@@ -23,35 +23,28 @@ public class ClsValueParser
 					Value = 0;
 				}
 
-				object _v1;
-
 				if (Operators.ConditionalCompareObjectEqual(Value, true, false) | Operators.ConditionalCompareObjectEqual(Value, 1, false))
 				{
-					_v1 = 1;
+					Value = 1;
 				}
 				else
 				{
-					_v1 = 0;
+					Value = 0;
 				}
-
-				Value = _v1;
 			}
 			else
 			{
 				if (Information.IsDBNull(Value))
 					Value = false;
 
-				object _v2;
-
 				if (Operators.ConditionalCompareObjectEqual(Value, 1, false) | Operators.ConditionalCompareObjectEqual(Value, true, false))
 				{
-					_v2 = true;
+					Value = true;
 				}
 				else
 				{
-					_v2 = false;
+					Value = false;
 				}
-				Value = _v2;
 			}
 			return Value;
 		}
@@ -70,18 +63,18 @@ public class ClsValueParser
 	{
 		try
 		{
-			string _v1;
+			string dateFormat;
 
 			if (ReportDateHelper.DbRdbmsType == 3L | ReportDateHelper.DbProviderType == 4L)
 			{
-				_v1 = "yyyyMMdd";
+				dateFormat = "yyyyMMdd";
 			}
 			else
 			{
-				_v1 = "dd/MM/yyyy";
+				dateFormat = "dd/MM/yyyy";
 			}
 
-			return _v1;
+			return dateFormat;
 		}
 		catch (Exception ex)
 		{

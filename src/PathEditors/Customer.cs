@@ -53,34 +53,23 @@ namespace PathEditors
         public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
         {
             string val = SharedState.SharedText;
-            bool flag;
-            flag = Operators.CompareString(val,
-                "DMS_TEST",
-                false
-                                           ) == 0;
-
-            if (flag)
+            if (Operators.CompareString(val, "DMS_TEST", false) == 0)
             {
 
                 FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
                 folderBrowserDialog.ShowDialog();
-                flag = (Operators.CompareString(folderBrowserDialog.SelectedPath, "", false) != 0);
-                if (flag)
+                if (Operators.CompareString(folderBrowserDialog.SelectedPath, "", false) != 0)
                 {
                     return folderBrowserDialog.SelectedPath;
                 }
             }
             else
             {
-                flag = (Operators.CompareString(val,
-                    "DMS_Repo",
-                    false) == 0);
-                if (flag)
+                if (Operators.CompareString(val, "DMS_Repo", false) == 0)
                 {
                     FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
                     folderBrowserDialog.ShowDialog();
-                    flag = (Operators.CompareString(folderBrowserDialog.SelectedPath, "", false) != 0);
-                    if (flag)
+                    if (Operators.CompareString(folderBrowserDialog.SelectedPath, "", false) != 0)
                     {
                         return folderBrowserDialog.SelectedPath;
                     }

@@ -37,18 +37,18 @@ public class FolderManagement
             registryKey = Registry.CurrentUser.OpenSubKey("Software\\lorsaRix\\", writable: true);
         }
         // Default used when no Path value is stored.
-        string text = "C:\\ProgramData\\lorsaRix\\";
+        string path = "C:\\ProgramData\\lorsaRix\\";
         if (registryKey.GetValue("Path") != null)
         {
-            text = Convert.ToString(registryKey.GetValue("Path"));
+            path = Convert.ToString(registryKey.GetValue("Path"));
         }
         registryKey.Close();
         // A stored but empty value also falls back to the default folder.
-        if (string.IsNullOrEmpty(text))
+        if (string.IsNullOrEmpty(path))
         {
-            text = "C:\\ProgramData\\lorsaRix\\";
+            path = "C:\\ProgramData\\lorsaRix\\";
         }
-        return text;
+        return path;
     }
 
     /// <summary>
@@ -62,17 +62,17 @@ public class FolderManagement
             Registry.CurrentUser.CreateSubKey("Software\\lorsaRix\\").Close();
             registryKey = Registry.CurrentUser.OpenSubKey("Software\\lorsaRix\\", writable: true);
         }
-        string text = "C:\\ProgramData\\isim Software Solutions\\";
+        string path = "C:\\ProgramData\\isim Software Solutions\\";
         if (registryKey.GetValue("sPath") != null)
         {
-            text = Convert.ToString(registryKey.GetValue("sPath"));
+            path = Convert.ToString(registryKey.GetValue("sPath"));
         }
         registryKey.Close();
-        if (string.IsNullOrEmpty(text))
+        if (string.IsNullOrEmpty(path))
         {
-            text = "C:\\ProgramData\\isim Software Solutions\\";
+            path = "C:\\ProgramData\\isim Software Solutions\\";
         }
-        return text;
+        return path;
     }
 
     /// <summary>

@@ -356,7 +356,7 @@ public class ClsConditionBuilder
 	   string outputstring = "";
 	   // The quote character is worked out once for this condition and placed around every date or
 	   // time literal it writes.
-	   string returndate = GetDateString(DateWithHash);
+	   string dateQuote = GetDateString(DateWithHash);
 
 	   try
 	   {
@@ -378,7 +378,7 @@ public class ClsConditionBuilder
 							   break;
 						   case ClsConditionBuilder.DataType.DateType // date
                            :
-							   outputstring = " = " + returndate + Strings.Format(Conversions.ToDate(invalue), "MM-dd-yyyy") + returndate;
+							   outputstring = " = " + dateQuote + Strings.Format(Conversions.ToDate(invalue), "MM-dd-yyyy") + dateQuote;
 							   break;
 						   case ClsConditionBuilder.DataType.BooleanType:
 							   // The Boolean is written in the database's own form, for example "
@@ -387,7 +387,7 @@ public class ClsConditionBuilder
 							   break;
                               case  ClsConditionBuilder.DataType.TimeType // date
                               :
-                                  outputstring = " = " + returndate + Strings.Format(Conversions.ToDate(invalue), "HH:mm:ss") + returndate;
+                                  outputstring = " = " + dateQuote + Strings.Format(Conversions.ToDate(invalue), "HH:mm:ss") + dateQuote;
                                   break;
 					   }
 
@@ -405,14 +405,14 @@ public class ClsConditionBuilder
 							   outputstring = Conversions.ToString(Operators.ConcatenateObject(" <> ", this.NumericValue(invalue)));
 							   break;
 						   case ClsConditionBuilder.DataType.DateType:
-							   outputstring = " <> " + returndate + Strings.Format(Conversions.ToDate(invalue), "MM-dd-yyyy") + returndate;
+							   outputstring = " <> " + dateQuote + Strings.Format(Conversions.ToDate(invalue), "MM-dd-yyyy") + dateQuote;
 							   break;
 						   case ClsConditionBuilder.DataType.BooleanType:
                                outputstring =Conversions.ToString(  Operators.ConcatenateObject(" <> ", this.GetBooleanvalue(RuntimeHelpers.GetObjectValue(invalue))));
 							   break;
                               case  ClsConditionBuilder.DataType.TimeType // date
                               :
-                                  outputstring = " <> " + returndate + Strings.Format(Conversions.ToDate(invalue), "HH:mm:ss") + returndate;
+                                  outputstring = " <> " + dateQuote + Strings.Format(Conversions.ToDate(invalue), "HH:mm:ss") + dateQuote;
                                   break;
 					   }
 
@@ -429,11 +429,11 @@ public class ClsConditionBuilder
 							   outputstring = " > " + this.NumericValue(invalue);
 							   break;
 						   case ClsConditionBuilder.DataType.DateType:
-							   outputstring = " > " + returndate + Strings.Format(Conversions.ToDate(invalue), "MM-dd-yyyy") + returndate;
+							   outputstring = " > " + dateQuote + Strings.Format(Conversions.ToDate(invalue), "MM-dd-yyyy") + dateQuote;
 							   break;
                               case  ClsConditionBuilder.DataType.TimeType // date
                               :
-                                  outputstring = " > " + returndate + Strings.Format(Conversions.ToDate(invalue), "HH:mm:ss") + returndate;
+                                  outputstring = " > " + dateQuote + Strings.Format(Conversions.ToDate(invalue), "HH:mm:ss") + dateQuote;
                                   break;
 					   }
 
@@ -448,11 +448,11 @@ public class ClsConditionBuilder
 							   outputstring = " < " + Conversions.ToString(this.NumericValue(invalue));
 							   break;
 						   case ClsConditionBuilder.DataType.DateType:
-							   outputstring = " < " + returndate + Strings.Format(Conversions.ToDate(invalue), "MM-dd-yyyy") + returndate;
+							   outputstring = " < " + dateQuote + Strings.Format(Conversions.ToDate(invalue), "MM-dd-yyyy") + dateQuote;
 							   break;
                                case  ClsConditionBuilder.DataType.TimeType // date
                                :
-                                   outputstring = " < " + returndate + Strings.Format(Conversions.ToDate(invalue), "HH:mm:ss") + returndate;
+                                   outputstring = " < " + dateQuote + Strings.Format(Conversions.ToDate(invalue), "HH:mm:ss") + dateQuote;
                                    break;
 					   }
 
@@ -469,11 +469,11 @@ public class ClsConditionBuilder
 							   outputstring = " between " + this.NumericValue(invalue) + " and " + this.NumericValue(invalue2);
 							   break;
 						   case ClsConditionBuilder.DataType.DateType:
-							   outputstring = " between " + returndate + Strings.Format(Conversions.ToDate(invalue), "MM-dd-yyyy") + returndate + " and " + returndate + Strings.Format(Conversions.ToDate(invalue2), "MM-dd-yyyy") + returndate;
+							   outputstring = " between " + dateQuote + Strings.Format(Conversions.ToDate(invalue), "MM-dd-yyyy") + dateQuote + " and " + dateQuote + Strings.Format(Conversions.ToDate(invalue2), "MM-dd-yyyy") + dateQuote;
 							   break;
                               case  ClsConditionBuilder.DataType.TimeType // date
                               :
-                                  outputstring = " between " + returndate + Strings.Format(Conversions.ToDate(invalue), "HH:mm:ss") + returndate + " and " + returndate + Strings.Format(Conversions.ToDate(invalue2), "HH:mm:ss") + returndate;
+                                  outputstring = " between " + dateQuote + Strings.Format(Conversions.ToDate(invalue), "HH:mm:ss") + dateQuote + " and " + dateQuote + Strings.Format(Conversions.ToDate(invalue2), "HH:mm:ss") + dateQuote;
                                   break;
 					   }
 
@@ -524,10 +524,10 @@ public class ClsConditionBuilder
 							   outputstring = " >= " + this.NumericValue(invalue);
 							   break;
 						   case ClsConditionBuilder.DataType.DateType:
-							   outputstring = " >= " + returndate + Strings.Format(Conversions.ToDate(invalue), "MM-dd-yyyy") + returndate;
+							   outputstring = " >= " + dateQuote + Strings.Format(Conversions.ToDate(invalue), "MM-dd-yyyy") + dateQuote;
 							   break;
                            case ClsConditionBuilder.DataType.TimeType:
-                              outputstring = " >= " + returndate + Strings.Format(Conversions.ToDate(invalue), "HH:mm:ss") + returndate;
+                              outputstring = " >= " + dateQuote + Strings.Format(Conversions.ToDate(invalue), "HH:mm:ss") + dateQuote;
 							   break;
 					   }
 
@@ -542,10 +542,10 @@ public class ClsConditionBuilder
 							   outputstring = " <= " + this.NumericValue(invalue);
 							   break;
 						   case ClsConditionBuilder.DataType.DateType:
-							   outputstring = " <= " + returndate + Strings.Format(Conversions.ToDate(invalue), "MM-dd-yyyy") + returndate;
+							   outputstring = " <= " + dateQuote + Strings.Format(Conversions.ToDate(invalue), "MM-dd-yyyy") + dateQuote;
 							   break;
 						   case ClsConditionBuilder.DataType.TimeType:
-                               outputstring = " <= " + returndate + Strings.Format(Conversions.ToDate(invalue), "HH:mm:ss") + returndate;
+                               outputstring = " <= " + dateQuote + Strings.Format(Conversions.ToDate(invalue), "HH:mm:ss") + dateQuote;
 							   break;
 					   }
 
@@ -594,11 +594,11 @@ public class ClsConditionBuilder
 							   outputstring = " not between " + this.NumericValue(invalue) + " and " + this.NumericValue(invalue2);
 							   break;
 						   case ClsConditionBuilder.DataType.DateType:
-							   outputstring = " not between " + returndate + Strings.Format(Conversions.ToDate(invalue), "MM-dd-yyyy") + returndate + " and " + returndate + Strings.Format(Conversions.ToDate(invalue2), "MM-dd-yyyy") + returndate;
+							   outputstring = " not between " + dateQuote + Strings.Format(Conversions.ToDate(invalue), "MM-dd-yyyy") + dateQuote + " and " + dateQuote + Strings.Format(Conversions.ToDate(invalue2), "MM-dd-yyyy") + dateQuote;
 							   break;
                               case  ClsConditionBuilder.DataType.TimeType // date
                               :
-                                  outputstring = " not between " + returndate + Strings.Format(Conversions.ToDate(invalue), "HH:mm:ss") + returndate + " and " + returndate + Strings.Format(Conversions.ToDate(invalue2), "HH:mm:ss") + returndate;
+                                  outputstring = " not between " + dateQuote + Strings.Format(Conversions.ToDate(invalue), "HH:mm:ss") + dateQuote + " and " + dateQuote + Strings.Format(Conversions.ToDate(invalue2), "HH:mm:ss") + dateQuote;
                                   break;
 					   }
 

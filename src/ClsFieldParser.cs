@@ -89,13 +89,10 @@ public class ClsFieldParser
         {
             if (ReportDateHelper.DbRdbmsType == 3L | ReportDateHelper.DbProviderType == 4L)
             {
-                // Both dialect branches leave TrueCond with the value it came in with.
-                TrueCond = TrueCond ? true : false;
                 functionReturnValue = " ISNULL(" + Fieldname + " , " + Conversions.ToString(TrueCond) + ") ";
             }
             else
             {
-                TrueCond = (0 - (TrueCond ? 1 : 0)) == 0 ? false : true;
                 functionReturnValue = " IFNULL(" + Fieldname + " , " + Conversions.ToString(TrueCond) + " , " + Fieldname + ") ";
             }
             return functionReturnValue;

@@ -207,8 +207,7 @@ public class ClsConditionBuilder
 	   catch (Exception ex)
 	   {
 		   ProjectData.SetProjectError(ex);
-		   Exception outputex = ex;
-		   throw outputex;
+		   throw ex;
 	   }
 
 	   // add all the neccesary details to the list
@@ -229,8 +228,7 @@ public class ClsConditionBuilder
 	   catch (Exception ex1)
 	   {
 		   ProjectData.SetProjectError(ex1);
-		   Exception outputex1 = ex1;
-		   throw outputex1;
+		   throw ex1;
 	   }
 	   finally
 	   {
@@ -276,8 +274,7 @@ public class ClsConditionBuilder
 	   catch (Exception ex)
 	   {
 		   ProjectData.SetProjectError(ex);
-		   Exception outputex = ex;
-		   throw outputex;
+		   throw ex;
 	   }
    }
 
@@ -340,8 +337,7 @@ public class ClsConditionBuilder
 	   catch (Exception ex)
 	   {
 		   ProjectData.SetProjectError(ex);
-		   Exception outputex = ex;
-		   throw outputex;
+		   throw ex;
 	   }
 	   finally
 	   {
@@ -360,7 +356,7 @@ public class ClsConditionBuilder
 	   string outputstring = "";
 	   // The quote character is worked out once for this condition and placed around every date or
 	   // time literal it writes.
-	   string returndate = GetDateString(DateWithHash);
+	   string dateQuote = GetDateString(DateWithHash);
 
 	   try
 	   {
@@ -382,7 +378,7 @@ public class ClsConditionBuilder
 							   break;
 						   case ClsConditionBuilder.DataType.DateType // date
                            :
-							   outputstring = " = " + returndate + Strings.Format(Conversions.ToDate(invalue), "MM-dd-yyyy") + returndate;
+							   outputstring = " = " + dateQuote + Strings.Format(Conversions.ToDate(invalue), "MM-dd-yyyy") + dateQuote;
 							   break;
 						   case ClsConditionBuilder.DataType.BooleanType:
 							   // The Boolean is written in the database's own form, for example "
@@ -391,7 +387,7 @@ public class ClsConditionBuilder
 							   break;
                               case  ClsConditionBuilder.DataType.TimeType // date
                               :
-                                  outputstring = " = " + returndate + Strings.Format(Conversions.ToDate(invalue), "HH:mm:ss") + returndate;
+                                  outputstring = " = " + dateQuote + Strings.Format(Conversions.ToDate(invalue), "HH:mm:ss") + dateQuote;
                                   break;
 					   }
 
@@ -409,14 +405,14 @@ public class ClsConditionBuilder
 							   outputstring = Conversions.ToString(Operators.ConcatenateObject(" <> ", this.NumericValue(invalue)));
 							   break;
 						   case ClsConditionBuilder.DataType.DateType:
-							   outputstring = " <> " + returndate + Strings.Format(Conversions.ToDate(invalue), "MM-dd-yyyy") + returndate;
+							   outputstring = " <> " + dateQuote + Strings.Format(Conversions.ToDate(invalue), "MM-dd-yyyy") + dateQuote;
 							   break;
 						   case ClsConditionBuilder.DataType.BooleanType:
                                outputstring =Conversions.ToString(  Operators.ConcatenateObject(" <> ", this.GetBooleanvalue(RuntimeHelpers.GetObjectValue(invalue))));
 							   break;
                               case  ClsConditionBuilder.DataType.TimeType // date
                               :
-                                  outputstring = " <> " + returndate + Strings.Format(Conversions.ToDate(invalue), "HH:mm:ss") + returndate;
+                                  outputstring = " <> " + dateQuote + Strings.Format(Conversions.ToDate(invalue), "HH:mm:ss") + dateQuote;
                                   break;
 					   }
 
@@ -433,11 +429,11 @@ public class ClsConditionBuilder
 							   outputstring = " > " + this.NumericValue(invalue);
 							   break;
 						   case ClsConditionBuilder.DataType.DateType:
-							   outputstring = " > " + returndate + Strings.Format(Conversions.ToDate(invalue), "MM-dd-yyyy") + returndate;
+							   outputstring = " > " + dateQuote + Strings.Format(Conversions.ToDate(invalue), "MM-dd-yyyy") + dateQuote;
 							   break;
                               case  ClsConditionBuilder.DataType.TimeType // date
                               :
-                                  outputstring = " > " + returndate + Strings.Format(Conversions.ToDate(invalue), "HH:mm:ss") + returndate;
+                                  outputstring = " > " + dateQuote + Strings.Format(Conversions.ToDate(invalue), "HH:mm:ss") + dateQuote;
                                   break;
 					   }
 
@@ -452,11 +448,11 @@ public class ClsConditionBuilder
 							   outputstring = " < " + Conversions.ToString(this.NumericValue(invalue));
 							   break;
 						   case ClsConditionBuilder.DataType.DateType:
-							   outputstring = " < " + returndate + Strings.Format(Conversions.ToDate(invalue), "MM-dd-yyyy") + returndate;
+							   outputstring = " < " + dateQuote + Strings.Format(Conversions.ToDate(invalue), "MM-dd-yyyy") + dateQuote;
 							   break;
                                case  ClsConditionBuilder.DataType.TimeType // date
                                :
-                                   outputstring = " < " + returndate + Strings.Format(Conversions.ToDate(invalue), "HH:mm:ss") + returndate;
+                                   outputstring = " < " + dateQuote + Strings.Format(Conversions.ToDate(invalue), "HH:mm:ss") + dateQuote;
                                    break;
 					   }
 
@@ -473,11 +469,11 @@ public class ClsConditionBuilder
 							   outputstring = " between " + this.NumericValue(invalue) + " and " + this.NumericValue(invalue2);
 							   break;
 						   case ClsConditionBuilder.DataType.DateType:
-							   outputstring = " between " + returndate + Strings.Format(Conversions.ToDate(invalue), "MM-dd-yyyy") + returndate + " and " + returndate + Strings.Format(Conversions.ToDate(invalue2), "MM-dd-yyyy") + returndate;
+							   outputstring = " between " + dateQuote + Strings.Format(Conversions.ToDate(invalue), "MM-dd-yyyy") + dateQuote + " and " + dateQuote + Strings.Format(Conversions.ToDate(invalue2), "MM-dd-yyyy") + dateQuote;
 							   break;
                               case  ClsConditionBuilder.DataType.TimeType // date
                               :
-                                  outputstring = " between " + returndate + Strings.Format(Conversions.ToDate(invalue), "HH:mm:ss") + returndate + " and " + returndate + Strings.Format(Conversions.ToDate(invalue2), "HH:mm:ss") + returndate;
+                                  outputstring = " between " + dateQuote + Strings.Format(Conversions.ToDate(invalue), "HH:mm:ss") + dateQuote + " and " + dateQuote + Strings.Format(Conversions.ToDate(invalue2), "HH:mm:ss") + dateQuote;
                                   break;
 					   }
 
@@ -528,10 +524,10 @@ public class ClsConditionBuilder
 							   outputstring = " >= " + this.NumericValue(invalue);
 							   break;
 						   case ClsConditionBuilder.DataType.DateType:
-							   outputstring = " >= " + returndate + Strings.Format(Conversions.ToDate(invalue), "MM-dd-yyyy") + returndate;
+							   outputstring = " >= " + dateQuote + Strings.Format(Conversions.ToDate(invalue), "MM-dd-yyyy") + dateQuote;
 							   break;
                            case ClsConditionBuilder.DataType.TimeType:
-                              outputstring = " >= " + returndate + Strings.Format(Conversions.ToDate(invalue), "HH:mm:ss") + returndate;
+                              outputstring = " >= " + dateQuote + Strings.Format(Conversions.ToDate(invalue), "HH:mm:ss") + dateQuote;
 							   break;
 					   }
 
@@ -546,10 +542,10 @@ public class ClsConditionBuilder
 							   outputstring = " <= " + this.NumericValue(invalue);
 							   break;
 						   case ClsConditionBuilder.DataType.DateType:
-							   outputstring = " <= " + returndate + Strings.Format(Conversions.ToDate(invalue), "MM-dd-yyyy") + returndate;
+							   outputstring = " <= " + dateQuote + Strings.Format(Conversions.ToDate(invalue), "MM-dd-yyyy") + dateQuote;
 							   break;
 						   case ClsConditionBuilder.DataType.TimeType:
-                               outputstring = " <= " + returndate + Strings.Format(Conversions.ToDate(invalue), "HH:mm:ss") + returndate;
+                               outputstring = " <= " + dateQuote + Strings.Format(Conversions.ToDate(invalue), "HH:mm:ss") + dateQuote;
 							   break;
 					   }
 
@@ -598,11 +594,11 @@ public class ClsConditionBuilder
 							   outputstring = " not between " + this.NumericValue(invalue) + " and " + this.NumericValue(invalue2);
 							   break;
 						   case ClsConditionBuilder.DataType.DateType:
-							   outputstring = " not between " + returndate + Strings.Format(Conversions.ToDate(invalue), "MM-dd-yyyy") + returndate + " and " + returndate + Strings.Format(Conversions.ToDate(invalue2), "MM-dd-yyyy") + returndate;
+							   outputstring = " not between " + dateQuote + Strings.Format(Conversions.ToDate(invalue), "MM-dd-yyyy") + dateQuote + " and " + dateQuote + Strings.Format(Conversions.ToDate(invalue2), "MM-dd-yyyy") + dateQuote;
 							   break;
                               case  ClsConditionBuilder.DataType.TimeType // date
                               :
-                                  outputstring = " not between " + returndate + Strings.Format(Conversions.ToDate(invalue), "HH:mm:ss") + returndate + " and " + returndate + Strings.Format(Conversions.ToDate(invalue2), "HH:mm:ss") + returndate;
+                                  outputstring = " not between " + dateQuote + Strings.Format(Conversions.ToDate(invalue), "HH:mm:ss") + dateQuote + " and " + dateQuote + Strings.Format(Conversions.ToDate(invalue2), "HH:mm:ss") + dateQuote;
                                   break;
 					   }
 
@@ -622,8 +618,7 @@ public class ClsConditionBuilder
 	   catch (Exception ex)
 	   {
 		   ProjectData.SetProjectError(ex);
-		   Exception outputex = ex;
-		   throw outputex;
+		   throw ex;
 	   }
    }
 

@@ -49,8 +49,7 @@ public class ClsFieldParser
             // Records the exception through ProjectData so the Visual Basic Err state reflects it,
             // then rethrows it to the caller.
             ProjectData.SetProjectError(ex);
-            Exception E = ex;
-            throw E;
+            throw ex;
         }
     }
 
@@ -76,8 +75,7 @@ public class ClsFieldParser
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception E = ex;
-            throw E;
+            throw ex;
         }
     }
 
@@ -91,13 +89,10 @@ public class ClsFieldParser
         {
             if (ReportDateHelper.DbRdbmsType == 3L | ReportDateHelper.DbProviderType == 4L)
             {
-                // Both dialect branches leave TrueCond with the value it came in with.
-                TrueCond = TrueCond ? true : false;
                 functionReturnValue = " ISNULL(" + Fieldname + " , " + Conversions.ToString(TrueCond) + ") ";
             }
             else
             {
-                TrueCond = (0 - (TrueCond ? 1 : 0)) == 0 ? false : true;
                 functionReturnValue = " IFNULL(" + Fieldname + " , " + Conversions.ToString(TrueCond) + " , " + Fieldname + ") ";
             }
             return functionReturnValue;
@@ -105,8 +100,7 @@ public class ClsFieldParser
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception E = ex;
-            throw E;
+            throw ex;
         }
     }
     /// <summary>
@@ -224,8 +218,7 @@ public class ClsFieldParser
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception E = ex;
-            throw E;
+            throw ex;
         }
     }
 
@@ -264,8 +257,7 @@ public class ClsFieldParser
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception E = ex;
-            throw E;
+            throw ex;
         }
     }
 
@@ -322,8 +314,7 @@ public class ClsFieldParser
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception E = ex;
-            throw E;
+            throw ex;
         }
     }
 
@@ -355,8 +346,7 @@ public class ClsFieldParser
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception E = ex;
-            throw E;
+            throw ex;
         }
     }
 
@@ -381,8 +371,7 @@ public class ClsFieldParser
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception E = ex;
-            throw E;
+            throw ex;
         }
     }
 
@@ -456,8 +445,7 @@ public class ClsFieldParser
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception E = ex;
-            throw E;
+            throw ex;
         }
     }
 
@@ -484,8 +472,7 @@ public class ClsFieldParser
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception E = ex;
-            throw E;
+            throw ex;
         }
     }
 
@@ -537,8 +524,7 @@ public class ClsFieldParser
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception E = ex;
-            throw E;
+            throw ex;
         }
     }
 
@@ -564,8 +550,7 @@ public class ClsFieldParser
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception E = ex;
-            throw E;
+            throw ex;
         }
     }
 
@@ -591,8 +576,7 @@ public class ClsFieldParser
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception E = ex;
-            throw E;
+            throw ex;
         }
     }
 
@@ -618,8 +602,7 @@ public class ClsFieldParser
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception E = ex;
-            throw E;
+            throw ex;
         }
     }
 
@@ -737,8 +720,7 @@ public class ClsFieldParser
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            Exception E = ex;
-            throw E;
+            throw ex;
         }
     }
 }

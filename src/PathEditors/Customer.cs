@@ -18,8 +18,7 @@ public class Customer
     {
         get
         {
-            string _e = this._dmsPath;
-            return _e;
+            return this._dmsPath;
         }
         set
         {
@@ -47,42 +46,30 @@ namespace PathEditors
 
         public override UITypeEditorEditStyle GetEditStyle(ITypeDescriptorContext context)
         {
-            UITypeEditorEditStyle _e = UITypeEditorEditStyle.Modal;
-            return _e;
+            return UITypeEditorEditStyle.Modal;
         }
 
 
         public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
         {
             string val = SharedState.SharedText;
-            bool flag;
-            flag = Operators.CompareString(val,
-                "DMS_TEST",
-                false
-                                           ) == 0;
-
-            if (flag)
+            if (Operators.CompareString(val, "DMS_TEST", false) == 0)
             {
 
                 FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
                 folderBrowserDialog.ShowDialog();
-                flag = (Operators.CompareString(folderBrowserDialog.SelectedPath, "", false) != 0);
-                if (flag)
+                if (Operators.CompareString(folderBrowserDialog.SelectedPath, "", false) != 0)
                 {
                     return folderBrowserDialog.SelectedPath;
                 }
             }
             else
             {
-                flag = (Operators.CompareString(val,
-                    "DMS_Repo",
-                    false) == 0);
-                if (flag)
+                if (Operators.CompareString(val, "DMS_Repo", false) == 0)
                 {
                     FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
                     folderBrowserDialog.ShowDialog();
-                    flag = (Operators.CompareString(folderBrowserDialog.SelectedPath, "", false) != 0);
-                    if (flag)
+                    if (Operators.CompareString(folderBrowserDialog.SelectedPath, "", false) != 0)
                     {
                         return folderBrowserDialog.SelectedPath;
                     }

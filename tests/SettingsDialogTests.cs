@@ -114,13 +114,13 @@ namespace weldaVia.Tests
         [Fact]
         public void FolderPathEditorOpensItsFolderDialogForAnUnsetPath()
         {
-            GlobalState.SharedState.SharedText = "DMS_TEST";
+            GlobalState.SharedState.FolderEditorMode = "DMS_TEST";
             using (var answer = new ModalAnswer(DialogResult.Cancel))
             {
                 Assert.Null(new PathEditors.FolderPathEditor().EditValue(null, null, null));
                 Assert.True(answer.Count > 0);
             }
-            GlobalState.SharedState.SharedText = null;
+            GlobalState.SharedState.FolderEditorMode = null;
         }
 
         [Fact]

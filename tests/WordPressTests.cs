@@ -211,9 +211,9 @@ namespace weldaVia.Tests
                 SaveSite(folder, "http://a");
                 form.Show();
                 var press = new ButtonPressedEventArgs();
-                Assert.Contains("http://a", Answering(DialogResult.Cancel, () => Call(form, "Command1_Click", null, press)).Single());
+                Assert.Contains("http://a", Answering(DialogResult.Cancel, () => Call(form, "RepositoryItemButtonEdit1_ButtonClick", null, press)).Single());
                 Assert.Single(new GISWPSiteteHelper().LoadParameter());
-                Answering(DialogResult.OK, () => Call(form, "Command1_Click", null, press));
+                Answering(DialogResult.OK, () => Call(form, "RepositoryItemButtonEdit1_ButtonClick", null, press));
                 Assert.Empty(new GISWPSiteteHelper().LoadParameter());
                 Assert.Empty(ShownSites(form));
             }
@@ -227,8 +227,8 @@ namespace weldaVia.Tests
             {
                 SaveSite(folder, "http://a");
                 form.Show();
-                var column = Get<DevExpress.XtraGrid.Columns.GridColumn>(form, "GridColumn_WPUsername");
-                Call(form, "GridView_WPUsername_CellValueChanging", null, new DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs(column, true));
+                var column = Get<DevExpress.XtraGrid.Columns.GridColumn>(form, "GridColumn_WPIsImageNotReSending");
+                Call(form, "GridView__CellValueChanging", null, new DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs(column, true));
                 Assert.True(new GISWPSiteteHelper().LoadParameter().Single().WPIsImageNotReSending);
             }
         }

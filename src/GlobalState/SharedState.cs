@@ -13,7 +13,7 @@ internal sealed class SharedState
 
 	public static MainForm CachedWebImageMainForm;
 
-	public static string SharedText;
+	public static string FolderEditorMode;
 
 	public static frmControlPanel CachedControlPanelForm;
 

@@ -52,7 +52,7 @@ namespace PathEditors
 
         public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
         {
-            string val = SharedState.SharedText;
+            string val = SharedState.FolderEditorMode;
             if (Operators.CompareString(val, "DMS_TEST", false) == 0)
             {
 

@@ -70,7 +70,7 @@ namespace weldaVia
 
         private GridColumn GridColumn_WPSite;
 
-        private GridColumn GridColumn_WPUsername;
+        private GridColumn GridColumn_WPIsImageNotReSending;
 
         private LayoutControlGroup LayoutControlGroup3;
 
@@ -234,7 +234,7 @@ Lütfen Kontrol Ediniz."), "Dikkat!", MessageBoxButtons.OK, MessageBoxIcon.Excla
         /// This handles the delete button inside each grid row. The record is removed by its ID,
         /// and nothing happens when no row is focused.
         /// </summary>
-        private void Command1_Click(object sender, ButtonPressedEventArgs e)
+        private void RepositoryItemButtonEdit1_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
             var selectedID = frmWPManagement.GetGridViewSelectedRow(this.GridControl_);
             if (!string.IsNullOrEmpty(selectedID))
@@ -412,7 +412,7 @@ Lütfen Kontrol Ediniz."), "Dikkat!", MessageBoxButtons.OK, MessageBoxIcon.Excla
         /// holds the new checkbox state and is written straight away. Only ID and
         /// WPIsImageNotReSending are set on the object passed to Update.
         /// </summary>
-        private void GridView_WPUsername_CellValueChanging(object sender, CellValueChangedEventArgs e)
+        private void GridView__CellValueChanging(object sender, CellValueChangedEventArgs e)
         {
             // Only the resend flag column is editable. The site column has AllowEdit off.
             if (e.Column.FieldName != "WPIsImageNotReSending")
@@ -460,7 +460,7 @@ Lütfen Kontrol Ediniz."), "Dikkat!", MessageBoxButtons.OK, MessageBoxIcon.Excla
             this.GridControl_ = new GridControl();
             this.GridView_ = new GridView();
             this.GridColumn_WPSite = new GridColumn();
-            this.GridColumn_WPUsername = new GridColumn();
+            this.GridColumn_WPIsImageNotReSending = new GridColumn();
             this.GridColumn1 = new GridColumn();
             this.RepositoryItemButtonEdit1 = new RepositoryItemButtonEdit();
             this.CheckEdit_WPIsImageNotReSending = new CheckEdit();
@@ -664,12 +664,12 @@ Lütfen Kontrol Ediniz."), "Dikkat!", MessageBoxButtons.OK, MessageBoxIcon.Excla
             this.GridControl_.TabIndex = 8;
             this.GridControl_.ViewCollection.AddRange(new BaseView[] { this.GridView_ });
             // GridView_
-            this.GridView_.Columns.AddRange(new GridColumn[] { this.GridColumn_WPSite, this.GridColumn_WPUsername, this.GridColumn1 });
+            this.GridView_.Columns.AddRange(new GridColumn[] { this.GridColumn_WPSite, this.GridColumn_WPIsImageNotReSending, this.GridColumn1 });
             this.GridView_.GridControl = this.GridControl_;
             this.GridView_.Name = "GridView_";
             this.GridView_.OptionsView.ShowGroupPanel = false;
             this.GridView_.OptionsView.ShowIndicator = false;
-            this.GridView_.CellValueChanging += new CellValueChangedEventHandler(this.GridView_WPUsername_CellValueChanging);
+            this.GridView_.CellValueChanging += new CellValueChangedEventHandler(this.GridView__CellValueChanging);
             // GridColumn_WPSite
             this.GridColumn_WPSite.Caption = "";
             this.GridColumn_WPSite.FieldName = "WPSite";
@@ -678,13 +678,13 @@ Lütfen Kontrol Ediniz."), "Dikkat!", MessageBoxButtons.OK, MessageBoxIcon.Excla
             this.GridColumn_WPSite.Visible = true;
             this.GridColumn_WPSite.VisibleIndex = 1;
             this.GridColumn_WPSite.Width = 252;
-            // GridColumn_WPUsername
-            this.GridColumn_WPUsername.Caption = "";
-            this.GridColumn_WPUsername.FieldName = "WPIsImageNotReSending";
-            this.GridColumn_WPUsername.Name = "GridColumn_WPUsername";
-            this.GridColumn_WPUsername.Visible = true;
-            this.GridColumn_WPUsername.VisibleIndex = 2;
-            this.GridColumn_WPUsername.Width = 254;
+            // GridColumn_WPIsImageNotReSending
+            this.GridColumn_WPIsImageNotReSending.Caption = "";
+            this.GridColumn_WPIsImageNotReSending.FieldName = "WPIsImageNotReSending";
+            this.GridColumn_WPIsImageNotReSending.Name = "GridColumn_WPIsImageNotReSending";
+            this.GridColumn_WPIsImageNotReSending.Visible = true;
+            this.GridColumn_WPIsImageNotReSending.VisibleIndex = 2;
+            this.GridColumn_WPIsImageNotReSending.Width = 254;
             // GridColumn1
             this.GridColumn1.AppearanceHeader.Options.UseTextOptions = true;
             this.GridColumn1.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
@@ -699,7 +699,7 @@ Lütfen Kontrol Ediniz."), "Dikkat!", MessageBoxButtons.OK, MessageBoxIcon.Excla
             this.RepositoryItemButtonEdit1.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Delete) });
             this.RepositoryItemButtonEdit1.Name = "RepositoryItemButtonEdit1";
             this.RepositoryItemButtonEdit1.TextEditStyle = TextEditStyles.DisableTextEditor;
-            this.RepositoryItemButtonEdit1.ButtonClick += new ButtonPressedEventHandler(this.Command1_Click);
+            this.RepositoryItemButtonEdit1.ButtonClick += new ButtonPressedEventHandler(this.RepositoryItemButtonEdit1_ButtonClick);
             // CheckEdit_WPIsImageNotReSending
             this.CheckEdit_WPIsImageNotReSending.Location = new Point(24, 132);
             this.CheckEdit_WPIsImageNotReSending.Name = "CheckEdit_WPIsImageNotReSending";

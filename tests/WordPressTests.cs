@@ -268,7 +268,7 @@ namespace weldaVia.Tests
             table.Columns.Add("m_text");
             table.Columns.Add("m_key");
             table.Rows.Add(site.ID, site.WPSite);
-            var combo = Get<ImageComboBoxEdit>(form, "categoryTypeCombo");
+            var combo = Get<ImageComboBoxEdit>(form, "siteCombo");
             UIComboBoxItem.SetItemValue(combo, table, "m_text", "m_key");
             Assert.Empty(Answering(DialogResult.OK, () => combo.SelectedIndex = 0));
             return form;
@@ -289,7 +289,7 @@ namespace weldaVia.Tests
                 {
                     Assert.Equal(site.Url, AppConfig.SiteParameter.WPSite);
                     Assert.Equal(new[] { "Haber" }, Items(Get<CheckedListBoxControl>(form, "categoryList")));
-                    var parents = Get<ImageComboBoxEdit>(form, "formatCombo");
+                    var parents = Get<ImageComboBoxEdit>(form, "parentCategoryCombo");
                     Assert.Equal(new[] { "0) Seçilmedi", "Uncategorized", "Haber" }, parents.Properties.Items.Select(i => i.ToString()));
                     Assert.Equal("-1", UIComboBoxItem.GetItemvalueImg(parents));
                     parents.SelectedIndex = 2;
@@ -309,14 +309,14 @@ namespace weldaVia.Tests
                 File.WriteAllText(Path.Combine(site.FilesDir, "d.text"), "2024-03-05 14:30:00");
                 using (var form = Composer(SaveSite(folder, site.Url, "d.text"))) // each load reads the date file
                 {
-                    Get<TextEdit>(form, "pathEdit").Text = "Spor";
+                    Get<TextEdit>(form, "newCategoryEdit").Text = "Spor";
                     Assert.Empty(Answering(DialogResult.OK, () => Call(form, "CreateCategory", null, EventArgs.Empty)));
                     var list = Get<CheckedListBoxControl>(form, "categoryList");
                     Assert.Equal(new[] { "Spor" }, Items(list));
                     Assert.Equal(CheckState.Checked, list.Items[0].CheckState);
                     Assert.Equal(0, site.Client().GetCategories().Single(c => c.CategoryName == "Spor").ParentCategoryID);
                     // A second add still reaches the site (each date file read closes its connection).
-                    Get<TextEdit>(form, "pathEdit").Text = "Kültür";
+                    Get<TextEdit>(form, "newCategoryEdit").Text = "Kültür";
                     Assert.Empty(Answering(DialogResult.OK, () => Call(form, "CreateCategory", null, EventArgs.Empty)));
                     Assert.Equal(new[] { "Spor", "Kültür" }, Items(list));
                 }
@@ -332,8 +332,8 @@ namespace weldaVia.Tests
                 int news = site.Client().NewCategory("Haber", null, "Haber", "haber");
                 using (var form = Composer(SaveSite(folder, site.Url)))
                 {
-                    Get<TextEdit>(form, "pathEdit").Text = "Spor";
-                    Get<ImageComboBoxEdit>(form, "formatCombo").EditValue = news.ToString();
+                    Get<TextEdit>(form, "newCategoryEdit").Text = "Spor";
+                    Get<ImageComboBoxEdit>(form, "parentCategoryCombo").EditValue = news.ToString();
                     // Reloading then lists the child under its parent, which stops at the tree's hidden column names.
                     Answering(DialogResult.OK, () => Call(form, "CreateCategory", null, EventArgs.Empty));
                     Assert.Equal(news, site.Client().GetCategories().Single(c => c.CategoryName == "Spor").ParentCategoryID);
@@ -376,18 +376,18 @@ namespace weldaVia.Tests
         static void Compose(ImageDownloadForm form, string body)
         {
             Get<CheckedListBoxControl>(form, "categoryList").SetItemChecked(0, true);
-            Get<TextEdit>(form, "sourceUrlEdit").Text = "Başlık";
+            Get<TextEdit>(form, "postTitleEdit").Text = "Başlık";
             Get<HTMLEditUserControl>(form, "editorContent").webBrowser.DocumentText = body;
             Get<TextEdit>(form, "tagsEdit").Text = "a, b,a, a";
             Call(form, "AddTagsFromInput", null, null);
-            Get<TextEdit>(form, "limitEdit").Text = "k";
-            Get<MemoEdit>(form, "notesMemo").Text = "v";
+            Get<TextEdit>(form, "customFieldKeyEdit").Text = "k";
+            Get<MemoEdit>(form, "customFieldValueMemo").Text = "v";
             Call(form, "AddCustomField", null, EventArgs.Empty);
-            Get<TextEdit>(form, "titleEdit").Text = "2024";
-            Get<ImageComboBoxEdit>(form, "sourceTypeCombo").EditValue = (short)3;
-            Get<TextEdit>(form, "nameEdit").Text = "5";
+            Get<TextEdit>(form, "yearEdit").Text = "2024";
+            Get<ImageComboBoxEdit>(form, "monthCombo").EditValue = (short)3;
+            Get<TextEdit>(form, "dayEdit").Text = "5";
             Get<TextEdit>(form, "txtHour").Text = "14";
-            Get<TextEdit>(form, "emailEdit").Text = "30";
+            Get<TextEdit>(form, "minuteEdit").Text = "30";
         }
 
         [Fact]
@@ -420,13 +420,13 @@ namespace weldaVia.Tests
                 var form = new ImageDownloadForm();
                 form.Show(); // OnLoad fills the status combo, selects its first row and time mode 1
                 Assert.Equal("임시저장", Get<ImageComboBoxEdit>(form, "cmbCategory").Text);
-                Get<TextEdit>(form, "sourceUrlEdit").Text = "Başlık";
+                Get<TextEdit>(form, "postTitleEdit").Text = "Başlık";
                 Get<HTMLEditUserControl>(form, "editorContent").webBrowser.DocumentText = Marker;
-                Get<TextEdit>(form, "titleEdit").Text = "2024";
-                Get<ImageComboBoxEdit>(form, "sourceTypeCombo").EditValue = (short)3;
-                Get<TextEdit>(form, "nameEdit").Text = "5";
+                Get<TextEdit>(form, "yearEdit").Text = "2024";
+                Get<ImageComboBoxEdit>(form, "monthCombo").EditValue = (short)3;
+                Get<TextEdit>(form, "dayEdit").Text = "5";
                 Get<TextEdit>(form, "txtHour").Text = "14";
-                Get<TextEdit>(form, "emailEdit").Text = "30";
+                Get<TextEdit>(form, "minuteEdit").Text = "30";
                 // The only box asks about the empty category choice.
                 Assert.Single(Answering(DialogResult.OK, () => Call(form, "OnDraftClick", null, EventArgs.Empty)));
                 Assert.True(AppConfig.IsGalleryMode);
@@ -475,8 +475,8 @@ namespace weldaVia.Tests
         {
             using (var form = new ImageDownloadForm())
             {
-                Get<TextEdit>(form, "limitEdit").Text = "k";
-                Get<MemoEdit>(form, "notesMemo").Text = "v";
+                Get<TextEdit>(form, "customFieldKeyEdit").Text = "k";
+                Get<MemoEdit>(form, "customFieldValueMemo").Text = "v";
                 Call(form, "AddCustomField", null, EventArgs.Empty);
                 Assert.Equal("k", ((CustomField[])Call(form, "BuildCustomFields")).Single().Key);
                 Call(form, "RemoveSelectedCustomField", null, new ButtonPressedEventArgs());

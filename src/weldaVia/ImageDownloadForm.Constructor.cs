@@ -24,7 +24,7 @@ namespace weldaVia
         private bool IsSelectedSite(GISWPSiteParameter site)
         {
             // Throws if the combo has no value selected, since EditValue would be null.
-            return site.ID == this.categoryTypeCombo.EditValue.ToString();
+            return site.ID == this.siteCombo.EditValue.ToString();
         }
     }
 }

@@ -35,7 +35,7 @@ namespace weldaVia
             this.titleColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.urlColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.addCustomFieldButton = new DevExpress.XtraEditors.SimpleButton();
-            this.limitEdit = new DevExpress.XtraEditors.TextEdit();
+            this.customFieldKeyEdit = new DevExpress.XtraEditors.TextEdit();
             this.modeRadio = new DevExpress.XtraEditors.RadioGroup();
             this.folderEdit = new DevExpress.XtraEditors.TextEdit();
             this.prefixEdit = new DevExpress.XtraEditors.TextEdit();
@@ -48,26 +48,26 @@ namespace weldaVia
             this.addTagButton = new DevExpress.XtraEditors.SimpleButton();
             this.tagsEdit = new DevExpress.XtraEditors.TextEdit();
             this.addCategoryButton = new DevExpress.XtraEditors.SimpleButton();
-            this.pathEdit = new DevExpress.XtraEditors.TextEdit();
-            this.formatCombo = new DevExpress.XtraEditors.ImageComboBoxEdit();
+            this.newCategoryEdit = new DevExpress.XtraEditors.TextEdit();
+            this.parentCategoryCombo = new DevExpress.XtraEditors.ImageComboBoxEdit();
             this.filterLink = new System.Windows.Forms.LinkLabel();
-            this.categoryTypeCombo = new DevExpress.XtraEditors.ImageComboBoxEdit();
+            this.siteCombo = new DevExpress.XtraEditors.ImageComboBoxEdit();
             this.categoryList = new DevExpress.XtraEditors.CheckedListBoxControl();
             this.publishButton = new DevExpress.XtraEditors.SimpleButton();
             this.toggleTagsLink = new System.Windows.Forms.LinkLabel();
             this.clearButton = new DevExpress.XtraEditors.SimpleButton();
             this.noteLabel = new DevExpress.XtraEditors.LabelControl();
             this.headingLabel = new DevExpress.XtraEditors.LabelControl();
-            this.emailEdit = new DevExpress.XtraEditors.TextEdit();
+            this.minuteEdit = new DevExpress.XtraEditors.TextEdit();
             this.txtHour = new DevExpress.XtraEditors.TextEdit();
-            this.sourceTypeCombo = new DevExpress.XtraEditors.ImageComboBoxEdit();
-            this.titleEdit = new DevExpress.XtraEditors.TextEdit();
-            this.nameEdit = new DevExpress.XtraEditors.TextEdit();
+            this.monthCombo = new DevExpress.XtraEditors.ImageComboBoxEdit();
+            this.yearEdit = new DevExpress.XtraEditors.TextEdit();
+            this.dayEdit = new DevExpress.XtraEditors.TextEdit();
             this.toggleDetailsLink = new System.Windows.Forms.LinkLabel();
             this.statusLabel = new DevExpress.XtraEditors.LabelControl();
             this.draftButton = new DevExpress.XtraEditors.SimpleButton();
-            this.sourceUrlEdit = new DevExpress.XtraEditors.TextEdit();
-            this.notesMemo = new DevExpress.XtraEditors.MemoEdit();
+            this.postTitleEdit = new DevExpress.XtraEditors.TextEdit();
+            this.customFieldValueMemo = new DevExpress.XtraEditors.MemoEdit();
             this.footerMemo = new DevExpress.XtraEditors.MemoEdit();
             this.rootGroup = new DevExpress.XtraLayout.LayoutControlGroup();
             this.detailsGroup = new DevExpress.XtraLayout.LayoutControlGroup();
@@ -144,7 +144,7 @@ namespace weldaVia
             ((System.ComponentModel.ISupportInitialize) (this.resultsGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize) (this.resultsView)).BeginInit();
             ((System.ComponentModel.ISupportInitialize) (this.deleteButtonEdit)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize) (this.limitEdit.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize) (this.customFieldKeyEdit.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize) (this.modeRadio.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize) (this.folderEdit.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize) (this.prefixEdit.Properties)).BeginInit();
@@ -153,17 +153,17 @@ namespace weldaVia
             ((System.ComponentModel.ISupportInitialize) (this.optionTwoCheck.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize) (this.optionThreeCheck.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize) (this.tagsEdit.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize) (this.pathEdit.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize) (this.formatCombo.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize) (this.categoryTypeCombo.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize) (this.newCategoryEdit.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize) (this.parentCategoryCombo.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize) (this.siteCombo.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize) (this.categoryList)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize) (this.emailEdit.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize) (this.minuteEdit.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize) (this.txtHour.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize) (this.sourceTypeCombo.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize) (this.titleEdit.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize) (this.nameEdit.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize) (this.sourceUrlEdit.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize) (this.notesMemo.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize) (this.monthCombo.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize) (this.yearEdit.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize) (this.dayEdit.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize) (this.postTitleEdit.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize) (this.customFieldValueMemo.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize) (this.footerMemo.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize) (this.rootGroup)).BeginInit();
             ((System.ComponentModel.ISupportInitialize) (this.detailsGroup)).BeginInit();
@@ -250,7 +250,7 @@ namespace weldaVia
             this.layoutControl.Controls.Add(this.rgTimeMode);
             this.layoutControl.Controls.Add(this.resultsGrid);
             this.layoutControl.Controls.Add(this.addCustomFieldButton);
-            this.layoutControl.Controls.Add(this.limitEdit);
+            this.layoutControl.Controls.Add(this.customFieldKeyEdit);
             this.layoutControl.Controls.Add(this.modeRadio);
             this.layoutControl.Controls.Add(this.folderEdit);
             this.layoutControl.Controls.Add(this.prefixEdit);
@@ -263,26 +263,26 @@ namespace weldaVia
             this.layoutControl.Controls.Add(this.addTagButton);
             this.layoutControl.Controls.Add(this.tagsEdit);
             this.layoutControl.Controls.Add(this.addCategoryButton);
-            this.layoutControl.Controls.Add(this.pathEdit);
-            this.layoutControl.Controls.Add(this.formatCombo);
+            this.layoutControl.Controls.Add(this.newCategoryEdit);
+            this.layoutControl.Controls.Add(this.parentCategoryCombo);
             this.layoutControl.Controls.Add(this.filterLink);
-            this.layoutControl.Controls.Add(this.categoryTypeCombo);
+            this.layoutControl.Controls.Add(this.siteCombo);
             this.layoutControl.Controls.Add(this.categoryList);
             this.layoutControl.Controls.Add(this.publishButton);
             this.layoutControl.Controls.Add(this.toggleTagsLink);
             this.layoutControl.Controls.Add(this.clearButton);
             this.layoutControl.Controls.Add(this.noteLabel);
             this.layoutControl.Controls.Add(this.headingLabel);
-            this.layoutControl.Controls.Add(this.emailEdit);
+            this.layoutControl.Controls.Add(this.minuteEdit);
             this.layoutControl.Controls.Add(this.txtHour);
-            this.layoutControl.Controls.Add(this.sourceTypeCombo);
-            this.layoutControl.Controls.Add(this.titleEdit);
-            this.layoutControl.Controls.Add(this.nameEdit);
+            this.layoutControl.Controls.Add(this.monthCombo);
+            this.layoutControl.Controls.Add(this.yearEdit);
+            this.layoutControl.Controls.Add(this.dayEdit);
             this.layoutControl.Controls.Add(this.toggleDetailsLink);
             this.layoutControl.Controls.Add(this.statusLabel);
             this.layoutControl.Controls.Add(this.draftButton);
-            this.layoutControl.Controls.Add(this.sourceUrlEdit);
-            this.layoutControl.Controls.Add(this.notesMemo);
+            this.layoutControl.Controls.Add(this.postTitleEdit);
+            this.layoutControl.Controls.Add(this.customFieldValueMemo);
             this.layoutControl.Controls.Add(this.footerMemo);
             this.layoutControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.layoutControl.Location = new System.Drawing.Point(0, 0);
@@ -504,13 +504,13 @@ namespace weldaVia
             this.addCustomFieldButton.Text = ResourceStrings.StringTable.GetString(20710);
             this.addCustomFieldButton.Click += new System.EventHandler(this.AddCustomField);
             // 
-            // limitEdit
+            // customFieldKeyEdit
             // 
-            this.limitEdit.Location = new System.Drawing.Point(138, 647);
-            this.limitEdit.Name = ResourceStrings.StringTable.GetString(54126);
-            this.limitEdit.Size = new System.Drawing.Size(431, 20);
-            this.limitEdit.StyleController = this.layoutControl;
-            this.limitEdit.TabIndex = 39;
+            this.customFieldKeyEdit.Location = new System.Drawing.Point(138, 647);
+            this.customFieldKeyEdit.Name = ResourceStrings.StringTable.GetString(54126);
+            this.customFieldKeyEdit.Size = new System.Drawing.Size(431, 20);
+            this.customFieldKeyEdit.StyleController = this.layoutControl;
+            this.customFieldKeyEdit.TabIndex = 39;
             // 
             // modeRadio
             // 
@@ -633,23 +633,23 @@ namespace weldaVia
             this.addCategoryButton.Text = ResourceStrings.StringTable.GetString(54694);
             this.addCategoryButton.Click += new System.EventHandler(this.CreateCategory);
             // 
-            // pathEdit
+            // newCategoryEdit
             // 
-            this.pathEdit.Location = new System.Drawing.Point(609, 500);
-            this.pathEdit.Name = ResourceStrings.StringTable.GetString(54730);
-            this.pathEdit.Size = new System.Drawing.Size(287, 20);
-            this.pathEdit.StyleController = this.layoutControl;
-            this.pathEdit.TabIndex = 23;
+            this.newCategoryEdit.Location = new System.Drawing.Point(609, 500);
+            this.newCategoryEdit.Name = ResourceStrings.StringTable.GetString(54730);
+            this.newCategoryEdit.Size = new System.Drawing.Size(287, 20);
+            this.newCategoryEdit.StyleController = this.layoutControl;
+            this.newCategoryEdit.TabIndex = 23;
             // 
-            // formatCombo
+            // parentCategoryCombo
             // 
-            this.formatCombo.Location = new System.Drawing.Point(609, 524);
-            this.formatCombo.Name = ResourceStrings.StringTable.GetString(54756);
-            this.formatCombo.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.parentCategoryCombo.Location = new System.Drawing.Point(609, 524);
+            this.parentCategoryCombo.Name = ResourceStrings.StringTable.GetString(54756);
+            this.parentCategoryCombo.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.formatCombo.Size = new System.Drawing.Size(287, 20);
-            this.formatCombo.StyleController = this.layoutControl;
-            this.formatCombo.TabIndex = 22;
+            this.parentCategoryCombo.Size = new System.Drawing.Size(287, 20);
+            this.parentCategoryCombo.StyleController = this.layoutControl;
+            this.parentCategoryCombo.TabIndex = 22;
             // 
             // filterLink
             // 
@@ -661,16 +661,16 @@ namespace weldaVia
             this.filterLink.Text = ResourceStrings.StringTable.GetString(54828);
             this.filterLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.ToggleLinkPanel);
             // 
-            // categoryTypeCombo
+            // siteCombo
             // 
-            this.categoryTypeCombo.Location = new System.Drawing.Point(597, 115);
-            this.categoryTypeCombo.Name = ResourceStrings.StringTable.GetString(54868);
-            this.categoryTypeCombo.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.siteCombo.Location = new System.Drawing.Point(597, 115);
+            this.siteCombo.Name = ResourceStrings.StringTable.GetString(54868);
+            this.siteCombo.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.categoryTypeCombo.Size = new System.Drawing.Size(311, 20);
-            this.categoryTypeCombo.StyleController = this.layoutControl;
-            this.categoryTypeCombo.TabIndex = 20;
-            this.categoryTypeCombo.EditValueChanged += new System.EventHandler(this.InitializeSiteData);
+            this.siteCombo.Size = new System.Drawing.Size(311, 20);
+            this.siteCombo.StyleController = this.layoutControl;
+            this.siteCombo.TabIndex = 20;
+            this.siteCombo.EditValueChanged += new System.EventHandler(this.InitializeSiteData);
             // 
             // categoryList
             // 
@@ -738,15 +738,15 @@ namespace weldaVia
             this.headingLabel.TabIndex = 14;
             this.headingLabel.Text = ResourceStrings.StringTable.GetString(250);
             // 
-            // emailEdit
+            // minuteEdit
             // 
-            this.emailEdit.Location = new System.Drawing.Point(846, 261);
-            this.emailEdit.Name = ResourceStrings.StringTable.GetString(55036);
-            this.emailEdit.Properties.Appearance.Font = new System.Drawing.Font(ResourceStrings.StringTable.GetString(22708), 7F);
-            this.emailEdit.Properties.Appearance.Options.UseFont = true;
-            this.emailEdit.Size = new System.Drawing.Size(50, 18);
-            this.emailEdit.StyleController = this.layoutControl;
-            this.emailEdit.TabIndex = 13;
+            this.minuteEdit.Location = new System.Drawing.Point(846, 261);
+            this.minuteEdit.Name = ResourceStrings.StringTable.GetString(55036);
+            this.minuteEdit.Properties.Appearance.Font = new System.Drawing.Font(ResourceStrings.StringTable.GetString(22708), 7F);
+            this.minuteEdit.Properties.Appearance.Options.UseFont = true;
+            this.minuteEdit.Size = new System.Drawing.Size(50, 18);
+            this.minuteEdit.StyleController = this.layoutControl;
+            this.minuteEdit.TabIndex = 13;
             // 
             // txtHour
             // 
@@ -758,15 +758,15 @@ namespace weldaVia
             this.txtHour.StyleController = this.layoutControl;
             this.txtHour.TabIndex = 12;
             // 
-            // sourceTypeCombo
+            // monthCombo
             // 
-            this.sourceTypeCombo.Location = new System.Drawing.Point(663, 261);
-            this.sourceTypeCombo.Name = ResourceStrings.StringTable.GetString(55076);
-            this.sourceTypeCombo.Properties.Appearance.Font = new System.Drawing.Font(ResourceStrings.StringTable.GetString(22708), 7F);
-            this.sourceTypeCombo.Properties.Appearance.Options.UseFont = true;
-            this.sourceTypeCombo.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.monthCombo.Location = new System.Drawing.Point(663, 261);
+            this.monthCombo.Name = ResourceStrings.StringTable.GetString(55076);
+            this.monthCombo.Properties.Appearance.Font = new System.Drawing.Font(ResourceStrings.StringTable.GetString(22708), 7F);
+            this.monthCombo.Properties.Appearance.Options.UseFont = true;
+            this.monthCombo.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.sourceTypeCombo.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.ImageComboBoxItem[] {
+            this.monthCombo.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.ImageComboBoxItem[] {
             new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceStrings.StringTable.GetString(55096), ((short) (1)), -1),
             new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceStrings.StringTable.GetString(55112), ((short) (2)), -1),
             new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceStrings.StringTable.GetString(55128), ((short) (3)), -1),
@@ -779,29 +779,29 @@ namespace weldaVia
             new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceStrings.StringTable.GetString(55240), ((short) (10)), -1),
             new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceStrings.StringTable.GetString(55256), ((short) (11)), -1),
             new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceStrings.StringTable.GetString(55272), ((short) (12)), -1)});
-            this.sourceTypeCombo.Size = new System.Drawing.Size(50, 18);
-            this.sourceTypeCombo.StyleController = this.layoutControl;
-            this.sourceTypeCombo.TabIndex = 11;
+            this.monthCombo.Size = new System.Drawing.Size(50, 18);
+            this.monthCombo.StyleController = this.layoutControl;
+            this.monthCombo.TabIndex = 11;
             // 
-            // titleEdit
+            // yearEdit
             // 
-            this.titleEdit.Location = new System.Drawing.Point(717, 261);
-            this.titleEdit.Name = ResourceStrings.StringTable.GetString(55288);
-            this.titleEdit.Properties.Appearance.Font = new System.Drawing.Font(ResourceStrings.StringTable.GetString(22708), 7F);
-            this.titleEdit.Properties.Appearance.Options.UseFont = true;
-            this.titleEdit.Size = new System.Drawing.Size(50, 18);
-            this.titleEdit.StyleController = this.layoutControl;
-            this.titleEdit.TabIndex = 10;
+            this.yearEdit.Location = new System.Drawing.Point(717, 261);
+            this.yearEdit.Name = ResourceStrings.StringTable.GetString(55288);
+            this.yearEdit.Properties.Appearance.Font = new System.Drawing.Font(ResourceStrings.StringTable.GetString(22708), 7F);
+            this.yearEdit.Properties.Appearance.Options.UseFont = true;
+            this.yearEdit.Size = new System.Drawing.Size(50, 18);
+            this.yearEdit.StyleController = this.layoutControl;
+            this.yearEdit.TabIndex = 10;
             // 
-            // nameEdit
+            // dayEdit
             // 
-            this.nameEdit.Location = new System.Drawing.Point(609, 261);
-            this.nameEdit.Name = ResourceStrings.StringTable.GetString(55306);
-            this.nameEdit.Properties.Appearance.Font = new System.Drawing.Font(ResourceStrings.StringTable.GetString(22708), 7F);
-            this.nameEdit.Properties.Appearance.Options.UseFont = true;
-            this.nameEdit.Size = new System.Drawing.Size(50, 18);
-            this.nameEdit.StyleController = this.layoutControl;
-            this.nameEdit.TabIndex = 9;
+            this.dayEdit.Location = new System.Drawing.Point(609, 261);
+            this.dayEdit.Name = ResourceStrings.StringTable.GetString(55306);
+            this.dayEdit.Properties.Appearance.Font = new System.Drawing.Font(ResourceStrings.StringTable.GetString(22708), 7F);
+            this.dayEdit.Properties.Appearance.Options.UseFont = true;
+            this.dayEdit.Size = new System.Drawing.Size(50, 18);
+            this.dayEdit.StyleController = this.layoutControl;
+            this.dayEdit.TabIndex = 9;
             // 
             // toggleDetailsLink
             // 
@@ -834,22 +834,22 @@ namespace weldaVia
             this.draftButton.Text = ResourceStrings.StringTable.GetString(55422);
             this.draftButton.Click += new System.EventHandler(this.OnDraftClick);
             // 
-            // sourceUrlEdit
+            // postTitleEdit
             // 
-            this.sourceUrlEdit.Location = new System.Drawing.Point(24, 115);
-            this.sourceUrlEdit.Name = ResourceStrings.StringTable.GetString(55452);
-            this.sourceUrlEdit.Properties.NullText = ResourceStrings.StringTable.GetString(52356);
-            this.sourceUrlEdit.Size = new System.Drawing.Size(545, 20);
-            this.sourceUrlEdit.StyleController = this.layoutControl;
-            this.sourceUrlEdit.TabIndex = 4;
+            this.postTitleEdit.Location = new System.Drawing.Point(24, 115);
+            this.postTitleEdit.Name = ResourceStrings.StringTable.GetString(55452);
+            this.postTitleEdit.Properties.NullText = ResourceStrings.StringTable.GetString(52356);
+            this.postTitleEdit.Size = new System.Drawing.Size(545, 20);
+            this.postTitleEdit.StyleController = this.layoutControl;
+            this.postTitleEdit.TabIndex = 4;
             // 
-            // notesMemo
+            // customFieldValueMemo
             // 
-            this.notesMemo.Location = new System.Drawing.Point(138, 671);
-            this.notesMemo.Name = ResourceStrings.StringTable.GetString(55472);
-            this.notesMemo.Size = new System.Drawing.Size(431, 34);
-            this.notesMemo.StyleController = this.layoutControl;
-            this.notesMemo.TabIndex = 40;
+            this.customFieldValueMemo.Location = new System.Drawing.Point(138, 671);
+            this.customFieldValueMemo.Name = ResourceStrings.StringTable.GetString(55472);
+            this.customFieldValueMemo.Size = new System.Drawing.Size(431, 34);
+            this.customFieldValueMemo.StyleController = this.layoutControl;
+            this.customFieldValueMemo.TabIndex = 40;
             // 
             // footerMemo
             // 
@@ -896,7 +896,7 @@ namespace weldaVia
             // 
             // sourceUrlItem
             // 
-            this.sourceUrlItem.Control = this.sourceUrlEdit;
+            this.sourceUrlItem.Control = this.postTitleEdit;
             this.sourceUrlItem.CustomizationFormText = ResourceStrings.StringTable.GetString(22822);
             this.sourceUrlItem.Location = new System.Drawing.Point(0, 0);
             this.sourceUrlItem.Name = ResourceStrings.StringTable.GetString(22822);
@@ -996,7 +996,7 @@ namespace weldaVia
             // 
             // nameItem
             // 
-            this.nameItem.Control = this.nameEdit;
+            this.nameItem.Control = this.dayEdit;
             this.nameItem.CustomizationFormText = ResourceStrings.StringTable.GetString(35272);
             this.nameItem.Location = new System.Drawing.Point(0, 0);
             this.nameItem.Name = ResourceStrings.StringTable.GetString(35272);
@@ -1008,7 +1008,7 @@ namespace weldaVia
             // 
             // titleItem
             // 
-            this.titleItem.Control = this.titleEdit;
+            this.titleItem.Control = this.yearEdit;
             this.titleItem.CustomizationFormText = ResourceStrings.StringTable.GetString(35552);
             this.titleItem.Location = new System.Drawing.Point(108, 0);
             this.titleItem.Name = ResourceStrings.StringTable.GetString(35552);
@@ -1020,7 +1020,7 @@ namespace weldaVia
             // 
             // sourceTypeItem
             // 
-            this.sourceTypeItem.Control = this.sourceTypeCombo;
+            this.sourceTypeItem.Control = this.monthCombo;
             this.sourceTypeItem.CustomizationFormText = ResourceStrings.StringTable.GetString(35418);
             this.sourceTypeItem.Location = new System.Drawing.Point(54, 0);
             this.sourceTypeItem.Name = ResourceStrings.StringTable.GetString(35418);
@@ -1044,7 +1044,7 @@ namespace weldaVia
             // 
             // emailItem
             // 
-            this.emailItem.Control = this.emailEdit;
+            this.emailItem.Control = this.minuteEdit;
             this.emailItem.CustomizationFormText = ResourceStrings.StringTable.GetString(35170);
             this.emailItem.Location = new System.Drawing.Point(237, 0);
             this.emailItem.Name = ResourceStrings.StringTable.GetString(35170);
@@ -1213,7 +1213,7 @@ namespace weldaVia
             // 
             // formatItem
             // 
-            this.formatItem.Control = this.pathEdit;
+            this.formatItem.Control = this.newCategoryEdit;
             this.formatItem.CustomizationFormText = ResourceStrings.StringTable.GetString(43298);
             this.formatItem.Location = new System.Drawing.Point(0, 0);
             this.formatItem.Name = ResourceStrings.StringTable.GetString(43298);
@@ -1225,7 +1225,7 @@ namespace weldaVia
             // 
             // formatComboItem
             // 
-            this.formatComboItem.Control = this.formatCombo;
+            this.formatComboItem.Control = this.parentCategoryCombo;
             this.formatComboItem.CustomizationFormText = ResourceStrings.StringTable.GetString(47736);
             this.formatComboItem.Location = new System.Drawing.Point(0, 24);
             this.formatComboItem.Name = ResourceStrings.StringTable.GetString(47736);
@@ -1263,7 +1263,7 @@ namespace weldaVia
             // 
             // filterItem
             // 
-            this.filterItem.Control = this.categoryTypeCombo;
+            this.filterItem.Control = this.siteCombo;
             this.filterItem.CustomizationFormText = ResourceStrings.StringTable.GetString(43256);
             this.filterItem.Location = new System.Drawing.Point(0, 0);
             this.filterItem.Name = ResourceStrings.StringTable.GetString(43256);
@@ -1540,7 +1540,7 @@ namespace weldaVia
             // 
             // limitItem
             // 
-            this.limitItem.Control = this.limitEdit;
+            this.limitItem.Control = this.customFieldKeyEdit;
             this.limitItem.CustomizationFormText = ResourceStrings.StringTable.GetString(32502);
             this.limitItem.Location = new System.Drawing.Point(0, 0);
             this.limitItem.Name = ResourceStrings.StringTable.GetString(46374);
@@ -1550,7 +1550,7 @@ namespace weldaVia
             // 
             // exportItem
             // 
-            this.exportItem.Control = this.notesMemo;
+            this.exportItem.Control = this.customFieldValueMemo;
             this.exportItem.CustomizationFormText = ResourceStrings.StringTable.GetString(31210);
             this.exportItem.Location = new System.Drawing.Point(0, 24);
             this.exportItem.MaxSize = new System.Drawing.Size(0, 38);
@@ -1736,7 +1736,7 @@ namespace weldaVia
             ((System.ComponentModel.ISupportInitialize) (this.resultsGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize) (this.resultsView)).EndInit();
             ((System.ComponentModel.ISupportInitialize) (this.deleteButtonEdit)).EndInit();
-            ((System.ComponentModel.ISupportInitialize) (this.limitEdit.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize) (this.customFieldKeyEdit.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize) (this.modeRadio.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize) (this.folderEdit.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize) (this.prefixEdit.Properties)).EndInit();
@@ -1745,17 +1745,17 @@ namespace weldaVia
             ((System.ComponentModel.ISupportInitialize) (this.optionTwoCheck.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize) (this.optionThreeCheck.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize) (this.tagsEdit.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize) (this.pathEdit.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize) (this.formatCombo.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize) (this.categoryTypeCombo.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize) (this.newCategoryEdit.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize) (this.parentCategoryCombo.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize) (this.siteCombo.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize) (this.categoryList)).EndInit();
-            ((System.ComponentModel.ISupportInitialize) (this.emailEdit.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize) (this.minuteEdit.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize) (this.txtHour.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize) (this.sourceTypeCombo.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize) (this.titleEdit.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize) (this.nameEdit.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize) (this.sourceUrlEdit.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize) (this.notesMemo.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize) (this.monthCombo.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize) (this.yearEdit.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize) (this.dayEdit.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize) (this.postTitleEdit.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize) (this.customFieldValueMemo.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize) (this.footerMemo.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize) (this.rootGroup)).EndInit();
             ((System.ComponentModel.ISupportInitialize) (this.detailsGroup)).EndInit();

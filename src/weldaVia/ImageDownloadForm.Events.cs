@@ -37,7 +37,7 @@ namespace weldaVia
                 wfWait.Desc = "Siteler Listeleniyor. Lütfen Bekleyiniz";
                 SplashScreenManager.ShowForm(this, typeof(wfWait), true, true, false);
 
-                if (this.categoryTypeCombo.EditValue != null)
+                if (this.siteCombo.EditValue != null)
                 {
                     GISWPSiteParameter _gISWPSiteParameter = new GISWPSiteteHelper().LoadParameter().Find(IsSelectedSite);
                     if (_gISWPSiteParameter != null)
@@ -80,14 +80,14 @@ namespace weldaVia
                             // placeholder, not the first real category.
                             _parentTable.Rows.InsertAt(_placeholderRow, 0);
 
-                            UIComboBoxItem.SetItemValue(formatCombo, _parentTable, "m_itemvalue", "m_text");
+                            UIComboBoxItem.SetItemValue(parentCategoryCombo, _parentTable, "m_itemvalue", "m_text");
 
-                            formatCombo.SelectedIndex = 0;
+                            parentCategoryCombo.SelectedIndex = 0;
                         }
 
 
                         labelPanel.Controls.Clear();
-                        var _data = new GISContentTagHelper().GetContentTagParameterWPSiteID(UIComboBoxItem.GetItemvalueImg(categoryTypeCombo));
+                        var _data = new GISContentTagHelper().GetContentTagParameterWPSiteID(UIComboBoxItem.GetItemvalueImg(siteCombo));
                         if (_data != null)
                         {
                             // The browser document is cleared before DocumentText replaces it with
@@ -104,7 +104,7 @@ namespace weldaVia
                             // Calling AddTagsFromInput with null arguments reuses the tag handler
                             // for the preset tags.
                             if (!string.IsNullOrEmpty(_data.Tag)) { folderEdit.Text = _data.Tag; tagsEdit.Text = _data.Tag; AddTagsFromInput(null, null); }
-                            if (!string.IsNullOrEmpty(_data.Title)) { sourceUrlEdit.Text = _data.Title; prefixEdit.Text = _data.Title; outputEdit.Text = _data.Title; }
+                            if (!string.IsNullOrEmpty(_data.Title)) { postTitleEdit.Text = _data.Title; prefixEdit.Text = _data.Title; outputEdit.Text = _data.Title; }
 
                         }
 
@@ -112,7 +112,7 @@ namespace weldaVia
                         // stored interval is greater than zero; every other path hides it.
                         if ((CurrentParameter != null ? CurrentParameter.IsAutoTime : false))
                         {
-                            GISWPAutomaticTimeParameter _searchAutomaticTimeParameter = new GISWPAutomaticTimeHelper().GetAutomaticTimeParameterWPSiteID(UIComboBoxItem.GetItemvalueImg(this.categoryTypeCombo));
+                            GISWPAutomaticTimeParameter _searchAutomaticTimeParameter = new GISWPAutomaticTimeHelper().GetAutomaticTimeParameterWPSiteID(UIComboBoxItem.GetItemvalueImg(this.siteCombo));
 
                             if (_searchAutomaticTimeParameter != null && _searchAutomaticTimeParameter.Time > 0)
                             {
@@ -140,23 +140,23 @@ namespace weldaVia
                                 // The placeholder is replaced in the label's starting text, so each
                                 // reload shows the date it has just read.
                                 counterLabel.Text = ResourceStrings.StringTable.GetString(53070).Replace(" : xx-xx-xxxx xx:xx", _serverDate.ToString());
-                                nameEdit.Text = _serverDate.Day.ToString();
+                                dayEdit.Text = _serverDate.Day.ToString();
                                 // Each date part is also kept in the control's Tag so
                                 // RestoreDateFieldsFromTags and IsNewerThanStoredDate can compare
                                 // against the server value.
-                                nameEdit.Tag = _serverDate.Day.ToString();
+                                dayEdit.Tag = _serverDate.Day.ToString();
 
-                                sourceTypeCombo.EditValue = Convert.ToInt16(_serverDate.Month);
-                                sourceTypeCombo.Tag = Convert.ToInt16(_serverDate.Month);
+                                monthCombo.EditValue = Convert.ToInt16(_serverDate.Month);
+                                monthCombo.Tag = Convert.ToInt16(_serverDate.Month);
 
-                                titleEdit.Text = _serverDate.Year.ToString();
-                                titleEdit.Tag = _serverDate.Year.ToString();
+                                yearEdit.Text = _serverDate.Year.ToString();
+                                yearEdit.Tag = _serverDate.Year.ToString();
 
                                 txtHour.Text = _serverDate.Hour.ToString();
                                 txtHour.Tag = _serverDate.Hour.ToString();
 
-                                emailEdit.Text = _serverDate.Minute.ToString();
-                                emailEdit.Tag = _serverDate.Minute.ToString();
+                                minuteEdit.Text = _serverDate.Minute.ToString();
+                                minuteEdit.Tag = _serverDate.Minute.ToString();
                             }
                             catch (Exception)
                             {
@@ -197,7 +197,7 @@ namespace weldaVia
                 if (this.formatGroup.Visibility == LayoutVisibility.Never)
                 {
                     this.formatGroup.Visibility = LayoutVisibility.Always;
-                    this.pathEdit.Focus();
+                    this.newCategoryEdit.Focus();
 
                 }
         }
@@ -207,10 +207,10 @@ namespace weldaVia
             if (this.DesignMode) return;
             try
             {
-                if (string.IsNullOrEmpty(this.pathEdit.Text))
+                if (string.IsNullOrEmpty(this.newCategoryEdit.Text))
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show("Kayıt Tanımsız Kayıt Yapamazsınız! Lütfen Kayıt Ekleyiniz ! ", "Dikkat", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
-                    this.pathEdit.Focus();
+                    this.newCategoryEdit.Focus();
                     return;
                 }
 
@@ -221,13 +221,13 @@ namespace weldaVia
                 // -1 is sent as the parent when no positive parent is chosen; an empty GUID string
                 // or empty value also counts as none.
                 int? _parentId = -1;
-                if (UIComboBoxItem.GetItemvalueImg(formatCombo) != "00000000-0000-0000-0000-000000000000" && !string.IsNullOrEmpty(UIComboBoxItem.GetItemvalueImg(formatCombo)) && Convert.ToInt32(UIComboBoxItem.GetItemvalueImg(formatCombo)) > 0)
-                    _parentId = Convert.ToInt32(UIComboBoxItem.GetItemvalueImg(formatCombo));
+                if (UIComboBoxItem.GetItemvalueImg(parentCategoryCombo) != "00000000-0000-0000-0000-000000000000" && !string.IsNullOrEmpty(UIComboBoxItem.GetItemvalueImg(parentCategoryCombo)) && Convert.ToInt32(UIComboBoxItem.GetItemvalueImg(parentCategoryCombo)) > 0)
+                    _parentId = Convert.ToInt32(UIComboBoxItem.GetItemvalueImg(parentCategoryCombo));
 
                 wfWait.Desc = "Kayıt Gönderiliyor. Lütfen Bekleyiniz";
                 SplashScreenManager.ShowForm(this, typeof(wfWait), true, true, false);
                 // The category name is also used as its slug (lowercased) and description.
-                int _newCategoryId = _wordPressClient.NewCategory(this.pathEdit.Text, _parentId, this.pathEdit.Text, this.pathEdit.Text.ToLower());
+                int _newCategoryId = _wordPressClient.NewCategory(this.newCategoryEdit.Text, _parentId, this.newCategoryEdit.Text, this.newCategoryEdit.Text.ToLower());
                 wfWait.Desc = string.Empty;
                 SplashScreenManager.CloseForm(false);
 
@@ -236,7 +236,7 @@ namespace weldaVia
                 InitializeSiteData(_newCategoryId, e);
                 // Checking by the typed name relies on the list using the description text as its
                 // value, so it matches when the description equals the name.
-                weldaVia.UI.UICheckedListBoxControl.SetItemCheckedValues(categoryList, this.pathEdit.Text, "");
+                weldaVia.UI.UICheckedListBoxControl.SetItemCheckedValues(categoryList, this.newCategoryEdit.Text, "");
 
             }
             catch (Exception ex)
@@ -335,20 +335,20 @@ namespace weldaVia
         {
 
             if (this.DesignMode) return;
-            if (!string.IsNullOrEmpty(this.limitEdit.Text) && !string.IsNullOrEmpty(this.notesMemo.Text))
+            if (!string.IsNullOrEmpty(this.customFieldKeyEdit.Text) && !string.IsNullOrEmpty(this.customFieldValueMemo.Text))
             {
                 if (CustomFieldDataTable == null) CustomFieldDataTable = new DataTable();
                 DataRow _newRow = CustomFieldDataTable.NewRow();
                 // A new GUID per row gives RemoveSelectedCustomField a unique key to find it by.
                 _newRow["ID"] = Guid.NewGuid().ToString();
-                _newRow["m_key"] = this.limitEdit.Text;
-                _newRow["m_value"] = this.notesMemo.Text;
+                _newRow["m_key"] = this.customFieldKeyEdit.Text;
+                _newRow["m_value"] = this.customFieldValueMemo.Text;
                 CustomFieldDataTable.Rows.Add(_newRow);
                 this.resultsGrid.DataSource = CustomFieldDataTable;
                 // Inputs are cleared and focus returned so the next field can be typed at once.
-                this.limitEdit.Text = string.Empty;
-                this.notesMemo.Text = string.Empty;
-                this.limitEdit.Focus();
+                this.customFieldKeyEdit.Text = string.Empty;
+                this.customFieldValueMemo.Text = string.Empty;
+                this.customFieldKeyEdit.Focus();
             }
             else
             {
@@ -398,18 +398,18 @@ namespace weldaVia
         {
             // Tags are set only after a successful server-date parse; before that they are null
             // and these calls throw.
-            this.nameEdit.Text = this.nameEdit.Tag.ToString();
-            this.sourceTypeCombo.EditValue = Convert.ToInt16(this.sourceTypeCombo.Tag);
-            this.titleEdit.Text = this.titleEdit.Tag.ToString();
+            this.dayEdit.Text = this.dayEdit.Tag.ToString();
+            this.monthCombo.EditValue = Convert.ToInt16(this.monthCombo.Tag);
+            this.yearEdit.Text = this.yearEdit.Tag.ToString();
             this.txtHour.Text = this.txtHour.Tag.ToString();
-            this.emailEdit.Text = this.emailEdit.Tag.ToString();
+            this.minuteEdit.Text = this.minuteEdit.Tag.ToString();
         }
 
         private bool IsNewerThanStoredDate()
         {
             // Seconds are fixed at 0 on both sides, so only a change of a minute or more counts as
             // newer; non-numeric or out-of-range fields throw.
-            return new DateTime(Convert.ToInt32(this.titleEdit.Text), Convert.ToInt16(this.sourceTypeCombo.EditValue), Convert.ToInt32(this.nameEdit.Text), Convert.ToInt32(this.txtHour.Text), Convert.ToInt32(this.emailEdit.Text), 0) > new DateTime(Convert.ToInt32(titleEdit.Tag), Convert.ToInt16(sourceTypeCombo.Tag), Convert.ToInt32(nameEdit.Tag), Convert.ToInt32(txtHour.Tag), Convert.ToInt32(emailEdit.Tag), 0);
+            return new DateTime(Convert.ToInt32(this.yearEdit.Text), Convert.ToInt16(this.monthCombo.EditValue), Convert.ToInt32(this.dayEdit.Text), Convert.ToInt32(this.txtHour.Text), Convert.ToInt32(this.minuteEdit.Text), 0) > new DateTime(Convert.ToInt32(yearEdit.Tag), Convert.ToInt16(monthCombo.Tag), Convert.ToInt32(dayEdit.Tag), Convert.ToInt32(txtHour.Tag), Convert.ToInt32(minuteEdit.Tag), 0);
 
         }
 

@@ -48,8 +48,8 @@ namespace weldaVia
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            UIComboBoxItem.SetItemValue(categoryTypeCombo, Tools.GetWPSiteDataTable(new GISWPSiteteHelper().LoadParameter()), "m_text", "m_key");
-            categoryTypeCombo.SelectedIndex = 0;
+            UIComboBoxItem.SetItemValue(siteCombo, Tools.GetWPSiteDataTable(new GISWPSiteteHelper().LoadParameter()), "m_text", "m_key");
+            siteCombo.SelectedIndex = 0;
             UIComboBoxItem.SetItemValue(cmbCategory, CreateSiteTable(), "m_key", "m_text");
             cmbCategory.SelectedIndex = 0;
             UIComboBoxItem.SetItemValue(layoutCombo, CreateNumberedTable(), "m_text", "m_key");
@@ -268,7 +268,7 @@ namespace weldaVia
         {
             // The month is read from an editor value and the other parts from text boxes; seconds
             // are always zero.
-            return new DateTime(System.Convert.ToInt32(titleEdit.Text), System.Convert.ToInt16(sourceTypeCombo.EditValue), System.Convert.ToInt32(nameEdit.Text), System.Convert.ToInt32(txtHour.Text), System.Convert.ToInt32(emailEdit.Text), 0);
+            return new DateTime(System.Convert.ToInt32(yearEdit.Text), System.Convert.ToInt16(monthCombo.EditValue), System.Convert.ToInt32(dayEdit.Text), System.Convert.ToInt32(txtHour.Text), System.Convert.ToInt32(minuteEdit.Text), 0);
         }
 
 
@@ -278,11 +278,11 @@ namespace weldaVia
         /// </summary>
         private bool HasUnsavedChanges()
         {
-            if (nameEdit.Text != nameEdit.Tag.ToString() ||
-            (sourceTypeCombo.EditValue).ToString() != sourceTypeCombo.Tag.ToString()
-            || titleEdit.Text != titleEdit.Tag.ToString() ||
+            if (dayEdit.Text != dayEdit.Tag.ToString() ||
+            (monthCombo.EditValue).ToString() != monthCombo.Tag.ToString()
+            || yearEdit.Text != yearEdit.Tag.ToString() ||
             txtHour.Text != txtHour.Tag.ToString() ||
-            emailEdit.Text != emailEdit.Tag.ToString())
+            minuteEdit.Text != minuteEdit.Tag.ToString())
                 return true;
 
             return false;
@@ -348,7 +348,7 @@ namespace weldaVia
         {
             try
             {
-                if (string.IsNullOrEmpty(sourceUrlEdit.Text) || sourceUrlEdit.Text == "[제목없음]")
+                if (string.IsNullOrEmpty(postTitleEdit.Text) || postTitleEdit.Text == "[제목없음]")
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show("변환할 수 없는 제목입니다.", ClassPublic.DEF_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                     return;
@@ -375,7 +375,7 @@ namespace weldaVia
                     AppConfig.Publish = bPublish;
                     AppConfig.Tags = GetLabelText();
 
-                    AppConfig.PostTitle = sourceUrlEdit.Text;
+                    AppConfig.PostTitle = postTitleEdit.Text;
                     // The whole first element of the browser document is taken as the post HTML,
                     // and empty paragraphs are stripped so they are not published as blank lines.
                     AppConfig.PostBody = editorContent.webBrowser.Document.All[0].InnerHtml;
@@ -422,8 +422,8 @@ namespace weldaVia
                             if (CurrentParameter != null && CurrentParameter.IsAutoTime == true)
                             {
                                 // The automatic time setting is looked up by the key selected in
-                                // categoryTypeCombo, not by CurrentParameter.
-                                GISWPAutomaticTimeParameter automaticTime = new GISWPAutomaticTimeHelper().GetAutomaticTimeParameterWPSiteID(UIComboBoxItem.GetItemvalueImg(categoryTypeCombo));
+                                // siteCombo, not by CurrentParameter.
+                                GISWPAutomaticTimeParameter automaticTime = new GISWPAutomaticTimeHelper().GetAutomaticTimeParameterWPSiteID(UIComboBoxItem.GetItemvalueImg(siteCombo));
                                 if (automaticTime != null && automaticTime.Time > 0)
                                 {
                                     AppConfig.SetRunDate(dlastdatetime.AddMinutes(automaticTime.Time));

@@ -39,7 +39,7 @@ namespace weldaVia
         DataTable customFieldTable;
         private System.ComponentModel.IContainer components;
         private LayoutControl layoutControl;
-        private DevExpress.XtraEditors.TextEdit sourceUrlEdit;
+        private DevExpress.XtraEditors.TextEdit postTitleEdit;
         private LayoutControlGroup rootGroup;
         private LayoutControlItem sourceUrlItem;
         private LayoutControlGroup detailsGroup;
@@ -50,15 +50,15 @@ namespace weldaVia
         private LayoutControlItem statusItem;
         private LinkLabel toggleDetailsLink;
         private LayoutControlItem summaryItem;
-        private DevExpress.XtraEditors.ImageComboBoxEdit sourceTypeCombo;
-        private DevExpress.XtraEditors.TextEdit titleEdit;
-        private DevExpress.XtraEditors.TextEdit nameEdit;
+        private DevExpress.XtraEditors.ImageComboBoxEdit monthCombo;
+        private DevExpress.XtraEditors.TextEdit yearEdit;
+        private DevExpress.XtraEditors.TextEdit dayEdit;
         private LayoutControlGroup detailsPanelGroup;
         private LayoutControlItem nameItem;
         private LayoutControlItem titleItem;
         private LayoutControlItem sourceTypeItem;
         private DevExpress.XtraEditors.LabelControl headingLabel;
-        private DevExpress.XtraEditors.TextEdit emailEdit;
+        private DevExpress.XtraEditors.TextEdit minuteEdit;
         private DevExpress.XtraEditors.TextEdit txtHour;
         private LayoutControlItem headingItem;
         private LayoutControlItem emailItem;
@@ -75,14 +75,14 @@ namespace weldaVia
         private DevExpress.XtraEditors.CheckedListBoxControl categoryList;
         private LayoutControlGroup categoryGroup;
         private LayoutControlItem categoryItem;
-        private DevExpress.XtraEditors.ImageComboBoxEdit categoryTypeCombo;
+        private DevExpress.XtraEditors.ImageComboBoxEdit siteCombo;
         private LayoutControlGroup filterGroup;
         private LayoutControlItem filterItem;
         private LinkLabel filterLink;
         private LayoutControlItem filterLinkItem;
         private SimpleButton addCategoryButton;
-        private DevExpress.XtraEditors.TextEdit pathEdit;
-        private DevExpress.XtraEditors.ImageComboBoxEdit formatCombo;
+        private DevExpress.XtraEditors.TextEdit newCategoryEdit;
+        private DevExpress.XtraEditors.ImageComboBoxEdit parentCategoryCombo;
         private LayoutControlGroup formatGroup;
         private LayoutControlItem formatItem;
         private LayoutControlItem formatComboItem;
@@ -113,12 +113,12 @@ namespace weldaVia
         private LayoutControlItem prefixGroupItem;
         private DevExpress.XtraEditors.RadioGroup modeRadio;
         private LayoutControlItem modeItem;
-        private DevExpress.XtraEditors.TextEdit limitEdit;
+        private DevExpress.XtraEditors.TextEdit customFieldKeyEdit;
         private LayoutControlGroup limitGroup;
         private LayoutControlItem limitItem;
         private LayoutControlItem exportItem;
         private SimpleButton addCustomFieldButton;
-        private DevExpress.XtraEditors.MemoEdit notesMemo;
+        private DevExpress.XtraEditors.MemoEdit customFieldValueMemo;
         private LayoutControlItem notesItem;
         private DevExpress.XtraGrid.GridControl resultsGrid;
         private DevExpress.XtraGrid.Views.Grid.GridView resultsView;
@@ -340,7 +340,7 @@ namespace weldaVia
 
                 // Joins the field values between fixed resource strings; empty fields leave their
                 // separators next to each other.
-                statusLabel.Text = ResourceStrings.StringTable.GetString(51034) + nameEdit.Text + ResourceStrings.StringTable.GetString(42) + sourceTypeCombo.Text + ResourceStrings.StringTable.GetString(42) + titleEdit.Text + ResourceStrings.StringTable.GetString(51064) + txtHour.Text + ResourceStrings.StringTable.GetString(51074) + emailEdit.Text + ResourceStrings.StringTable.GetString(51084);
+                statusLabel.Text = ResourceStrings.StringTable.GetString(51034) + dayEdit.Text + ResourceStrings.StringTable.GetString(42) + monthCombo.Text + ResourceStrings.StringTable.GetString(42) + yearEdit.Text + ResourceStrings.StringTable.GetString(51064) + txtHour.Text + ResourceStrings.StringTable.GetString(51074) + minuteEdit.Text + ResourceStrings.StringTable.GetString(51084);
             }
 
             summaryItem.Visibility = LayoutVisibility.Always;

@@ -209,7 +209,7 @@ public class GISWPAutomaticTimeHelper
 
             // CreateText truncates the file before the encrypted text is written, so a failure
             // during the write leaves the file empty or partial.
-            using (TextWriter tw = File.CreateText(FolderManagement.GetRegistrySystemPath() + "/lorsaRix.config"))
+            using (TextWriter tw = File.CreateText(P))
             {
                 string _encXml = weldaVia.EncDec.Encrypt(doc.ToString(), "kjhlhjqweqqrq");
                 tw.WriteLine(_encXml);

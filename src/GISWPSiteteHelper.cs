@@ -159,7 +159,7 @@ public class GISWPSiteteHelper
 			select f).First();
 			// SetElementValue creates the element if an older entry lacks it.
 			entry.SetElementValue("WPIsImageNotReSending", Prm_.WPIsImageNotReSending);
-			TextWriter textWriter = File.CreateText(FolderManagement.GetRegistrySystemPath() + "\\SiteteDataFile.tmf");
+			TextWriter textWriter = File.CreateText(path);
 			try
 			{
 				string encrypted = EncDec.Encrypt(xDocument.ToString(), "ENCRYPTION_KEY_PLACEHOLDER");

@@ -396,11 +396,6 @@ public class frmMain : Form
             zipHelper.AddFilesToZip(zipFile, printerImagesDir, "*.*", true, "");
             zipHelper.AddFilesToZip(zipFile, PathHelper.ExecutableDirectory, "DreamPro.mdb", false, "");
             Interaction.MsgBox("Backup has been created successfully.\n\nBackup File Name : " + zipFile, MsgBoxStyle.Information, "Saving Done");
-            date = null;
-            time = null;
-            zipFile = null;
-            sBackupDir = null;
-            zipHelper = null;
             return true;
         }
         catch (Exception ex)

@@ -1056,7 +1056,7 @@ this._ImageDownloader);
             wordPressWrapper = null;
             bool flag52;
             // The body is rebuilt from the URLs only when not in gallery mode (IsGalleryMode false)
-            // and an ImageTemplate template exists.
+            // and an image template (ImageTemplate) exists.
             if (parameter.IsWP && !AppConfig.IsGalleryMode && !string.IsNullOrEmpty(AppConfig.ImageTemplate))
             {
                 flag52 = arrayList.Count > 0;
